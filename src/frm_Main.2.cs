@@ -3,20 +3,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using System.Web.UI;
-using System.Web.UI.WebControls;
-using System.Web.UI.WebControls.WebParts;
-using System.Windows.Forms.DataVisualization.Charting;
 using unvell.ReoGrid;
 using unvell.ReoGrid.Graphics;
-using unvell.ReoGrid.Events;
-using unvell.ReoGrid.Editor;
-using unvell.ReoGrid.Actions;
-using unvell.Common;
-using unvell.ReoGrid.Utility;
-using unvell.ReoGrid.Core;
-using unvell.ReoGrid.CellTypes;
-using unvell.ReoGrid.Data;
 
 
 namespace Tongrami

@@ -1,43 +1,19 @@
 using System.Configuration;
 using System.Data;
 using LiveSwitch.TextControl;
-using LiveSwitch.TextControl.Commands;
-using LiveSwitch.TextControl.Controls;
-using unvell.Common;
 using unvell.ReoGrid;
-using unvell.ReoGrid.Editor;
 using unvell.ReoGrid.IO;
-using unvell.ReoGrid.IO.OpenXML.Schema;
-using unvell.ReoGrid.Main;
-using unvell.ReoGrid.Print;
-using unvell.ReoGrid.Utility;
-using unvell.ReoScript;
-using unvell.ReoScript.Runtime;
-using unvell.ReoScript.UI;
 using Tongrami.Properties;
-using Tongrami.Module.Etc;
-using Tongrami.Module.document;
-using Tongrami.Module.MaterialList;
-using Tongrami.Module.Analysis;
-using Tongrami.Module.DataUtility;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using hw.Forms;
-using ww.Forms;
 using System.Data.OleDb;
-using Tongrami.Module.Analysis.Statistics;
-using Tongrami.Module.Analysis.Graph;
-using Tongrami.Module.Analysis.OpenWindows;
-using Tongrami.Module.Analysis.HighstatisticalAnalysis;
-using Tongrami.Module.Analysis.Distribution;
 using System.Drawing.Drawing2D;
 using System.Security.AccessControl;
 using System.Security.Principal;
 using Ionic.Zip;
-using Tongrami.Module;
 using Ionic.Zlib;
 
 namespace Tongrami
@@ -615,6 +591,59 @@ namespace Tongrami
             columnList.Clear();
         }
 
+        /// <summary>
+        /// 자료창과 변수창의 기본 설정. 자료창은 MAX_DATAGRID_ROWS x 30, 열 머리글 V1..V30,
+        /// 0행은 변수명(읽기전용). 변수창은 i행이 자료창 i열을 설명하며 5열
+        /// (변수명, 변숫값, 변수설명, 측정수준, 유형). 데이터는 지우지 않음.
+        /// </summary>
+        private void Grid_Config()
+        {
+            Worksheet wsData = rgc_Data.CurrentWorksheet;
+            wsData.RowCount = MAX_DATAGRID_ROWS;
+            wsData.ColumnCount = 30;
+            wsData.SelectionForwardDirection = unvell.ReoGrid.SelectionForwardDirection.Down;
+
+            ContextMenuStrip cms = new ContextMenuStrip();
+            cms.Items.Add("행 삽입", null, new EventHandler(OnLineInsert));
+            cms.Items.Add("행 삭제", null, new EventHandler(OnLineDelete));
+            cms.Items.Add("열 삽입", null, new EventHandler(OnColumnInsert));
+            cms.Items.Add("열 삭제", null, new EventHandler(OnColumnDelete));
+            cms.Items.Add("엑셀파일로 저장", null, new EventHandler(OnExcelSave));
+            rgc_Data.ContextMenuStrip = cms;
+
+            for (int i = 0; i < wsData.ColumnCount; i++)
+            {
+                wsData.ColumnHeaders[i].Text = "V" + (i + 1);
+                wsData.Cells[0, i].IsReadOnly = true;
+                wsData.Cells[0, i].Style.BackColor = Color.FromArgb(240, 248, 255);
+                wsData.Cells[0, i].Style.HAlign = unvell.ReoGrid.ReoGridHorAlign.Center;
+            }
+            wsData.SetRangeBorders(RangePosition.EntireRange, BorderPositions.All, RangeBorderStyle.SilverSolid);
+
+            wsData.RowHeaders[0].Text = " ";
+            for (int i = 1; i < wsData.RowCount; i++)
+            {
+                wsData.RowHeaders[i].Text = i.ToString();
+            }
+            wsData.FocusPos = new ReoGridRange(1, 0, 1, 1).StartPos;
+            wsData.FreezeToCell(1, 0);
+
+            Worksheet wsVar = rgc_Variable.CurrentWorksheet;
+            wsVar.RowCount = wsData.ColumnCount;
+            wsVar.ColumnCount = 5;
+            wsVar.ColumnHeaders[0].Text = "변수명";
+            wsVar.ColumnHeaders[1].Text = "변숫값";
+            wsVar.ColumnHeaders[2].Text = "변수설명";
+            wsVar.ColumnHeaders[3].Text = "측정수준";
+            wsVar.ColumnHeaders[4].Text = "유형";
+            for (int i = 0; i < wsVar.RowCount; i++)
+            {
+                wsVar.RowHeaders[i].Text = "V" + (i + 1);
+            }
+            wsVar.SetRangeBorders(RangePosition.EntireRange, BorderPositions.All, RangeBorderStyle.SilverSolid);
+            rgc_Variable.Readonly = true;
+        }
+
         private void toolStripCallFile_Click(object sender, EventArgs e)
         {
             String filename = null;
@@ -655,7 +684,7 @@ namespace Tongrami
                 rgc_Data.CurrentWorksheet.ColumnCount = 30;
                 var currentWorksheet = rgc_Data.CurrentWorksheet;
                 RowHeader RowHeads = currentWorksheet.RowHeaders[0];
-                ColumnHeader ColumnHeads = currentWorksheet.ColumnHeaders[0];
+                unvell.ReoGrid.ColumnHeader ColumnHeads = currentWorksheet.ColumnHeaders[0];
                 currentWorksheet.SelectionForwardDirection = unvell.ReoGrid.SelectionForwardDirection.Down;
 
 

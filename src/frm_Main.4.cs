@@ -15,11 +15,8 @@ using System.Security.Policy;
 using System.Web;
 using System.Xml;
 using unvell.ReoGrid;
-using unvell.ReoGrid.Filter;
 using LiveSwitch.TextControl;
-using Network_Data_Analysis.Common;
 using Ionic.Zip;
-using Network_Data_Analysis.Props;
 using Tongrami.Graph;
 
 
@@ -555,7 +552,7 @@ namespace Tongrami
                                     encodedBytes = System.Text.Encoding.Default.GetBytes(file); //바이너리로 file 파일을 decodedBytes 형식으로 변환해서 decodedBytes 형식으로 전달.
                                     strMsg = System.Text.Encoding.GetEncoding("IBM437").GetString(encodedBytes); // decodedBytes 형식으로 file 파일을 "IBM" 타입으로 변환해서 저장.
 
-                                    zip.AddEntry(strMsg, "", File.ReadAllBytes(file));
+                                    zip.AddEntry(Path.GetFileName(strMsg), File.ReadAllBytes(file));
                                 }
                                 zip.Save(TONG);
                             }
@@ -572,6 +569,14 @@ namespace Tongrami
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// 자료창을 save에서 고른 폴더와 파일명의 .xlsx로 저장
+        /// </summary>
+        private void ExcelSave(frm_Save save)
+        {
+            rgc_Data.Save(save.sPath + "\\" + save.sFile + ".xlsx", unvell.ReoGrid.IO.FileFormat.Excel2007);
         }
 
         /// <summary>

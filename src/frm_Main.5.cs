@@ -15,19 +15,8 @@ using System.Security.AccessControl;
 using System.Diagnostics;
 using Tongrami.HighSchoolStatistics;
 using TestWeb;
-using Tongrami.Header;
 using Tongrami.Statistics;
 using Tongrami.Graph;
-using Tongrami.Common;
-using Tongrami.Probability;
-using unvell.ReoGridAddin;
-using TES.Utilities;
-using rCalc;
-using unvell.ReoScript;
-using unvell.ReoGrid.CellTypes;
-using unvell.ReoGrid.Actions;
-using unvell.ReoGrid.Events;
-using Tongrami.Regression;
 
 namespace Tongrami
 {

@@ -4,23 +4,13 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using System.Net.Json;
 using System.Web;
-using Tongrami.ConvergentMathematics;
-using Tongrami.ProbabilitySystemMethod;
-using Tongrami.ProbabilityStatistics;
 using Tongrami.Statistics;
-using Tongrami.BasicStatistics;
 using Tongrami.HighSchoolStatistics;
 using Tongrami.Graph;
 using unvell.ReoGrid;
-using hwinformchart4;
 using System.Drawing.Text;
-using Tongrami.ProbabilitySystemMethod.Time_Series_Analysis;
-using Tongrami.Graph.DrawOrganizations;
 using System.Diagnostics.Eventing.Reader;
-using unvell.ReoGrid.Interaction;
-using MACTrackBarLib;
 namespace Tongrami
 { 
     public partial class frm_Main : Form
@@ -170,7 +160,7 @@ namespace Tongrami
                     Worksheet wd = this.rgc_Data.CurrentWorksheet;
 
                     RowHeader rh = wd.RowHeaders[0];
-                    ColumnHeader ch = wd.ColumnHeaders[0];
+                    unvell.ReoGrid.ColumnHeader ch = wd.ColumnHeaders[0];
                     wd.SelectionForwardDirection = unvell.ReoGrid.SelectionForwardDirection.Down;
 
                     ContextMenuStrip cms1 = new ContextMenuStrip();
@@ -293,6 +283,68 @@ namespace Tongrami
                 MessageBoxShow("예제파일 불러오기", x.Message);
             }
         }
+
+        #region 자료창 오른쪽 메뉴
+        /// <summary>
+        /// 선택한 행 자리에 빈 행 삽입 (0행 변수명 행 제외). 행 수는 MAX_DATAGRID_ROWS로 유지
+        /// </summary>
+        private void OnLineInsert(object sender, EventArgs e)
+        {
+            Worksheet wd = this.rgc_Data.CurrentWorksheet;
+            if (wd.SelectionRange.Row < 1) return;
+            wd.InsertRows(wd.SelectionRange.Row, 1);
+            Grid_Config();
+        }
+
+        /// <summary>
+        /// 선택한 행 삭제 (0행 변수명 행 제외)
+        /// </summary>
+        private void OnLineDelete(object sender, EventArgs e)
+        {
+            Worksheet wd = this.rgc_Data.CurrentWorksheet;
+            if (wd.SelectionRange.Row < 1) return;
+            wd.DeleteRows(wd.SelectionRange.Row, 1);
+            Grid_Config();
+        }
+
+        /// <summary>
+        /// 선택한 열 자리에 빈 열 삽입. 변수창 i행이 자료창 i열과 맞도록 변수창에도 빈 행 삽입
+        /// </summary>
+        private void OnColumnInsert(object sender, EventArgs e)
+        {
+            int col = this.rgc_Data.CurrentWorksheet.SelectionRange.Col;
+            this.rgc_Data.CurrentWorksheet.InsertColumns(col, 1);
+            this.rgc_Variable.CurrentWorksheet.InsertRows(col, 1);
+            Grid_Config();
+        }
+
+        /// <summary>
+        /// 선택한 열 삭제, 변수창의 같은 행도 삭제
+        /// </summary>
+        private void OnColumnDelete(object sender, EventArgs e)
+        {
+            int col = this.rgc_Data.CurrentWorksheet.SelectionRange.Col;
+            this.rgc_Data.CurrentWorksheet.DeleteColumns(col, 1);
+            this.rgc_Variable.CurrentWorksheet.DeleteRows(col, 1);
+            Grid_Config();
+        }
+
+        /// <summary>
+        /// 자료창을 엑셀(.xlsx) 파일로 저장
+        /// </summary>
+        private void OnExcelSave(object sender, EventArgs e)
+        {
+            using (SaveFileDialog sfd = new SaveFileDialog())
+            {
+                sfd.InitialDirectory = Application.StartupPath + "\\내파일";
+                sfd.Filter = "엑셀 파일 (*.xlsx)|*.xlsx";
+                if (sfd.ShowDialog(this) == DialogResult.OK)
+                {
+                    this.rgc_Data.Save(sfd.FileName, unvell.ReoGrid.IO.FileFormat.Excel2007);
+                }
+            }
+        }
+        #endregion
 
         private void lbstem_Click(object sender, EventArgs e)
         {

@@ -1,7 +1,6 @@
 #region IMPORTS OF NAMESPACE
 
 //모듈 란에 있는 모듈 다 가져오기
-using hwinformchart4;
 using Ionic.Zip;
 using System;
 using System.Drawing;

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Linq;
 using unvell.ReoGrid;
-using unvell.ReoGrid.Rendering;
-using ReoGridOrigin = unvell.ReoGrid.Rendering.Origin;
 using System.Collections.Generic;
 using System.Resources;
 
