@@ -185,6 +185,7 @@ namespace Tongrami
                     lbEditSet.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
                     lbEditSet.MouseLeave += new System.EventHandler(this.lbEditSet_MouseLeave);
                     lbEditSet.MouseMove += new System.Windows.Forms.MouseEventHandler(this.lbEditSet_MouseMove);
+                    lbEditSet.Click -= new System.EventHandler(this.lbEditSet_Click);
                     lbEditSet.Click += new System.EventHandler(this.lbEditSet_Click);
                     lbEditSet.Cursor = System.Windows.Forms.Cursors.Hand;
 
@@ -205,6 +206,8 @@ namespace Tongrami
 
                     bSideeditCreate = true;
                 }
+                // lbEditSet is shared with the conversion panel, so it is put back here each time.
+                TlpEditNew.Controls.Add(this.lbEditSet, 1, 0);
 
                 TlpSideMenu.ColumnCount = 1;
                 TlpSideMenu.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
@@ -534,6 +537,7 @@ namespace Tongrami
                     lbEditSet.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
                     lbEditSet.MouseLeave += new System.EventHandler(this.lbEditSet_MouseLeave);
                     lbEditSet.MouseMove += new System.Windows.Forms.MouseEventHandler(this.lbEditSet_MouseMove);
+                    lbEditSet.Click -= new System.EventHandler(this.lbEditSet_Click);
                     lbEditSet.Click += new System.EventHandler(this.lbEditSet_Click);
                     lbEditSet.Cursor = System.Windows.Forms.Cursors.Hand;
 
@@ -558,6 +562,7 @@ namespace Tongrami
 
                     bSideChangeCreate = true;
                 }
+                TlpconversionNew.Controls.Add(this.lbEditSet, 1, 2);
 
                 TlpSideMenu.ColumnCount = 1;
                 TlpSideMenu.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
@@ -591,6 +596,152 @@ namespace Tongrami
 
                 lbconversion2.Text = "<";
             }
+        }
+
+        /// <summary>
+        /// 그래프 메뉴 열기/닫기. lbFile_Click과 같은 방식으로, 하위 버튼은 툴바 버튼과 같은 일을 함
+        /// </summary>
+        void lbGraph_Click(object sender, EventArgs e)
+        {
+            TlpSideMenu.Controls.Clear();
+
+            if (!bSideGraph)
+            {
+                bSideGraph = true;
+
+                if (!bSideGraphCreate)
+                {
+                    SideSubMenu(TlpGraphNew,
+                        new Label[] { lbBar, lbcircle, lbPoint, lbstem, lbHistogram, lbBox, lbLine, lbPreemption, lbSimulation },
+                        new string[] { "▶ 막대그래프", "▶ 원,띠,레이더 그래프", "▶ 점그래프", "▶ 줄기와 잎그림", "▶ 히스토그램", "▶ 상자그래프", "▶ 꺾은선그래프", "▶ 산점도", "▶ 시뮬레이션" },
+                        new EventHandler[] { tsbBarGraph_Click, tsbCircleGraph_Click, tsbPointGraph_Click, lbstem_Click, tsbHistogramGraph_Click, tsbBoxGraph_Click, tsbLineGraph_Click, toolStripButton9_Click_1, tsbSimul_Click },
+                        new MouseEventHandler[] { lbBar_MouseMove, lbcircle_MouseMove, lbPoint_MouseMove, lbstem_MouseMove, lbHistogram_MouseMove, lbBox_MouseMove, lbLine_MouseMove, lbPreemption_MouseMove, lbSimulation_MouseMove },
+                        new EventHandler[] { lbBar_MouseLeave, lbcircle_MouseLeave, lbPoint_MouseLeave, lbstem_MouseLeave, lbHistogram_MouseLeave, lbBox_MouseLeave, lbLine_MouseLeave, lbPreemption_MouseLeave, lbSimulation_MouseLeave });
+                    bSideGraphCreate = true;
+                }
+
+                TlpSideMenu.ColumnCount = 1;
+                TlpSideMenu.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
+                TlpSideMenu.Controls.Add(this.TlpFile, 0, 0);
+                TlpSideMenu.Controls.Add(this.TlpEdit, 0, 1);
+                TlpSideMenu.Controls.Add(this.Tlpconversion, 0, 2);
+                TlpSideMenu.Controls.Add(this.TlpGraph, 0, 3);
+                TlpSideMenu.Controls.Add(this.TlpGraphNew, 0, 4);
+                TlpSideMenu.Controls.Add(this.TlpStatistics, 0, 5);
+                TlpSideMenu.Controls.Add(this.TlpHighStatistics, 0, 6);
+                TlpSideMenu.Controls.Add(this.TlpDistribution, 0, 7);
+                TlpSideMenu.Controls.Add(this.TlpEstimate, 0, 8);
+                TlpSideMenu.Controls.Add(this.TlpOpenWindow, 0, 9);
+                TlpSideMenu.Controls.Add(this.TlpTongUse, 0, 10);
+                TlpSideMenu.Location = new System.Drawing.Point(3, 3);
+                DefaultDrawingMenu();
+                TlpSideMenu.Size = new System.Drawing.Size(238, 441);
+                TlpSideMenu.TabIndex = 0;
+
+                TlpGraphNew.BackColor = Color.FromArgb(68, 90, 100);
+                lbGraph2.Text = "∨";
+                BoolInit("그래프");
+            }
+            else
+            {
+                bSideGraph = false;
+
+                DefaultSideMenu();
+
+                lbGraph2.Text = "<";
+            }
+        }
+
+        /// <summary>
+        /// 통계 메뉴 열기/닫기. lbFile_Click과 같은 방식
+        /// </summary>
+        void lbStatistics_Click(object sender, EventArgs e)
+        {
+            TlpSideMenu.Controls.Clear();
+
+            if (!bSideStatistics)
+            {
+                bSideStatistics = true;
+
+                if (!bSideStatisticsCreate)
+                {
+                    SideSubMenu(TlpStatisticsNew,
+                        new Label[] { lbfundamental, lbFrequency, lbCross, lbProbabilityConcept, lbConditionalProbability },
+                        new string[] { "▶ 기초통계량", "▶ 도수분포표", "▶ 교차표", "▶ 확률의 개념", "▶ 조건부확률" },
+                        new EventHandler[] { tsbBasic_Statistics_Click, tsbFrequency_Distribution_Click, tsbCross_Table_Click, lbProbabilityConcept_Click, lbConditionalProbability_Click },
+                        new MouseEventHandler[] { lbfundamental_MouseMove, lbFrequency_MouseMove, lbCross_MouseMove, lbProbabilityConcept_MouseMove, lbConditionalProbability_MouseMove },
+                        new EventHandler[] { lbfundamental_MouseLeave, lbFrequency_MouseLeave, lbCross_MouseLeave, lbProbabilityConcept_MouseLeave, lbConditionalProbability_MouseLeave });
+                    bSideStatisticsCreate = true;
+                }
+
+                TlpSideMenu.ColumnCount = 1;
+                TlpSideMenu.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
+                TlpSideMenu.Controls.Add(this.TlpFile, 0, 0);
+                TlpSideMenu.Controls.Add(this.TlpEdit, 0, 1);
+                TlpSideMenu.Controls.Add(this.Tlpconversion, 0, 2);
+                TlpSideMenu.Controls.Add(this.TlpGraph, 0, 3);
+                TlpSideMenu.Controls.Add(this.TlpStatistics, 0, 4);
+                TlpSideMenu.Controls.Add(this.TlpStatisticsNew, 0, 5);
+                TlpSideMenu.Controls.Add(this.TlpHighStatistics, 0, 6);
+                TlpSideMenu.Controls.Add(this.TlpDistribution, 0, 7);
+                TlpSideMenu.Controls.Add(this.TlpEstimate, 0, 8);
+                TlpSideMenu.Controls.Add(this.TlpOpenWindow, 0, 9);
+                TlpSideMenu.Controls.Add(this.TlpTongUse, 0, 10);
+                TlpSideMenu.Location = new System.Drawing.Point(3, 3);
+                DefaultDrawingMenu();
+                TlpSideMenu.Size = new System.Drawing.Size(238, 441);
+                TlpSideMenu.TabIndex = 0;
+
+                TlpStatisticsNew.BackColor = Color.FromArgb(68, 90, 100);
+                lbStatistics2.Text = "∨";
+                BoolInit("통계");
+            }
+            else
+            {
+                bSideStatistics = false;
+
+                DefaultSideMenu();
+
+                lbStatistics2.Text = "<";
+            }
+        }
+
+        /// <summary>
+        /// 그래프, 통계 하위 버튼과 그 틀을 한 번 만듦. 버튼은 39 pixel 행마다 하나, 가운데 150 pixel 열
+        /// </summary>
+        private void SideSubMenu(TableLayoutPanel panel, Label[] labels, string[] texts, EventHandler[] clicks, MouseEventHandler[] moves, EventHandler[] leaves)
+        {
+            panel.Controls.Clear();
+            panel.ColumnCount = 3;
+            panel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
+            panel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 150F));
+            panel.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            panel.RowCount = labels.Length;
+            for (int i = 0; i < labels.Length; i++)
+            {
+                labels[i].Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
+                labels[i].Size = new System.Drawing.Size(144, 27);
+                labels[i].Text = texts[i];
+                labels[i].TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                labels[i].MouseLeave += leaves[i];
+                labels[i].MouseMove += moves[i];
+                labels[i].Click += clicks[i];
+                labels[i].Cursor = System.Windows.Forms.Cursors.Hand;
+                panel.Controls.Add(labels[i], 1, i);
+                panel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 39F));
+            }
+            panel.Size = new System.Drawing.Size(232, 39 * labels.Length);
+            panel.Font = toolStrip1.Font;
+        }
+
+        void lbProbabilityConcept_Click(object sender, EventArgs e)
+        {
+            ProbabilityConcept();
+        }
+
+        void lbConditionalProbability_Click(object sender, EventArgs e)
+        {
+            ConditionalProbability();
         }
 
         /// <summary>

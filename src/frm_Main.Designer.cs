@@ -25,7 +25,9 @@ namespace Tongrami
         private bool bSideChange = false;
         private bool bSideChangeCreate = false;
         private bool bSideGraph = false;
+        private bool bSideGraphCreate = false;
         private bool bSideStatistics = false;
+        private bool bSideStatisticsCreate = false;
         private bool DataCheckfail = false;
 
         private int Columnindex = 0; // DataCheck : 변수명이 있는 열 수
@@ -100,6 +102,8 @@ namespace Tongrami
         private System.Windows.Forms.TableLayoutPanel TlpFileNew;
         private System.Windows.Forms.TableLayoutPanel TlpEditNew;
         private System.Windows.Forms.TableLayoutPanel TlpconversionNew;
+        private System.Windows.Forms.TableLayoutPanel TlpGraphNew;
+        private System.Windows.Forms.TableLayoutPanel TlpStatisticsNew;
         private System.Windows.Forms.Label lbNewFile;
         private System.Windows.Forms.Label lbExFile;
         private System.Windows.Forms.Label lbCallFile;
@@ -221,6 +225,8 @@ namespace Tongrami
             this.TlpHighStatisticsNew = new System.Windows.Forms.TableLayoutPanel();
             this.TlpDistributionNew = new System.Windows.Forms.TableLayoutPanel();
             this.TlpEstimateNew = new System.Windows.Forms.TableLayoutPanel();
+            this.TlpGraphNew = new System.Windows.Forms.TableLayoutPanel();
+            this.TlpStatisticsNew = new System.Windows.Forms.TableLayoutPanel();
             this.lbNewFile = new System.Windows.Forms.Label();
             this.lbExFile = new System.Windows.Forms.Label();
             this.lbCallFile = new System.Windows.Forms.Label();
@@ -666,6 +672,7 @@ namespace Tongrami
             this.lbGraph.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
             this.lbGraph.Text = "그래프";
             this.lbGraph.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbGraph.Click += new System.EventHandler(this.lbGraph_Click);
             this.lbGraph.MouseLeave += new System.EventHandler(this.lbGraph_MouseLeave);
             this.lbGraph.MouseMove += new System.Windows.Forms.MouseEventHandler(this.lbGraph_MouseMove);
             // 
@@ -702,6 +709,7 @@ namespace Tongrami
             this.lbStatistics.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
             this.lbStatistics.Text = "통계";
             this.lbStatistics.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbStatistics.Click += new System.EventHandler(this.lbStatistics_Click);
             this.lbStatistics.MouseLeave += new System.EventHandler(this.lbStatistics_MouseLeave);
             this.lbStatistics.MouseMove += new System.Windows.Forms.MouseEventHandler(this.lbStatistics_MouseMove);
             // 
@@ -903,10 +911,12 @@ namespace Tongrami
             // MenuSlideTimerUP
             // 
             this.MenuSlideTimerUP.Interval = 10;
+            this.MenuSlideTimerUP.Tick += new System.EventHandler(this.MenuSlideTimerUP_Tick);
             // 
             // MenuSlideTimerDown
             // 
             this.MenuSlideTimerDown.Interval = 10;
+            this.MenuSlideTimerDown.Tick += new System.EventHandler(this.MenuSlideTimerDown_Tick);
             // 
             // TlpMainPanel
             // 

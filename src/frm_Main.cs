@@ -171,6 +171,30 @@ namespace Tongrami
         }
 
         /// <summary>
+        /// SideMenu 접기: 폭을 줄여 0이 되면 타이머 정지
+        /// </summary>
+        private void MenuSlideTimerUP_Tick(object sender, EventArgs e)
+        {
+            TlpSideMenu.Width = Math.Max(TlpSideMenu.Width - 40, 0);
+            if (TlpSideMenu.Width == 0)
+            {
+                MenuSlideTimerUP.Stop();
+            }
+        }
+
+        /// <summary>
+        /// SideMenu 펼치기: 폭을 238까지 늘리면 타이머 정지
+        /// </summary>
+        private void MenuSlideTimerDown_Tick(object sender, EventArgs e)
+        {
+            TlpSideMenu.Width = Math.Min(TlpSideMenu.Width + 40, 238);
+            if (TlpSideMenu.Width == 238)
+            {
+                MenuSlideTimerDown.Stop();
+            }
+        }
+
+        /// <summary>
         /// Group headers such as TlpFile use a two-color scheme: (34,45,50) while hovered and
         /// (47,62,68) at rest.
         /// </summary>
