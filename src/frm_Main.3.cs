@@ -625,7 +625,10 @@ namespace Tongrami
             {
                 wsData.RowHeaders[i].Text = i.ToString();
             }
-            wsData.FocusPos = new ReoGridRange(1, 0, 1, 1).StartPos;
+            if (wsData.FocusPos.Row == 0)
+            {
+                wsData.FocusPos = new CellPosition(1, wsData.FocusPos.Col);
+            }
             wsData.FreezeToCell(1, 0);
 
             Worksheet wsVar = rgc_Variable.CurrentWorksheet;
@@ -827,7 +830,7 @@ namespace Tongrami
                 // settings, 3 document, 4 graph.
                 LoadFile(TotmpPath + "data.txt", 0);
                 LoadFile(TotmpPath + "param.txt", 1);
-                LoadFile(TotmpPath + "Paramsetting.txt", 2);
+                LoadFile(TotmpPath + "paramsetting.txt", 2);
                 LoadFile(TotmpPath + "document.xml", 3);
                 LoadFile(TotmpPath + "graph.xml", 4);
                 this.Text = "예시기관 - 통그라미";

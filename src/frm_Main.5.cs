@@ -970,9 +970,7 @@ namespace Tongrami
 
                 LoadFile(Path + "\\data.txt", 0);
                 LoadFile(Path + "\\param.txt", 1);
-                // The name is spelled "Paramsetting.txt" here and "paramsetting.txt" above; the
-                // Windows file system ignores the difference in case.
-                LoadFile(Path + "\\Paramsetting.txt", 2);
+                LoadFile(Path + "\\paramsetting.txt", 2);
                 LoadFile(Path + "\\document.xml", 3);
                 LoadFile(Path + "\\graph.xml", 4);
             }
