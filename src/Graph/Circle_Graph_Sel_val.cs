@@ -120,6 +120,7 @@ namespace Tongrami.Graph
                 p.AddBar(ca.Labels[k], pts, ca.Colors[k]).Bar.Fill = new Fill(ca.Colors[k]);
             }
             GraphWindow.CatAxis(p.YAxis, groups);
+            p.YAxis.Scale.IsReverse = true;
             p.YAxis.MajorGrid.IsVisible = false;
             p.XAxis.Scale.Min = 0;
             p.XAxis.Scale.Max = 100;

@@ -80,6 +80,7 @@ namespace Tongrami.Graph
             zgc.Visible = false;
             txtText.Visible = true;
             txtText.Text = text;
+            Shown += (s, e) => txtText.Select(0, 0);
         }
 
         /// <summary>
@@ -95,6 +96,7 @@ namespace Tongrami.Graph
                 m.Title.Text = title;
                 m.Title.IsVisible = true;
                 m.Title.FontSpec.Size = 12;
+                foreach (GraphPane p in m.PaneList) p.IsFontsScaled = false;
             }
             using (Graphics g = zgc.CreateGraphics())
             {
