@@ -926,7 +926,7 @@ namespace Tongrami.Conversion
                     {
                         strItem = (string)altCalTree[j];
                         strItem = strItem.Trim();
-                        if (strItem == ast_CalcType[i])
+                        if (ast_CalcType.Contains(strItem))
                         {
                             //계산식 트리에서 수학 연산자의 앞,뒤에 - (음수) 표현 처리시 제외
                             if (j == aStartPos || j == altCalTree.Count - 1)
@@ -960,7 +960,7 @@ namespace Tongrami.Conversion
                         }
                     }
                     //수학 연산자를 찾지 못하면 빠져 나감
-                    if (strItem != ast_CalcType[i])
+                    if (!ast_CalcType.Contains(strItem))
                         break;//현재 리프노드만 계산하고 내려감
                 }
             }
