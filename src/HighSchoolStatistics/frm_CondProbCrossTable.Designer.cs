@@ -61,7 +61,7 @@ namespace Tongrami.HighSchoolStatistics
             this.TlpLayOut.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TlpLayOut.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 33F));
             this.TlpLayOut.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 0F));
-            this.TlpLayOut.Controls.Add(this.btnOption, 0, 0);
+            this.TlpLayOut.Controls.Add(this.btnOption, 1, 0);
             this.TlpLayOut.Controls.Add(this.tab_Grid, 0, 0);
             this.TlpLayOut.Controls.Add(this.tabControl2, 2, 0);
             this.TlpLayOut.Dock = System.Windows.Forms.DockStyle.Fill;

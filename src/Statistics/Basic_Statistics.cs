@@ -132,11 +132,11 @@ namespace Tongrami.Statistics {
                         for (int k = 0; k < strTypeArray.Count; k++) {
                             List<String> tmpValue = new List<String>();
                             // Values for a table come from myListArray rows whose field 0 matches
-                            // the group index and whose field 3 matches the category. Field 2
-                            // holds the value.
+                            // the group index, field 1 this analysis variable and field 3 the
+                            // category. Field 2 holds the value.
                             for (int l = 0; l < LGSV.myListArray.Count(); l++) {
 
-                                if (LGSV.myListArray[l][0].ToString().Equals(i.ToString())) {
+                                if (LGSV.myListArray[l][0].ToString().Equals(i.ToString()) && LGSV.myListArray[l][1].Equals(j.ToString())) {
                                     if (LGSV.myListArray[l][3].ToString().Equals(strTypeArray[k]))
                                         tmpValue.Add(LGSV.myListArray[l][2].ToString());
                                 }
@@ -419,6 +419,9 @@ namespace Tongrami.Statistics {
                             strMissingCount_int++;
                     }
                     string strMissingCount = strMissingCount_int.ToString();
+                    // The blanks are counted above; every figure below is taken over the numbers
+                    // alone.
+                    strValue = strValue.Where(s => s != "").ToArray();
 
                     for (int k = 0; k < strValue.Count(); k++) {
                         for (int l = 0; l < strValue.Count() - 1; l++) {
@@ -446,7 +449,7 @@ namespace Tongrami.Statistics {
                     String strSum = DecimalSet(dSum);
                     // The mean divides by the non-blank count. Example: {"", "3", "5"} sums to 8
                     // over 2 values, giving 4.
-                    String strAverage = DecimalSet(dSum / (strValue.Count() - strMissingCount_int));
+                    String strAverage = DecimalSet(dSum / strValue.Count());
 
                     string CenerData = String.Empty;
                     string strMin = String.Empty;
@@ -457,14 +460,11 @@ namespace Tongrami.Statistics {
                         strMax = DecimalSet(0);
                     }
                     else {
-                        CenerData = DecimalSet(Convert.ToDouble(strValue[strValue.Count() / 2]));
-                        // Blanks are sorted to the front, so the first number sits at index
-                        // strMissingCount_int. Example: {"", "", "2", "7"} has two missing, so the
-                        // minimum is strValue[2] = "2".
-                        if (strMissingCount_int > 0)
-                            strMin = DecimalSet(Convert.ToDouble(strValue[strMissingCount_int]));
-                        else
-                            strMin = DecimalSet(Convert.ToDouble(strValue[0]));
+                        // With an even count the two middle values are averaged, as in the
+                        // grouped branch. Example: {1, 2, 3, 4} gives 2.5.
+                        int nMid = strValue.Count() / 2;
+                        CenerData = DecimalSet(strValue.Count() % 2 == 0 ? (Convert.ToDouble(strValue[nMid - 1]) + Convert.ToDouble(strValue[nMid])) / 2 : Convert.ToDouble(strValue[nMid]));
+                        strMin = DecimalSet(Convert.ToDouble(strValue[0]));
                         strMax = DecimalSet(Convert.ToDouble(strValue[strValue.Count() - 1]));
                     }
 
@@ -501,6 +501,11 @@ namespace Tongrami.Statistics {
                             }
                         }
                     }
+                    // The last run has no following change to close it, so it is checked once
+                    // more here and appended after the loop below.
+                    bool bLastRun = dodsoat >= maxCount;
+                    if (bLastRun)
+                        maxCount = dodsoat;
 
                     for(int k = 0; k < strValue.Count(); k++)
                     {
@@ -520,6 +525,8 @@ namespace Tongrami.Statistics {
                         }
                     }
 
+                    if (bLastRun)
+                        modeArray[0] = dodsoat_1 == 0 ? mode : modeArray[0] + "," + mode;
                     string modeResult = modeArray[0].ToString();
 
                     // Same deviation, range and quartile steps as the grouped branch, with the
@@ -1339,8 +1346,8 @@ namespace Tongrami.Statistics {
             tlpDataInfo.Controls.Add(lbRange, 5, 2);
             tlpDataInfo.Controls.Add(lbnull_1, 5, 3);
             tlpDataInfo.Controls.Add(lbnull_2, 4, 3);
-            tlpDataInfo.Controls.Add(Deviation_Name, 3, 3);
-            tlpDataInfo.Controls.Add(Deviation, 2, 3);
+            tlpDataInfo.Controls.Add(Deviation_Name, 2, 3);
+            tlpDataInfo.Controls.Add(Deviation, 3, 3);
             tlpDataInfo.Controls.Add(Dispersion, 1, 3);
             tlpDataInfo.Controls.Add(Dispersion_Name, 0, 3);
             tlpDataInfo.RowCount = 4;
@@ -1606,7 +1613,7 @@ namespace Tongrami.Statistics {
             this.TlpLayOut.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.TlpLayOut.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 33F));
             this.TlpLayOut.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 0F));
-            this.TlpLayOut.Controls.Add(this.btnOption, 0, 0);
+            this.TlpLayOut.Controls.Add(this.btnOption, 1, 0);
             this.TlpLayOut.Controls.Add(this.tab_Grid, 0, 0);
             this.TlpLayOut.Controls.Add(this.tabControl2, 2, 0);
             this.TlpLayOut.Dock = System.Windows.Forms.DockStyle.Fill;

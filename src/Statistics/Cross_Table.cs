@@ -157,6 +157,8 @@ namespace Tongrami.Statistics
                                 rgc_data[k].Text = "reoGridControl1";
                                 rgc_data[k].SetSettings(unvell.ReoGrid.WorkbookSettings.View_ShowSheetTabControl, false);
                                 rgc_data[k].SetSettings(unvell.ReoGrid.WorkbookSettings.View_ShowScrolls, true);
+                                // As in the ungrouped branch, the grid fills its layout cell.
+                                rgc_data[k].Dock = DockStyle.Fill;
 
                                 InitGroupGrid(ii, j, k, delLin, delCol, delGrp, rgc_data[k]);
 
@@ -514,7 +516,7 @@ namespace Tongrami.Statistics
                             rowRatio = 0;
                         }
 
-                        sheet.Cells[row + 1, column].Data = rowRatio.ToString();
+                        sheet.Cells[row + 1, column].Data = rowRatio;
                         sheet.SetRangeDataFormat(row + 1, column, 1, 1, CellDataFormatFlag.Number, new NumberDataFormatter.NumberFormatArgs() { DecimalPlaces = 2 });
                         sheet.Cells[row + 1, column].Style.HAlign = ReoGridHorAlign.Left;
                         // Percent rows start hidden. The 행%, 열% and 전체% check boxes show them
@@ -766,8 +768,9 @@ namespace Tongrami.Statistics
 
                     for (int bb = 0; bb < LGSV.myList.Count(); bb++)
                     {
-                        // Field 3 must equal the column value and field 2 the row value.
-                        if (LGSV.myList[bb][3].Equals(b3) && LGSV.myList[bb][2].Equals(b2))
+                        // Fields 0 and 1 must name this row and column variable (j, k), field 3
+                        // must equal the column value and field 2 the row value.
+                        if (LGSV.myList[bb][0].Equals(j.ToString()) && LGSV.myList[bb][1].Equals(k.ToString()) && LGSV.myList[bb][3].Equals(b3) && LGSV.myList[bb][2].Equals(b2))
                         {
                             flag++;
                         }
@@ -836,7 +839,7 @@ namespace Tongrami.Statistics
                         }
 
                         double rowRatio = ratio / Convert.ToDouble(rowsum) * 100;
-                        sheet.Cells[row + 1, column].Data = rowRatio.ToString();
+                        sheet.Cells[row + 1, column].Data = rowRatio;
                         sheet.SetRangeDataFormat(row + 1, column, 1, 1, CellDataFormatFlag.Number, new NumberDataFormatter.NumberFormatArgs() { DecimalPlaces = 2 });
                         sheet.Cells[row + 1, column].Style.HAlign = ReoGridHorAlign.Left;
                         sheet.HideRows(row + 1, 1);
