@@ -119,7 +119,8 @@ namespace Tongrami.Tests
         public void SampleAvgDistribution_from_a_column_and_from_a_normal_population()
         {
             // Population 2, 4, 6, 8: μ = 5, σ = √5 (divided by N); means of samples of 2 spread by
-            // σ/√2 = 1.5811. 10000 samples put the simulated mean within 0.1 and the sd within 0.05.
+            // σ/√2 = 1.5811. With 10000 samples the simulated mean and sd fall within these bounds but
+            // once in far more than a million runs (over 5 standard errors).
             using (frm_Main main = Main(new[] { "x", "2", "4", "6", "8" }))
             {
                 double mm = 0, sdm = 0, mu = 0, se = 0;
@@ -141,7 +142,7 @@ namespace Tongrami.Tests
                 Assert.Equal(5, mu);
                 Assert.Equal(1.5811, se);
                 Assert.InRange(mm, 4.9, 5.1);
-                Assert.InRange(sdm, 1.53, 1.63);
+                Assert.InRange(sdm, 1.52, 1.64);
             }
             // With no data the dialog offers only the normal population: N(50, 10²), n = 25.
             using (frm_Main main = new frm_Main())
@@ -160,8 +161,8 @@ namespace Tongrami.Tests
                     Assert.Equal(2, Num(d, "σ/√n"));
                 });
                 Assert.Equal(new[] { "표준편차 σ에 0보다 큰 수를 입력해야 합니다." }, msgs);
-                Assert.InRange(mm, 49.9, 50.1);
-                Assert.InRange(sdm, 1.93, 2.07);
+                Assert.InRange(mm, 49.88, 50.12);
+                Assert.InRange(sdm, 1.92, 2.08);
             }
         }
 
@@ -178,7 +179,7 @@ namespace Tongrami.Tests
                     Set(d, "txtCount", "60000");
                     Run(d);
                     // 60000 throws: the relative frequency of a six is within 0.01 (6.5 sd) of 1/6.
-                    Assert.Equal(Num(d, "사건이 일어난 횟수") / 60000, Num(d, "상대도수"), 4);
+                    Assert.Equal((Num(d, "사건이 일어난 횟수") / 60000).ToString("0.####"), Text(d, "상대도수"));
                     Assert.Equal(0.1667, Num(d, "수학적 확률"));
                     Assert.InRange(Num(d, "상대도수"), 1.0 / 6 - 0.01, 1.0 / 6 + 0.01);
                 });
@@ -253,6 +254,212 @@ namespace Tongrami.Tests
                 Assert.Equal(0.7287, exact);
                 Assert.Equal(0.6827, approx);
                 Assert.Equal(0.7287, corrected);
+            }
+        }
+        [Fact]
+        public void PopulationMeanEstimation_from_a_column_and_from_typed_figures()
+        {
+            // x = 3 5 7 9 11 4 8: x̄ = 6.714286, s = 2.870208, s/√7 = 1.084837; 95%: z = 1.959964,
+            // 6.714286 ± 2.126241 = [4.588045, 8.840527].
+            using (frm_Main main = Main(new[] { "x", "3", "5", "7", "9", "11", "4", "8" }, new[] { "y", "3", "x1" }, new[] { "z", "4" }))
+            {
+                List<string> msgs = Job<frm_PopAvgAndConfidenceIntervalEstimation>(main, "SampleAvgEstimation", d =>
+                {
+                    Run(d);
+                    Pick(d, "cboVar", "V2:y");
+                    Run(d);
+                    Pick(d, "cboVar", "V3:z");
+                    Run(d);
+                    Pick(d, "cboVar", "V1:x");
+                    Run(d);
+                    Assert.Equal(7, Num(d, "표본의 크기 n"));
+                    Assert.Equal(6.7143, Num(d, "표본평균"));
+                    Assert.Equal(2.8702, Num(d, "표준편차"));
+                    Assert.Equal(1.0848, Num(d, "표준오차 s/√n"));
+                    Assert.Equal(4.588, Num(d, "신뢰구간 하한"));
+                    Assert.Equal(8.8405, Num(d, "신뢰구간 상한"));
+                });
+                Assert.Equal(new[]
+                {
+                    "변수를 선택해야 합니다.",
+                    "V2:y에 숫자가 아닌 값(x1)이 있습니다.",
+                    "V3:z에 자료가 2개 이상 있어야 합니다."
+                }, msgs);
+            }
+            // No data: typed x̄ = 170, s = 10, n = 100 at 99%: 170 ± 2.575829 · 1.
+            using (frm_Main main = new frm_Main())
+            {
+                List<string> msgs = Job<frm_PopAvgAndConfidenceIntervalEstimation>(main, "SampleAvgEstimation", d =>
+                {
+                    Set(d, "txtMean", "170");
+                    Set(d, "txtSD", "0");
+                    Run(d);
+                    Set(d, "txtSD", "10");
+                    Set(d, "txtN", "100");
+                    Pick(d, "cboLevel", "99%");
+                    Run(d);
+                    Assert.Equal(2.5758, Num(d, "z(α/2)"));
+                    Assert.Equal(167.4242, Num(d, "신뢰구간 하한"));
+                    Assert.Equal(172.5758, Num(d, "신뢰구간 상한"));
+                });
+                Assert.Equal(new[] { "표준편차에 0보다 큰 수를 입력해야 합니다." }, msgs);
+            }
+        }
+
+        [Fact]
+        public void PopulationProportionEstimation_counts_the_success_value()
+        {
+            // 3 of 8 are 남: p̂ = 0.375, √(p̂(1-p̂)/8) = 0.171163; 90%: z = 1.644854,
+            // [0.093461, 0.656539].
+            using (frm_Main main = Main(new[] { "성별", "남", "여", "여", "남", "여", "", "여", "남", "여" }))
+            {
+                List<string> msgs = Job<frm_PopulationProportionEstimation>(main, "PopulationProportionEstimation", d =>
+                {
+                    Pick(d, "cboVar", "V1:성별");
+                    Run(d);
+                    Pick(d, "cboValue", "남");
+                    Pick(d, "cboLevel", "90%");
+                    Run(d);
+                    Assert.Equal(3, Num(d, "성공 횟수 x"));
+                    Assert.Equal(8, Num(d, "시행 횟수 n"));
+                    Assert.Equal(0.375, Num(d, "표본비율 p̂ = x/n"));
+                    Assert.Equal(0.1712, Num(d, "표준오차 √(p̂(1-p̂)/n)"));
+                    Assert.Equal(0.0935, Num(d, "신뢰구간 하한"));
+                    Assert.Equal(0.6565, Num(d, "신뢰구간 상한"));
+                    // Typed x = 40 of n = 100 at 95%: 0.4 ± 1.959964 · 0.04899 = [0.303982, 0.496018].
+                    Check(d, "rdoInput");
+                    Set(d, "txtN", "100");
+                    Set(d, "txtX", "140");
+                    Run(d);
+                    Set(d, "txtX", "40");
+                    Pick(d, "cboLevel", "95%");
+                    Run(d);
+                    Assert.Equal(0.304, Num(d, "신뢰구간 하한"));
+                    Assert.Equal(0.496, Num(d, "신뢰구간 상한"));
+                });
+                Assert.Equal(new[] { "성공으로 볼 값을 선택해야 합니다.", "성공 횟수 x에 0 이상 n 이하의 정수를 입력해야 합니다." }, msgs);
+            }
+        }
+
+        [Fact]
+        public void PopulationMeanZTest_statistic_p_value_and_decision()
+        {
+            // x = 52 48 55 51 49 53: x̄ = 51.3333; σ = 2, μ0 = 50: Z = 1.3333 / (2/√6) = 1.63299.
+            // H1: μ > 50 at α = 0.1: p = 0.051235 < 0.1, region Z ≥ 1.2816.
+            using (frm_Main main = Main(new[] { "x", "52", "48", "55", "51", "49", "53" }))
+            {
+                List<string> msgs = Job<frm_StatisticalHypothesisTesting>(main, "StatisticalHypothesisTesting", d =>
+                {
+                    Pick(d, "cboVar", "V1:x");
+                    Set(d, "txtMu0", "50");
+                    Run(d);
+                    Set(d, "txtSigma", "2");
+                    Pick(d, "cboAlt", "μ > μ0 (우측)");
+                    Pick(d, "cboAlpha", "0.1");
+                    Run(d);
+                    Assert.Equal(51.3333, Num(d, "표본평균"));
+                    Assert.Equal(1.633, Num(d, "검정통계량 Z"));
+                    Assert.Equal(0.0512, Num(d, "유의확률"));
+                    Assert.Equal("Z ≥ 1.2816", Text(d, "기각역"));
+                    Assert.Equal("귀무가설을 기각함", Text(d, "결정"));
+                    // Typed x̄ = 103, n = 36, σ = 12, μ0 = 100, H1: μ < 100: Z = 1.5, p = Φ(1.5) = 0.933193.
+                    Check(d, "rdoInput");
+                    Set(d, "txtMean", "103");
+                    Set(d, "txtN", "36");
+                    Set(d, "txtSigma", "12");
+                    Set(d, "txtMu0", "100");
+                    Pick(d, "cboAlt", "μ < μ0 (좌측)");
+                    Run(d);
+                    Assert.Equal(1.5, Num(d, "검정통계량 Z"));
+                    Assert.Equal(0.9332, Num(d, "유의확률"));
+                    Assert.Equal("Z ≤ -1.2816", Text(d, "기각역"));
+                    Assert.Equal("귀무가설을 기각하지 않음", Text(d, "결정"));
+                });
+                Assert.Equal(new[] { "모표준편차 σ에 0보다 큰 수를 입력해야 합니다." }, msgs);
+            }
+        }
+
+        [Fact]
+        public void PopulationProportionTest_two_sided()
+        {
+            // x = 60 of n = 100, p0 = 0.5: Z = 0.1 / 0.05 = 2, p = 2(1 - Φ(2)) = 0.0455 < 0.05.
+            using (frm_Main main = new frm_Main())
+            {
+                List<string> msgs = Job<frm_TestProportion>(main, "PopulationProportionTesting", d =>
+                {
+                    Set(d, "txtX", "60");
+                    Set(d, "txtN", "100");
+                    Set(d, "txtP0", "1");
+                    Run(d);
+                    Set(d, "txtP0", "0.5");
+                    Run(d);
+                    Assert.Equal(0.05, Num(d, "√(p0(1-p0)/n)"));
+                    Assert.Equal(2, Num(d, "검정통계량 Z"));
+                    Assert.Equal(0.0455, Num(d, "유의확률"));
+                    Assert.Equal("|Z| ≥ 1.96", Text(d, "기각역"));
+                    Assert.Equal("귀무가설을 기각함", Text(d, "결정"));
+                });
+                Assert.Equal(new[] { "귀무가설의 p0에 0보다 크고 1보다 작은 수를 입력해야 합니다." }, msgs);
+            }
+        }
+
+        [Fact]
+        public void IndependentSampleTtest_pooled()
+        {
+            // a: x̄ = 13, s² = 5.6 (n 6); b: x̄ = 15.285714, s² = 3.238095 (n 7);
+            // sp² = (5 · 5.6 + 6 · 3.238095) / 11 = 4.311688; t = -2.285714 / √(sp²(1/6 + 1/7))
+            // = -1.978569, df 11, two-sided p = 0.073449 ≥ 0.05.
+            using (frm_Main main = Main(new[] { "a", "12", "15", "11", "14", "16", "10" }, new[] { "b", "14", "15", "14", "17", "18", "13", "16" }))
+            {
+                List<string> msgs = Job<frm_IndependentSampleTtest>(main, "IndependentSampleTtest", d =>
+                {
+                    Pick(d, "cboVar1", "V1:a");
+                    Run(d);
+                    Pick(d, "cboVar2", "V1:a");
+                    Run(d);
+                    Pick(d, "cboVar2", "V2:b");
+                    Run(d);
+                    Assert.Equal(5.6, Num(d, "표본 1 분산"));
+                    Assert.Equal(15.2857, Num(d, "표본 2 평균"));
+                    Assert.Equal(3.2381, Num(d, "표본 2 분산"));
+                    Assert.Equal(4.3117, Num(d, "합동분산 sp²"));
+                    Assert.Equal(-1.9786, Num(d, "검정통계량 t"));
+                    Assert.Equal(11, Num(d, "자유도"));
+                    Assert.Equal(0.0734, Num(d, "유의확률"));
+                    Assert.Equal("|t| ≥ 2.201", Text(d, "기각역"));
+                    Assert.Equal("귀무가설을 기각하지 않음", Text(d, "결정"));
+                });
+                Assert.Equal(new[] { "변수를 선택해야 합니다.", "서로 다른 두 변수를 선택해야 합니다." }, msgs);
+            }
+        }
+
+        [Fact]
+        public void MatchingSampleTtest_pairs_rows_and_leaves_out_blanks()
+        {
+            // Row 5 has no 후 and is left out. d = -2 0 -3 -3 -2 -3: d̄ = -2.166667, sd = 1.169045,
+            // t = -4.539797, df 5, two-sided p = 0.006170 < 0.05.
+            using (frm_Main main = Main(new[] { "전", "12", "15", "11", "14", "13", "16", "10" },
+                                        new[] { "후", "14", "15", "14", "17", "", "18", "13" },
+                                        new[] { "메모", "1", "둘" }))
+            {
+                List<string> msgs = Job<frm_MatchingSampleTtest>(main, "MatchingSampleTtest", d =>
+                {
+                    Run(d);
+                    Pick(d, "cboVar1", "V1:전");
+                    Pick(d, "cboVar2", "V3:메모");
+                    Run(d);
+                    Pick(d, "cboVar2", "V2:후");
+                    Run(d);
+                    Assert.Equal(6, Num(d, "짝의 수 n"));
+                    Assert.Equal(1, Num(d, "뺀 행 (한쪽이 빈칸)"));
+                    Assert.Equal(-2.1667, Num(d, "차이(표본1 - 표본2)의 평균"));
+                    Assert.Equal(1.169, Num(d, "차이의 표준편차 sd"));
+                    Assert.Equal(-4.5398, Num(d, "검정통계량 t"));
+                    Assert.Equal(5, Num(d, "자유도"));
+                    Assert.Equal(0.0062, Num(d, "유의확률"));
+                    Assert.Equal("귀무가설을 기각함", Text(d, "결정"));
+                });
+                Assert.Equal(new[] { "변수를 선택해야 합니다.", "2행에 숫자가 아닌 값이 있습니다." }, msgs);
             }
         }
     }

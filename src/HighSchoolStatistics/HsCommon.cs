@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using MathNet.Numerics.Distributions;
 using unvell.ReoGrid;
@@ -123,6 +124,50 @@ namespace Tongrami.HighSchoolStatistics
         public static bool IsInt(double v)
         {
             return v == Math.Floor(v);
+        }
+
+        /// <summary>자료를 쓸 수 있으면(ok) 자료의 변수를, 아니면 직접 입력을 고른다.</summary>
+        public static void Source(RadioButton rdoData, RadioButton rdoInput, ComboBox cboVar, bool ok)
+        {
+            rdoData.Enabled = cboVar.Enabled = ok;
+            rdoData.Checked = ok;
+            rdoInput.Checked = !ok;
+        }
+
+        /// <summary>고른 변수의 서로 다른 값들을 cboValue에 넣는다.</summary>
+        public static void FillValues(frm_Main main, ComboBox cboVar, ComboBox cboValue)
+        {
+            cboValue.Items.Clear();
+            int col = Column(cboVar);
+            if (col >= 0) cboValue.Items.AddRange(Values(main, col).Distinct().OrderBy(v => v).ToArray());
+        }
+
+        /// <summary>
+        /// 성공 횟수 x와 시행 횟수 n. data이면 고른 변수에서 고른 값의 개수와 값 전체의 개수,
+        /// 아니면 입력칸의 수. 잘못되었으면 알리고 false.
+        /// </summary>
+        public static bool Proportion(frm_Main main, string title, bool data, ComboBox cboVar, ComboBox cboValue,
+            TextBox txtX, TextBox txtN, out double x, out double n)
+        {
+            x = n = 0;
+            if (data)
+            {
+                int col = Column(cboVar);
+                string hit = cboValue.Text;
+                if (col < 0) main.MessageBoxShow(title, "변수를 선택해야 합니다.");
+                else if (cboValue.SelectedIndex < 0) main.MessageBoxShow(title, "성공으로 볼 값을 선택해야 합니다.");
+                else
+                {
+                    List<string> vs = Values(main, col);
+                    n = vs.Count;
+                    x = vs.Count(v => v == hit);
+                    return true;
+                }
+                return false;
+            }
+            if (!Num(main, title, txtN, v => v >= 1 && IsInt(v), "시행 횟수 n에 1 이상의 정수를 입력해야 합니다.", out n)) return false;
+            double nn = n;
+            return Num(main, title, txtX, v => v >= 0 && v <= nn && IsInt(v), "성공 횟수 x에 0 이상 n 이하의 정수를 입력해야 합니다.", out x);
         }
         #endregion
 
