@@ -119,8 +119,8 @@ namespace Tongrami.Tests
         public void SampleAvgDistribution_from_a_column_and_from_a_normal_population()
         {
             // Population 2, 4, 6, 8: μ = 5, σ = √5 (divided by N); means of samples of 2 spread by
-            // σ/√2 = 1.5811. With 10000 samples the simulated mean and sd fall within these bounds but
-            // once in far more than a million runs (over 5 standard errors).
+            // σ/√2 = 1.5811. With 10000 samples the simulated mean and sd stay within these bounds
+            // (each more than 5 standard errors wide) in all but about one run in a million.
             using (frm_Main main = Main(new[] { "x", "2", "4", "6", "8" }))
             {
                 double mm = 0, sdm = 0, mu = 0, se = 0;

@@ -54,6 +54,8 @@ namespace Tongrami.HighSchoolStatistics
 
             GraphPane gp = HsCommon.Pane(zgcChart, "이항분포 B(" + n + ", " + p + ")", "X", "P(X = k)");
             HsCommon.Bars(gp, "P(X = k)", ks, ps, "#4F81BD", 0.3f);
+            gp.XAxis.Scale.Min = -1;
+            gp.XAxis.Scale.Max = n + 1;
             HsCommon.Draw(zgcChart);
         }
 

@@ -72,6 +72,8 @@ namespace Tongrami.HighSchoolStatistics
             HsCommon.Bars(gp, "P(X = k)", ks, pout, "#9BBB59", 0.2f);
             HsCommon.Bars(gp, a + " ≤ k ≤ " + b, ks, pin, "#4F81BD", 0.2f);
             gp.BarSettings.Type = BarType.Overlay;
+            gp.XAxis.Scale.Min = -1;
+            gp.XAxis.Scale.Max = n + 1;
             double[] cx = new double[201], cy = new double[201];
             for (int i = 0; i <= 200; i++)
             {
