@@ -29,6 +29,7 @@ namespace Tongrami.HighSchoolStatistics
         public frm_BinomialDistribution(frm_Main main)
         {
             InitializeComponent();
+            HsCommon.Pane(zgcChart, "", "", "");
             frmmain = main;
         }
 

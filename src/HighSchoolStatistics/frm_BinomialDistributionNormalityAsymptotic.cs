@@ -32,6 +32,7 @@ namespace Tongrami.HighSchoolStatistics
         public frm_BinomialDistributionNormalityAsymptotic(frm_Main main)
         {
             InitializeComponent();
+            HsCommon.Pane(zgcChart, "", "", "");
             frmmain = main;
         }
 

@@ -29,6 +29,7 @@ namespace Tongrami.HighSchoolStatistics
         public frm_ProbabilityConcept(frm_Main main)
         {
             InitializeComponent();
+            HsCommon.Pane(zgcChart, "", "", "");
             frmmain = main;
             cboEvent.Items.AddRange(new object[] { "동전: 앞면", "동전: 뒷면" });
             for (int i = 1; i <= 6; i++) cboEvent.Items.Add("주사위: " + i + "의 눈");

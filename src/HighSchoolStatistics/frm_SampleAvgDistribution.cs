@@ -39,6 +39,7 @@ namespace Tongrami.HighSchoolStatistics
         public frm_SampleAvgDistribution(frm_Main main, bool blDataOk)
         {
             InitializeComponent();
+            HsCommon.Pane(zgcChart, "", "", "");
             frmmain = main;
             HsCommon.FillColumns(frmmain, cboVar, true);
             // 자료가 없으면 정규모집단만 쓸 수 있다.
