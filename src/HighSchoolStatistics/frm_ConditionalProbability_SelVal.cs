@@ -49,36 +49,7 @@ namespace Tongrami.HighSchoolStatistics
             InitializeComponent();
             frmmain = main;
 
-            Worksheet sheet = frmmain.rgc_Data.CurrentWorksheet;
-            for (int i = 0; i < sheet.ColumnCount; i++)
-            {
-                if (CellText(sheet, 0, i) != "")
-                {
-                    lstVal.Items.Add("V" + (i + 1).ToString() + ":" + CellText(sheet, 0, i));
-                }
-            }
-        }
-
-        private static string CellText(Worksheet sheet, int row, int col)
-        {
-            object data = sheet.Cells[row, col].Data;
-            return data == null ? "" : data.ToString().Trim();
-        }
-
-        /// <summary>
-        /// "V3:성별" -> data column 2.
-        /// </summary>
-        private static int ColOf(object item)
-        {
-            return Convert.ToInt32(item.ToString().Split(':')[0].Substring(1)) - 1;
-        }
-
-        private static void MoveItem(ListBox from, ListBox to)
-        {
-            if (from.SelectedItem == null)
-                return;
-            to.Items.Add(from.SelectedItem);
-            from.Items.Remove(from.SelectedItem);
+            Statistics.Basic_Statistics_Sel_Val.AddVariables(frmmain, lstVal, false);
         }
 
         /// <summary>
@@ -86,13 +57,13 @@ namespace Tongrami.HighSchoolStatistics
         /// </summary>
         private void btnMove_Click(object sender, EventArgs e)
         {
-            if (sender == btnLineDel) MoveItem(lstLineVal, lstVal);
-            else if (sender == btnColumnDel) MoveItem(lstColumnVal, lstVal);
+            if (sender == btnLineDel) Statistics.Basic_Statistics_Sel_Val.MoveItem(lstLineVal, lstVal);
+            else if (sender == btnColumnDel) Statistics.Basic_Statistics_Sel_Val.MoveItem(lstColumnVal, lstVal);
             else if (sender == btnLineAdd && lstLineVal.Items.Count > 0)
                 frmmain.MessageBoxShow("조건부확률", "행변수는 하나만 선택할 수 있습니다.");
             else if (sender == btnColumnAdd && lstColumnVal.Items.Count > 0)
                 frmmain.MessageBoxShow("조건부확률", "열변수는 하나만 선택할 수 있습니다.");
-            else MoveItem(lstVal, sender == btnLineAdd ? lstLineVal : lstColumnVal);
+            else Statistics.Basic_Statistics_Sel_Val.MoveItem(lstVal, sender == btnLineAdd ? lstLineVal : lstColumnVal);
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -110,23 +81,23 @@ namespace Tongrami.HighSchoolStatistics
 
             Worksheet sheet = frmmain.rgc_Data.CurrentWorksheet;
             Worksheet vSheet = frmmain.rgc_Variable.CurrentWorksheet;
-            int nLineCol = ColOf(lstLineVal.Items[0]);
-            int nColumnCol = ColOf(lstColumnVal.Items[0]);
+            int nLineCol = Statistics.Basic_Statistics_Sel_Val.ColOf(lstLineVal.Items[0]);
+            int nColumnCol = Statistics.Basic_Statistics_Sel_Val.ColOf(lstColumnVal.Items[0]);
 
             // Rows up to the last one holding either value are data rows; those with a blank
             // are left out and counted.
             int nLast = 0;
             for (int r = 1; r < sheet.RowCount; r++)
             {
-                if (CellText(sheet, r, nLineCol) + CellText(sheet, r, nColumnCol) != "")
+                if (Statistics.Basic_Statistics_Sel_Val.CellText(sheet, r, nLineCol) + Statistics.Basic_Statistics_Sel_Val.CellText(sheet, r, nColumnCol) != "")
                     nLast = r;
             }
             myList.Clear();
             nDropDataRowCnt = 0;
             for (int r = 1; r <= nLast; r++)
             {
-                string sLine = CellText(sheet, r, nLineCol);
-                string sColumn = CellText(sheet, r, nColumnCol);
+                string sLine = Statistics.Basic_Statistics_Sel_Val.CellText(sheet, r, nLineCol);
+                string sColumn = Statistics.Basic_Statistics_Sel_Val.CellText(sheet, r, nColumnCol);
                 if (sLine == "" || sColumn == "")
                     nDropDataRowCnt++;
                 else
@@ -138,8 +109,8 @@ namespace Tongrami.HighSchoolStatistics
                 return;
             }
 
-            strLineValSub = new string[] { CellText(vSheet, nLineCol, 1) };
-            strValSub = new string[] { CellText(vSheet, nColumnCol, 1) };
+            strLineValSub = new string[] { Statistics.Basic_Statistics_Sel_Val.CellText(vSheet, nLineCol, 1) };
+            strValSub = new string[] { Statistics.Basic_Statistics_Sel_Val.CellText(vSheet, nColumnCol, 1) };
 
             frm_CondProbCrossTable frm = new frm_CondProbCrossTable(this);
             frm.StartPosition = FormStartPosition.CenterScreen;

@@ -58,18 +58,27 @@ namespace Tongrami.Statistics
             InitializeComponent();
             frmmain = main;
 
-            Worksheet sheet = frmmain.rgc_Data.CurrentWorksheet;
-            Worksheet vSheet = frmmain.rgc_Variable.CurrentWorksheet;
+            AddVariables(frmmain, lstVal, true);
+        }
+
+        /// <summary>
+        /// Lists the data grid's named variables as "V{n}:{name}"; with bNumeric the columns
+        /// typed "문자형" are left out. The other selection dialogs use it too.
+        /// </summary>
+        internal static void AddVariables(frm_Main main, ListBox lst, bool bNumeric)
+        {
+            Worksheet sheet = main.rgc_Data.CurrentWorksheet;
+            Worksheet vSheet = main.rgc_Variable.CurrentWorksheet;
             for (int i = 0; i < sheet.ColumnCount; i++)
             {
-                if (CellText(sheet, 0, i) != "" && CellText(vSheet, i, 4) != "문자형")
+                if (CellText(sheet, 0, i) != "" && !(bNumeric && CellText(vSheet, i, 4) == "문자형"))
                 {
-                    lstVal.Items.Add("V" + (i + 1).ToString() + ":" + CellText(sheet, 0, i));
+                    lst.Items.Add("V" + (i + 1).ToString() + ":" + CellText(sheet, 0, i));
                 }
             }
         }
 
-        private static string CellText(Worksheet sheet, int row, int col)
+        internal static string CellText(Worksheet sheet, int row, int col)
         {
             object data = sheet.Cells[row, col].Data;
             return data == null ? "" : data.ToString().Trim();
@@ -78,12 +87,12 @@ namespace Tongrami.Statistics
         /// <summary>
         /// "V3:키" -> data column 2.
         /// </summary>
-        private static int ColOf(object item)
+        internal static int ColOf(object item)
         {
             return Convert.ToInt32(item.ToString().Split(':')[0].Substring(1)) - 1;
         }
 
-        private static void MoveItem(ListBox from, ListBox to)
+        internal static void MoveItem(ListBox from, ListBox to)
         {
             if (from.SelectedItem == null)
                 return;

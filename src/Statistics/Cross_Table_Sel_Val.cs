@@ -52,48 +52,19 @@ namespace Tongrami.Statistics
             InitializeComponent();
             frmmain = main;
 
-            Worksheet sheet = frmmain.rgc_Data.CurrentWorksheet;
-            for (int i = 0; i < sheet.ColumnCount; i++)
-            {
-                if (CellText(sheet, 0, i) != "")
-                {
-                    lstVal.Items.Add("V" + (i + 1).ToString() + ":" + CellText(sheet, 0, i));
-                }
-            }
-        }
-
-        private static string CellText(Worksheet sheet, int row, int col)
-        {
-            object data = sheet.Cells[row, col].Data;
-            return data == null ? "" : data.ToString().Trim();
-        }
-
-        /// <summary>
-        /// "V3:성별" -> data column 2.
-        /// </summary>
-        private static int ColOf(object item)
-        {
-            return Convert.ToInt32(item.ToString().Split(':')[0].Substring(1)) - 1;
-        }
-
-        private static void MoveItem(ListBox from, ListBox to)
-        {
-            if (from.SelectedItem == null)
-                return;
-            to.Items.Add(from.SelectedItem);
-            from.Items.Remove(from.SelectedItem);
+            Basic_Statistics_Sel_Val.AddVariables(frmmain, lstVal, false);
         }
 
         private void btnMove_Click(object sender, EventArgs e)
         {
-            if (sender == btnLineAdd) MoveItem(lstVal, lstLineVal);
-            else if (sender == btnLineDel) MoveItem(lstLineVal, lstVal);
-            else if (sender == btnColumnAdd) MoveItem(lstVal, lstColumnVal);
-            else if (sender == btnColumnDel) MoveItem(lstColumnVal, lstVal);
-            else if (sender == btnGroupDel) MoveItem(lstGroupVal, lstVal);
+            if (sender == btnLineAdd) Basic_Statistics_Sel_Val.MoveItem(lstVal, lstLineVal);
+            else if (sender == btnLineDel) Basic_Statistics_Sel_Val.MoveItem(lstLineVal, lstVal);
+            else if (sender == btnColumnAdd) Basic_Statistics_Sel_Val.MoveItem(lstVal, lstColumnVal);
+            else if (sender == btnColumnDel) Basic_Statistics_Sel_Val.MoveItem(lstColumnVal, lstVal);
+            else if (sender == btnGroupDel) Basic_Statistics_Sel_Val.MoveItem(lstGroupVal, lstVal);
             else if (lstGroupVal.Items.Count > 0)
                 frmmain.MessageBoxShow("교차표", "그룹변수는 하나만 선택할 수 있습니다.");
-            else MoveItem(lstVal, lstGroupVal);
+            else Basic_Statistics_Sel_Val.MoveItem(lstVal, lstGroupVal);
         }
 
         /// <summary>
@@ -103,7 +74,7 @@ namespace Tongrami.Statistics
         {
             string[] labels = new string[lst.Items.Count];
             for (int i = 0; i < labels.Length; i++)
-                labels[i] = CellText(frmmain.rgc_Variable.CurrentWorksheet, ColOf(lst.Items[i]), 1);
+                labels[i] = Basic_Statistics_Sel_Val.CellText(frmmain.rgc_Variable.CurrentWorksheet, Basic_Statistics_Sel_Val.ColOf(lst.Items[i]), 1);
             return labels;
         }
 
@@ -135,9 +106,9 @@ namespace Tongrami.Statistics
                 {
                     for (int r = 1; r < sheet.RowCount; r++)
                     {
-                        string sLine = CellText(sheet, r, ColOf(lstLineVal.Items[k]));
-                        string sColumn = CellText(sheet, r, ColOf(lstColumnVal.Items[j]));
-                        string sGroup = bGroup ? CellText(sheet, r, ColOf(lstGroupVal.Items[0])) : "-";
+                        string sLine = Basic_Statistics_Sel_Val.CellText(sheet, r, Basic_Statistics_Sel_Val.ColOf(lstLineVal.Items[k]));
+                        string sColumn = Basic_Statistics_Sel_Val.CellText(sheet, r, Basic_Statistics_Sel_Val.ColOf(lstColumnVal.Items[j]));
+                        string sGroup = bGroup ? Basic_Statistics_Sel_Val.CellText(sheet, r, Basic_Statistics_Sel_Val.ColOf(lstGroupVal.Items[0])) : "-";
                         if (sLine == "" || sColumn == "" || sGroup == "")
                             continue;
                         if (bGroup)

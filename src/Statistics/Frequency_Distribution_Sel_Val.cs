@@ -26,20 +26,7 @@ namespace Tongrami.Statistics
             InitializeComponent();
             frmmain = main;
 
-            Worksheet sheet = frmmain.rgc_Data.CurrentWorksheet;
-            for (int i = 0; i < sheet.ColumnCount; i++)
-            {
-                if (CellText(sheet, 0, i) != "")
-                {
-                    lstVal.Items.Add("V" + (i + 1).ToString() + ":" + CellText(sheet, 0, i));
-                }
-            }
-        }
-
-        private static string CellText(Worksheet sheet, int row, int col)
-        {
-            object data = sheet.Cells[row, col].Data;
-            return data == null ? "" : data.ToString().Trim();
+            Basic_Statistics_Sel_Val.AddVariables(frmmain, lstVal, false);
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -56,8 +43,8 @@ namespace Tongrami.Statistics
             List<string> values = new List<string>();
             for (int r = 1; r < sheet.RowCount; r++)
             {
-                if (CellText(sheet, r, nCol) != "")
-                    values.Add(CellText(sheet, r, nCol));
+                if (Basic_Statistics_Sel_Val.CellText(sheet, r, nCol) != "")
+                    values.Add(Basic_Statistics_Sel_Val.CellText(sheet, r, nCol));
             }
             if (values.Count == 0)
             {
@@ -75,7 +62,7 @@ namespace Tongrami.Statistics
 
             // Value labels "1:남자/2:여자" from the variable grid.
             Dictionary<string, string> labels = new Dictionary<string, string>();
-            foreach (string s in CellText(frmmain.rgc_Variable.CurrentWorksheet, nCol, 1).Split('/'))
+            foreach (string s in Basic_Statistics_Sel_Val.CellText(frmmain.rgc_Variable.CurrentWorksheet, nCol, 1).Split('/'))
             {
                 int p = s.IndexOf(':');
                 if (p > 0)
