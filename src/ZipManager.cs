@@ -1,5 +1,5 @@
 using System.IO;
-using ICSharpCode.SharpZipLib.Zip;
+using Ionic.Zip;
 
 namespace TestWeb
 {
@@ -11,9 +11,11 @@ namespace TestWeb
         /// </summary>
         public static void UnZipFiles(string zipPath, string outputFolder, string password, bool deleteZipFile)
         {
-            FastZip zip = new FastZip();
-            zip.Password = password;
-            zip.ExtractZip(zipPath, outputFolder, null);
+            using (ZipFile zip = ZipFile.Read(zipPath))
+            {
+                zip.Password = password;
+                zip.ExtractAll(outputFolder, ExtractExistingFileAction.OverwriteSilently);
+            }
 
             if (deleteZipFile)
             {

@@ -19,7 +19,7 @@ namespace Tongrami
             // 
             this.lbl_Title.BackColor = System.Drawing.Color.FromArgb(47, 62, 68);
             this.lbl_Title.Dock = System.Windows.Forms.DockStyle.Top;
-            this.lbl_Title.Font = new System.Drawing.Font("NanumGothic", 10F, System.Drawing.FontStyle.Bold);
+            this.lbl_Title.Font = new System.Drawing.Font("나눔고딕", 10F, System.Drawing.FontStyle.Bold);
             this.lbl_Title.ForeColor = System.Drawing.Color.White;
             this.lbl_Title.Name = "lbl_Title";
             this.lbl_Title.Padding = new System.Windows.Forms.Padding(8, 0, 0, 0);

@@ -1,4 +1,3 @@
-using ICSharpCode.SharpZipLib.Zip;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -556,7 +556,7 @@ namespace Tongrami
             // lbFile
             // 
             this.lbFile.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lbFile.Font = new System.Drawing.Font("NanumGothic", 10F, System.Drawing.FontStyle.Bold);
+            this.lbFile.Font = new System.Drawing.Font("나눔고딕", 10F, System.Drawing.FontStyle.Bold);
             this.lbFile.Name = "lbFile";
             this.lbFile.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
             this.lbFile.Text = "파일";
@@ -593,7 +593,7 @@ namespace Tongrami
             // lbEdit
             // 
             this.lbEdit.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lbEdit.Font = new System.Drawing.Font("NanumGothic", 10F, System.Drawing.FontStyle.Bold);
+            this.lbEdit.Font = new System.Drawing.Font("나눔고딕", 10F, System.Drawing.FontStyle.Bold);
             this.lbEdit.Name = "lbEdit";
             this.lbEdit.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
             this.lbEdit.Text = "편집";
@@ -630,7 +630,7 @@ namespace Tongrami
             // lbconversion
             // 
             this.lbconversion.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lbconversion.Font = new System.Drawing.Font("NanumGothic", 10F, System.Drawing.FontStyle.Bold);
+            this.lbconversion.Font = new System.Drawing.Font("나눔고딕", 10F, System.Drawing.FontStyle.Bold);
             this.lbconversion.Name = "lbconversion";
             this.lbconversion.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
             this.lbconversion.Text = "변환";
@@ -667,7 +667,7 @@ namespace Tongrami
             // lbGraph
             // 
             this.lbGraph.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lbGraph.Font = new System.Drawing.Font("NanumGothic", 10F, System.Drawing.FontStyle.Bold);
+            this.lbGraph.Font = new System.Drawing.Font("나눔고딕", 10F, System.Drawing.FontStyle.Bold);
             this.lbGraph.Name = "lbGraph";
             this.lbGraph.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
             this.lbGraph.Text = "그래프";
@@ -704,7 +704,7 @@ namespace Tongrami
             // lbStatistics
             // 
             this.lbStatistics.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lbStatistics.Font = new System.Drawing.Font("NanumGothic", 10F, System.Drawing.FontStyle.Bold);
+            this.lbStatistics.Font = new System.Drawing.Font("나눔고딕", 10F, System.Drawing.FontStyle.Bold);
             this.lbStatistics.Name = "lbStatistics";
             this.lbStatistics.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
             this.lbStatistics.Text = "통계";
@@ -741,7 +741,7 @@ namespace Tongrami
             // lbHighStatistics
             // 
             this.lbHighStatistics.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lbHighStatistics.Font = new System.Drawing.Font("NanumGothic", 10F, System.Drawing.FontStyle.Bold);
+            this.lbHighStatistics.Font = new System.Drawing.Font("나눔고딕", 10F, System.Drawing.FontStyle.Bold);
             this.lbHighStatistics.Name = "lbHighStatistics";
             this.lbHighStatistics.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
             this.lbHighStatistics.Text = "고급분석";
@@ -778,7 +778,7 @@ namespace Tongrami
             // lbDistribution
             // 
             this.lbDistribution.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lbDistribution.Font = new System.Drawing.Font("NanumGothic", 10F, System.Drawing.FontStyle.Bold);
+            this.lbDistribution.Font = new System.Drawing.Font("나눔고딕", 10F, System.Drawing.FontStyle.Bold);
             this.lbDistribution.Name = "lbDistribution";
             this.lbDistribution.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
             this.lbDistribution.Text = "분포";
@@ -815,7 +815,7 @@ namespace Tongrami
             // lbEstimate
             // 
             this.lbEstimate.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lbEstimate.Font = new System.Drawing.Font("NanumGothic", 10F, System.Drawing.FontStyle.Bold);
+            this.lbEstimate.Font = new System.Drawing.Font("나눔고딕", 10F, System.Drawing.FontStyle.Bold);
             this.lbEstimate.Name = "lbEstimate";
             this.lbEstimate.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
             this.lbEstimate.Text = "추정과검정";
@@ -852,7 +852,7 @@ namespace Tongrami
             // lbOpenWindow
             // 
             this.lbOpenWindow.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lbOpenWindow.Font = new System.Drawing.Font("NanumGothic", 10F, System.Drawing.FontStyle.Bold);
+            this.lbOpenWindow.Font = new System.Drawing.Font("나눔고딕", 10F, System.Drawing.FontStyle.Bold);
             this.lbOpenWindow.Name = "lbOpenWindow";
             this.lbOpenWindow.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
             this.lbOpenWindow.Text = "창열기";
@@ -888,7 +888,7 @@ namespace Tongrami
             // lbTongUse
             // 
             this.lbTongUse.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.lbTongUse.Font = new System.Drawing.Font("NanumGothic", 10F, System.Drawing.FontStyle.Bold);
+            this.lbTongUse.Font = new System.Drawing.Font("나눔고딕", 10F, System.Drawing.FontStyle.Bold);
             this.lbTongUse.Name = "lbTongUse";
             this.lbTongUse.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
             this.lbTongUse.Text = "통그라미 사용법";
@@ -1079,7 +1079,7 @@ namespace Tongrami
             this.Controls.Add(this.SideMenuHidden);
             this.Controls.Add(this.TlpSideMenu);
             this.Controls.Add(this.toolStrip1);
-            this.Font = new System.Drawing.Font("NanumGothic", 9F);
+            this.Font = new System.Drawing.Font("나눔고딕", 9F);
             this.Name = "frm_Main";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "통그라미";

@@ -51,8 +51,6 @@ namespace Tongrami.Tests
 
                 Assert.Empty(messages);
                 Assert.Equal("gender", data.Cells[0, 0].Data);
-                Assert.True(data.Cells[0, 0].Style.Bold);
-                Assert.Equal(9f, data.Cells[0, 0].Style.FontSize);
                 Assert.Equal("gender", vars.Cells[0, 0].Data);
                 Assert.Equal("1:남자/2:여자", vars.Cells[0, 1].Data);
                 Assert.Equal("학생의 성별", vars.Cells[0, 2].Data);

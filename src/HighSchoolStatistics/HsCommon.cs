@@ -16,7 +16,7 @@ namespace Tongrami.HighSchoolStatistics
     /// </summary>
     internal static class HsCommon
     {
-        public const string FontName = "NanumGothic";
+        public const string FontName = "나눔고딕";
 
         #region 변수와 자료
         /// <summary>

@@ -22,10 +22,9 @@ namespace LiveSwitch.TextControl
             Controls.Add(txtBody);
         }
 
-        /// <summary>The whole document; null clears it.</summary>
+        /// <summary>Sets the whole document; null clears it.</summary>
         public string Html
         {
-            get { return "<html><head><title>" + HttpUtility.HtmlEncode(title) + "</title></head><body>" + BodyHtml + "</body></html>"; }
             set
             {
                 string html = value ?? "";

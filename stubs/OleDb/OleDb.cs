@@ -10,7 +10,7 @@ using ExcelDataReader;
 
 namespace System.Data.OleDb
 {
-    public class OleDbConnection : IDisposable
+    public class OleDbConnection
     {
         private readonly string connectionString;
         internal DataSet Sheets;
@@ -68,14 +68,6 @@ namespace System.Data.OleDb
                 tables.Rows.Add(sheet.TableName);
             }
             return tables;
-        }
-
-        public void Close()
-        {
-        }
-
-        public void Dispose()
-        {
         }
     }
 

@@ -607,17 +607,9 @@ namespace unvell.ReoGrid
                 this.cols = Math.Min(col + cols, sheet.ColumnCount) - this.col;
             }
 
-            /// <summary>True when no cell of the block can be edited.</summary>
+            /// <summary>Makes every cell of the block read-only, or editable again.</summary>
             public bool IsReadonly
             {
-                get
-                {
-                    for (int r = row; r < row + rows; r++)
-                        for (int c = col; c < col + cols; c++)
-                            if (!sheet.IsCellReadOnly(r, c))
-                                return false;
-                    return true;
-                }
                 set
                 {
                     for (int r = row; r < row + rows; r++)
@@ -650,7 +642,6 @@ namespace unvell.ReoGrid
 
         public bool IsReadOnly
         {
-            get { return sheet.IsCellReadOnly(row, col); }
             set
             {
                 if (value || sheet.Find(row, col) != null)
@@ -677,11 +668,6 @@ namespace unvell.ReoGrid
             this.col = col;
         }
 
-        private Worksheet.Entry Stored
-        {
-            get { return sheet.Find(row, col); }
-        }
-
         private Worksheet.Entry ForWrite()
         {
             Worksheet.Entry e = sheet.Get(row, col);
@@ -691,31 +677,26 @@ namespace unvell.ReoGrid
 
         public ReoGridHorAlign HAlign
         {
-            get { return Stored == null ? ReoGridHorAlign.General : Stored.HAlign; }
             set { ForWrite().HAlign = value; }
         }
 
         public SolidColor TextColor
         {
-            get { return Stored == null || Stored.TextColor == null ? System.Drawing.Color.Black : Stored.TextColor.Value; }
             set { ForWrite().TextColor = value; }
         }
 
         public SolidColor BackColor
         {
-            get { return Stored == null || Stored.BackColor == null ? System.Drawing.Color.White : Stored.BackColor.Value; }
             set { ForWrite().BackColor = value; }
         }
 
         public float FontSize
         {
-            get { return Stored == null || Stored.FontSize <= 0 ? Worksheet.DefaultFontSize : Stored.FontSize; }
             set { ForWrite().FontSize = value; }
         }
 
         public bool Bold
         {
-            get { return Stored != null && Stored.Bold; }
             set { ForWrite().Bold = value; }
         }
     }
