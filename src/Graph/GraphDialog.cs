@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
+using Tongrami.Statistics;
 using unvell.ReoGrid;
 
 namespace Tongrami.Graph
@@ -39,9 +40,7 @@ namespace Tongrami.Graph
             strTitle = title;
             InitializeComponent();
             this.Text = title;
-            Worksheet ws = Data;
-            for (int c = 0; c < ws.ColumnCount; c++)
-                if (Cell(0, c) != "") lstVal.Items.Add("V" + (c + 1) + ":" + Cell(0, c));
+            Basic_Statistics_Sel_Val.AddVariables(main, lstVal.Items, false);
         }
 
         private void InitializeComponent()
@@ -211,11 +210,10 @@ namespace Tongrami.Graph
 
         protected Worksheet Data { get { return frmmain.rgc_Data.CurrentWorksheet; } }
 
-        /// <summary>셀 값을 글로(빈 셀은 ""). 숫자는 InvariantCulture로 적는다.</summary>
+        /// <summary>셀 값을 글로(빈 셀은 "").</summary>
         protected string Cell(int r, int c)
         {
-            object d = Data.Cells[r, c].Data;
-            return d == null ? "" : Convert.ToString(d, CultureInfo.InvariantCulture).Trim();
+            return Basic_Statistics_Sel_Val.CellText(Data, r, c);
         }
 
         /// <summary>"V3" -> 2. 잘못된 부호나 이름 없는 열은 -1.</summary>

@@ -5,6 +5,7 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using MathNet.Numerics.Distributions;
+using Tongrami.Statistics;
 using unvell.ReoGrid;
 using ZedGraph;
 
@@ -25,17 +26,9 @@ namespace Tongrami.HighSchoolStatistics
         /// </summary>
         public static void FillColumns(frm_Main main, ComboBox cbo, bool numeric)
         {
-            Worksheet ws = main.rgc_Data.CurrentWorksheet;
-            Worksheet vs = main.rgc_Variable.CurrentWorksheet;
             cbo.Items.Clear();
             cbo.Items.Add("선택");
-            for (int c = 0; c < ws.ColumnCount; c++)
-            {
-                string name = Cell(main, 0, c);
-                if (name == "") continue;
-                if (numeric && c < vs.RowCount && vs.GetCellText(c, 4) == "문자형") continue;
-                cbo.Items.Add("V" + (c + 1) + ":" + name);
-            }
+            Basic_Statistics_Sel_Val.AddVariables(main, cbo.Items, numeric);
             cbo.SelectedIndex = 0;
         }
 
@@ -50,8 +43,7 @@ namespace Tongrami.HighSchoolStatistics
         /// <summary>자료창 셀의 글자(앞뒤 공백 없이); 빈 셀은 "".</summary>
         public static string Cell(frm_Main main, int r, int c)
         {
-            object d = main.rgc_Data.CurrentWorksheet.GetCellData(r, c);
-            return d == null ? "" : Convert.ToString(d, CultureInfo.CurrentCulture).Trim();
+            return Basic_Statistics_Sel_Val.CellText(main.rgc_Data.CurrentWorksheet, r, c);
         }
 
         /// <summary>열의 1행부터 빈 셀을 뺀 값들.</summary>

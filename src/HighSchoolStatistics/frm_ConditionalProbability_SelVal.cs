@@ -49,7 +49,7 @@ namespace Tongrami.HighSchoolStatistics
             InitializeComponent();
             frmmain = main;
 
-            Statistics.Basic_Statistics_Sel_Val.AddVariables(frmmain, lstVal, false);
+            Statistics.Basic_Statistics_Sel_Val.AddVariables(frmmain, lstVal.Items, false);
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using unvell.ReoGrid;
@@ -58,14 +59,14 @@ namespace Tongrami.Statistics
             InitializeComponent();
             frmmain = main;
 
-            AddVariables(frmmain, lstVal, true);
+            AddVariables(frmmain, lstVal.Items, true);
         }
 
         /// <summary>
         /// Lists the data grid's named variables as "V{n}:{name}"; with bNumeric the columns
         /// typed "문자형" are left out. The other selection dialogs use it too.
         /// </summary>
-        internal static void AddVariables(frm_Main main, ListBox lst, bool bNumeric)
+        internal static void AddVariables(frm_Main main, IList items, bool bNumeric)
         {
             Worksheet sheet = main.rgc_Data.CurrentWorksheet;
             Worksheet vSheet = main.rgc_Variable.CurrentWorksheet;
@@ -73,7 +74,7 @@ namespace Tongrami.Statistics
             {
                 if (CellText(sheet, 0, i) != "" && !(bNumeric && CellText(vSheet, i, 4) == "문자형"))
                 {
-                    lst.Items.Add("V" + (i + 1).ToString() + ":" + CellText(sheet, 0, i));
+                    items.Add("V" + (i + 1).ToString() + ":" + CellText(sheet, 0, i));
                 }
             }
         }

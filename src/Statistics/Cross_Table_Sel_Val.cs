@@ -52,7 +52,7 @@ namespace Tongrami.Statistics
             InitializeComponent();
             frmmain = main;
 
-            Basic_Statistics_Sel_Val.AddVariables(frmmain, lstVal, false);
+            Basic_Statistics_Sel_Val.AddVariables(frmmain, lstVal.Items, false);
         }
 
         private void btnMove_Click(object sender, EventArgs e)

@@ -26,7 +26,7 @@ namespace Tongrami.Statistics
             InitializeComponent();
             frmmain = main;
 
-            Basic_Statistics_Sel_Val.AddVariables(frmmain, lstVal, false);
+            Basic_Statistics_Sel_Val.AddVariables(frmmain, lstVal.Items, false);
         }
 
         private void btnOK_Click(object sender, EventArgs e)
