@@ -82,7 +82,7 @@ namespace Tongrami.Tests
                 Assert.Equal(new[] { "가", "나" }, curves.Select(c => c.Label.Text));
                 Assert.Equal(new double[] { 2, 2 }, Pts(curves[0]).Select(p => p.Y)); // 가: 남자 2, 여자 2
                 Assert.Equal(new double[] { 3, 1 }, Pts(curves[1]).Select(p => p.Y));
-                Assert.Equal(GraphDialog.Palette(2 + 1).ToArgb(), curves[1].Color.ToArgb());
+                Assert.Equal(System.Drawing.Color.FromArgb(0x9B, 0xBB, 0x59).ToArgb(), curves[1].Color.ToArgb()); // #9BBB59, the 3rd colour
                 Assert.Equal(new[] { "01", "1", "V1", "V3" }, main.listGraphs.Single().Take(4));
                 w.Close();
                 Assert.Empty(main.listGraphs);
@@ -162,9 +162,10 @@ namespace Tongrami.Tests
                 var w = Draw(main, "tsbBoxGraph_Click", Put("lstAnaVal", "V2:키", "lstGroupVal", "V1:성별"));
                 var boxes = Pane(w).CurveList;
                 Assert.Equal(new[] { "남자", "여자" }, boxes.Select(c => c.Label.Text));
-                Assert.Equal(new double[] { 152, 152, 165, 170, 173 }, (double[])boxes[0].Tag);
-                Assert.Equal(new double[] { 158, 158, 158, 159.5, 161 }, (double[])boxes[1].Tag);
-                Assert.Equal(159.5, boxes[1].Points[2].Y); // the box's top edge is Q3
+                // minimum, Q1 (box bottom), median line, Q3 (box top), maximum
+                Func<CurveItem, double[]> five = c => new[] { 16, 0, 6, 2, 10 }.Select(i => c.Points[i].Y).ToArray();
+                Assert.Equal(new double[] { 152, 152, 165, 170, 173 }, five(boxes[0]));
+                Assert.Equal(new double[] { 158, 158, 158, 159.5, 161 }, five(boxes[1]));
             });
         }
 

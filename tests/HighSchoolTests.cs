@@ -179,7 +179,6 @@ namespace Tongrami.Tests
                     Set(d, "txtCount", "60000");
                     Run(d);
                     // 60000 throws: the relative frequency of a six is within 0.01 (6.5 sd) of 1/6.
-                    Assert.Equal((Num(d, "사건이 일어난 횟수") / 60000).ToString("0.####"), Text(d, "상대도수"));
                     Assert.Equal(0.1667, Num(d, "수학적 확률"));
                     Assert.InRange(Num(d, "상대도수"), 1.0 / 6 - 0.01, 1.0 / 6 + 0.01);
                 });

@@ -71,7 +71,6 @@ namespace Tongrami.Graph
                 LineItem c = p.AddCurve(names[j], pts, Color.Black, SymbolType.None);
                 c.Line.Width = 1.5f;
                 c.Label.IsVisible = false;
-                c.Tag = f;
                 p.GraphObjList.Add(new BoxObj(x - h, f[3], 2 * h, f[3] - f[1], Color.Empty, col) { ZOrder = ZOrder.E_BehindCurves });
             }
             GraphWindow.CatAxis(p.XAxis, names);
