@@ -90,6 +90,23 @@ namespace Tongrami.Tests
         }
 
         [Fact]
+        public void Bar_graph_without_a_group_stands_each_value_count_at_its_own_place()
+        {
+            WithMain(main =>
+            {
+                GraphPane p = Pane(Draw(main, "tsbBarGraph_Click", Put("lstAnaVal", "V1:성별")));
+                var bars = new List<string>();
+                for (int k = 0; k < p.CurveList.Count; k++)
+                {
+                    double b, lo, hi; // the bar as ZedGraph stacks it
+                    new ValueHandler(p, false).GetValues(p.CurveList[k], Pts(p.CurveList[k]).FindIndex(q => q.X == k + 1), out b, out lo, out hi);
+                    bars.Add(p.CurveList[k].Label.Text + " " + (k + 1) + ": " + lo + "-" + hi);
+                }
+                Assert.Equal(new[] { "남자 1: 0-5", "여자 2: 0-3" }, bars);
+            });
+        }
+
+        [Fact]
         public void Circle_graph_draws_the_shares_as_pie_band_and_radar()
         {
             WithMain(main =>

@@ -44,12 +44,12 @@ namespace Tongrami.Graph
             double max = 0;
             if (g < 0)
             {
-                // 값마다 막대 하나(그 값의 색). 쌓기로 두어 막대가 제자리에 선다.
+                // 값마다 막대 하나(그 값의 색). 쌓기는 점의 차례끼리 쌓으므로, 계열마다 모든 자리를 주고 제자리 말고는 0으로 둔다.
                 p.BarSettings.Type = BarType.Stack;
                 for (int k = 0; k < ca.Count; k++)
                 {
                     double n = av.Count(v => v == ca.Values[k]);
-                    p.AddBar(ca.Labels[k], new double[] { k + 1 }, new double[] { n }, ca.Colors[k]).Bar.Fill = new Fill(ca.Colors[k]);
+                    p.AddBar(ca.Labels[k], Enumerable.Range(1, ca.Count).Select(x => (double)x).ToArray(), Enumerable.Range(0, ca.Count).Select(i => i == k ? n : 0).ToArray(), ca.Colors[k]).Bar.Fill = new Fill(ca.Colors[k]);
                     max = System.Math.Max(max, n);
                 }
             }

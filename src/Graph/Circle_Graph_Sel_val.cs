@@ -97,7 +97,7 @@ namespace Tongrami.Graph
                 GraphPane p = w.AddPane("");
                 double[][] share = counts.Select(r => r.Select(n => r.Sum() == 0 ? 0 : 100 * n / r.Sum()).ToArray()).ToArray();
                 if (TYPE == "03") Band(p, ca, groups, share);
-                else Radar(p, ca, groups, share, g < 0 ? a : g);
+                else Radar(w.zgc, p, ca, groups, share, g < 0 ? a : g);
             }
             w.Open();
         }
@@ -128,7 +128,7 @@ namespace Tongrami.Graph
         }
 
         /// <summary>레이더 그래프: 값마다 바퀴살 하나, 그룹마다 비율을 이은 다각형 하나.</summary>
-        private static void Radar(GraphPane p, Categories ca, string[] groups, double[][] share, int colorCol)
+        private static void Radar(ZedGraphControl zgc, GraphPane p, Categories ca, string[] groups, double[][] share, int colorCol)
         {
             int n = ca.Count;
             double r = Math.Max(10, Math.Ceiling(share.Max(s => s.Max()) / 10) * 10);
@@ -154,12 +154,17 @@ namespace Tongrami.Graph
                 c.Line.Width = 2;
                 c.Symbol.Fill = new Fill(col);
             }
+            // 두 축의 눈금 크기를 같게: 그릴 때마다 그림 영역의 짧은 쪽에 ±1.3r, 긴 쪽은 그 비만큼 넓게.
             foreach (Axis ax in new Axis[] { p.XAxis, p.YAxis })
             {
                 ax.IsVisible = false;
                 ax.MajorGrid.IsVisible = false;
-                ax.Scale.Min = -1.3 * r;
-                ax.Scale.Max = 1.3 * r;
+                zgc.Paint += (s, e) =>
+                {
+                    RectangleF c = p.CalcChartRect(e.Graphics);
+                    ax.Scale.Max = 1.3 * r * (ax is XAxis ? c.Width : c.Height) / Math.Min(c.Width, c.Height);
+                    ax.Scale.Min = -ax.Scale.Max;
+                };
             }
             p.Chart.Border.IsVisible = false;
         }
