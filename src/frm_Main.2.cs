@@ -172,7 +172,8 @@ namespace Tongrami
             {
                 bSideedit = true;
 
-                // This guard keeps the edit label's handlers from being attached more than once.
+                // This guard keeps this panel from attaching the edit label's handlers more than
+                // once; 변환 attaches its mouse handlers again, and Click is removed before each add.
                 if (!bSideeditCreate)
                 {
                     //edit - 변수설정
@@ -324,17 +325,12 @@ namespace Tongrami
             // 데이터 개수 세기
             int iColCount = 0;
 
-            // Counts the filled cells from the top of the column and stops at the first null or
-            // empty cell. Values below a gap are not counted.
+            // Counts the filled cells of the column, skipping null or empty cells.
             for (int i = 0; i < wsTemp.RowCount; i++)
             {
                 if (wsTemp.Cells[i, iSelCol].Data != null && wsTemp.Cells[i, iSelCol].Data != "")
                 {
                     iColCount++;
-                }
-                else
-                {
-                    break;
                 }
             }
 
@@ -355,8 +351,8 @@ namespace Tongrami
             // 데이터 순자 확인
             if (wsTemp.Cells[0, cellCurrent.Row].Data != null)
             {
-                // Starts at row 1, so the cell in row 0 is left out of the values. Unlike the
-                // count above, this loop skips empty cells instead of stopping at them.
+                // Starts at row 1, so the cell in row 0 is left out of the values. Like the count
+                // above, this loop skips empty cells.
                 for (int i = 1; i < wsTemp.RowCount; i++)
                 {
                     if (wsTemp.Cells[i, cellCurrent.Row].Data != null && wsTemp.Cells[i, cellCurrent.Row].Data != "")
@@ -375,7 +371,7 @@ namespace Tongrami
             {
                 for (int j = 0; j < sValueNameList.Count() - 1; j++)
                 {
-                    if (Convert.ToDouble(sValueNameList[j]) > Convert.ToDouble(sValueNameList[j + 1]))
+                    if (double.TryParse(sValueNameList[j], out double x1) && double.TryParse(sValueNameList[j + 1], out double x2) && x1 > x2)
                     {
                         string temp = sValueNameList[j];
                         sValueNameList[j] = sValueNameList[j + 1];

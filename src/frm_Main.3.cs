@@ -674,10 +674,8 @@ namespace Tongrami
                 }
             }
 
-            // The extension is taken as the text after the last dot and compared case-sensitively,
-            // so a file named "DATA.XLSX" matches neither Excel branch and is treated as a project
-            // archive.
-            string[] fileName = filename.Split('.');
+            // The extension is taken as the text after the last dot and compared in lower case.
+            string[] fileName = filename.ToLower().Split('.');
             if (fileName[fileName.Length - 1].Equals("xlsx"))
             {
                 // After loading, the sheet is resized to MAX_DATAGRID_ROWS rows and 30 columns
@@ -694,12 +692,7 @@ namespace Tongrami
                 ContextMenuStrip cms = new ContextMenuStrip();
                 cms.Items.Add("행 삽입", null, new EventHandler(OnLineInsert));
                 cms.Items.Add("행 삭제", null, new EventHandler(OnLineDelete));
-                // The column count was just set to 30, so this condition never holds here and the
-                // column-insert item is never added for an xlsx load.
-                if (currentWorksheet.ColumnCount < 30)
-                {
-                    cms.Items.Add("열 삽입", null, new EventHandler(OnColumnInsert));
-                }
+                cms.Items.Add("열 삽입", null, new EventHandler(OnColumnInsert));
                 cms.Items.Add("열 삭제", null, new EventHandler(OnColumnDelete));
                 cms.Items.Add("엑셀파일로 저장", null, new EventHandler(OnExcelSave));
                 rgc_Data.ContextMenuStrip = cms;
@@ -780,9 +773,8 @@ namespace Tongrami
                 var grid = rgc_Data.CurrentWorksheet;
                 for (int i = 0; i < dt.Columns.Count; i++)
                 {
-                    // Column names are copied into row 0 unless they start with "No". A name
-                    // shorter than two characters makes Substring throw.
-                    if (!dt.Columns[i].ToString().Substring(0, 2).Equals("No"))
+                    // Column names are copied into row 0 unless they start with "No".
+                    if (!dt.Columns[i].ToString().StartsWith("No"))
                     {
                         grid.Cells[0, i].Data = dt.Columns[i].ToString();
                     }

@@ -793,13 +793,8 @@ namespace Tongrami
                             for (int vname = 0; vname < list_valueNames.Count; vname++)
                             {
                                 string stof = string.Empty;
-                                // Only the first 13 values (vname 0–12) look at the header and
-                                // labels. From the 14th value on, the line is always written with
-                                // an empty label.
-                                if (vname < 13)
                                 {
-                                    // For a column with no header, the first 13 values write
-                                    // nothing.
+                                    // For a column with no header, the values write nothing.
                                     if (wsdate.Cells[0, i].Data == null)
 		                            {
 			                            continue; 
@@ -843,11 +838,6 @@ namespace Tongrami
                                     }
 
 
-                                }
-                                else
-                                {
-                                    stof = "[";
-                                    stof = stof + i.ToString() + "," + list_valueNames[vname] + ",," + arrColor[(i + vname) % 12] + "]";
                                 }
                                 
                                 // When no label matches the value, stof stays empty and an empty

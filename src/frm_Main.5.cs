@@ -100,20 +100,15 @@ namespace Tongrami
             int countData = 0;
             for (int a = 0; a < data1.RowCount; a++)
             {
-                // Counts the leading run of non-empty cells in column i of the data grid, stopping
-                // at the first blank; row 0 is the variable name, so countData - 1 is the number
-                // of values before the first gap.
+                // Counts the non-empty cells in column i of the data grid, skipping blanks; row 0
+                // is the variable name, so countData - 1 is the number of values.
                 if ((data1.Cells[a, i].Data != null) && (!(data1.Cells[a, i].Data.Equals(""))))
                 {
                     countData++;
                 }
-                else
-                {
-                    break;
-                }
             }
 
-            // Sized from the leading run, then resized below to the number of distinct values;
+            // Sized from the count, then resized below to the number of distinct values;
             // with countData 0 this asks for -1 rows.
             sheet.RowCount = countData - 1;
             if (countData < 2)
@@ -126,8 +121,8 @@ namespace Tongrami
             // no variable name gives an empty list.
             if (data1.Cells[0, cp.Row].Data != null)
             {
-                // Starts at 1 to skip the variable-name row, and unlike the count above it skips
-                // blanks instead of stopping at them.
+                // Starts at 1 to skip the variable-name row, and like the count above it skips
+                // blanks.
                 for (int b = 1; b < data1.RowCount; b++)
                 {
                     if ((data1.Cells[b, cp.Row].Data != null) && (!(data1.Cells[b, cp.Row].Data.Equals(""))))
@@ -145,7 +140,7 @@ namespace Tongrami
                 {
                     // Plain bubble sort: dataset.Count passes of adjacent swaps by numeric value,
                     // about n² comparisons, so very long columns slow the dialog.
-                    if (Convert.ToDouble(dataset[b]) > Convert.ToDouble(dataset[b + 1]))
+                    if (double.TryParse(dataset[b], out double x1) && double.TryParse(dataset[b + 1], out double x2) && x1 > x2)
                     {
                         string txttemp1 = dataset[b];
                         dataset[b] = dataset[b + 1];
@@ -643,7 +638,7 @@ namespace Tongrami
                 frm.lstValueColor = this.lstValueColor;
 
 
-                // Unlike the variable-grid version, this counts every non-empty cell in the
+                // Like the variable-grid version, this counts every non-empty cell in the
                 // column, including past gaps, header included.
                 int countData = 0;
                 for (int a = 0; a < data.RowCount; a++)
@@ -674,14 +669,14 @@ namespace Tongrami
                 }
 
                 // Same numeric bubble sort as in rgc_Variable_MouseClick; cells that are not
-                // numbers throw here.
+                // numbers keep their text order.
                 dataset.Sort();
 
                 for (int a = 0; a < dataset.Count(); a++)
                 {
                     for (int b = 0; b < dataset.Count() - 1; b++)
                     {
-                        if (Convert.ToDouble(dataset[b]) > Convert.ToDouble(dataset[b + 1]))
+                        if (double.TryParse(dataset[b], out double x1) && double.TryParse(dataset[b + 1], out double x2) && x1 > x2)
                         {
                             string txttemp1 = dataset[b];
                             dataset[b] = dataset[b + 1];
@@ -886,9 +881,11 @@ namespace Tongrami
         private void lbTongUse_Click(object sender, EventArgs e)
         {
             Process myProcess = new Process();
-            // The PDF is opened through the shell with its default viewer; Start throws if the
-            // file is absent.
+            // The PDF is opened with its default viewer, through the shell on Windows (Start throws
+            // if the file is absent) and through xdg-open on Unix.
             myProcess.StartInfo.FileName = Application.StartupPath + "\\User's Guide\\UserGuide.pdf";
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                myProcess.StartInfo = new ProcessStartInfo("xdg-open", "\"" + Path.Combine(Application.StartupPath, "User's Guide", "UserGuide.pdf") + "\"") { UseShellExecute = false };
             myProcess.Start();
         }
         #endregion
@@ -924,11 +921,10 @@ namespace Tongrami
                 }
             }
 
-            // The extension is taken as the text after the first '.', so the path must hold no
-            // other dot (folders included) for Excel files to be detected.
-            string[] Filename = loadPath.Split('.');
+            // The extension is taken as the text after the last '.', in lower case.
+            string[] Filename = loadPath.ToLower().Split('.');
 
-            if (Filename[1].Equals("xlsx") || Filename[1].Equals("xls"))
+            if (Filename[Filename.Length - 1].Equals("xlsx") || Filename[Filename.Length - 1].Equals("xls"))
             {
                 LoadExcel(loadPath);
             }

@@ -142,14 +142,14 @@ namespace Tongrami
 
         private void LoadExcel(string _filename)
         {
-            string[] RemSSD = _filename.Split('.');
+            string[] RemSSD = _filename.ToLower().Split('.');
             string _connString = "", _ExtendValue = "";
             string[] _arrSheetName = null;
 
 
             try
             {
-                if (RemSSD[1].Equals("xlsx"))
+                if (RemSSD[RemSSD.Length - 1].Equals("xlsx"))
                 {
                     this.rgc_Data.Load(_filename, unvell.ReoGrid.IO.FileFormat.Excel2007);
                     // The grid is resized to a fixed size whatever the file holds:
@@ -167,10 +167,7 @@ namespace Tongrami
                     cms1.Items.Add("행 삽입", null, this.OnLineInsert);
                     cms1.Items.Add("행 삭제", null, this.OnLineDelete);
 
-                    if (wd.ColumnCount < 30)
-                    {
-                        cms1.Items.Add("열 삽입", null, this.OnColumnInsert);
-                    }
+                    cms1.Items.Add("열 삽입", null, this.OnColumnInsert);
                  
                     cms1.Items.Add("열 삭제", null, this.OnColumnDelete);
                     cms1.Items.Add("엑셀파일로 저장", null, this.OnExcelSave);
@@ -218,7 +215,7 @@ namespace Tongrami
                     wd.FreezeToCell(1, 0);
                     wd.DeleteRows(1, 1);
                 }
-                else if (RemSSD[1].Equals("xls"))
+                else if (RemSSD[RemSSD.Length - 1].Equals("xls"))
                 {
                     // With HDR=YES the first sheet row becomes the DataTable column names. Those
                     // names go into grid row 0, so data rows are written from grid row 1 (r + 1).
@@ -250,12 +247,11 @@ namespace Tongrami
                     {
                         // Column names starting with "No" are left out of the name row, so
                         // AddVarList will not list them as variables.
-                        if (!destinationTable.Columns[c].ToString().Substring(0, 2).Equals("No"))
+                        if (!destinationTable.Columns[c].ToString().StartsWith("No"))
                         {
                             wd.Cells[0, c].Data = destinationTable.Columns[c].ToString();
                         }
                     }
-                    DataRow DataRows = destinationTable.Rows[1];
 
                     for (int r = 0; r < destinationTable.Rows.Count; r++)
                     {
@@ -273,7 +269,7 @@ namespace Tongrami
 
                 // The variable list is rebuilt only after an xlsx or xls load. Other extensions
                 // change nothing.
-                if (RemSSD[1].Equals("xlsx") || RemSSD[1].Equals("xls"))
+                if (RemSSD[RemSSD.Length - 1].Equals("xlsx") || RemSSD[RemSSD.Length - 1].Equals("xls"))
                 {
                     AddVarList();
                 }

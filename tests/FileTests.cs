@@ -111,6 +111,47 @@ namespace Tongrami.Tests
             }
         }
 
+        /// <summary>Opens path from 불러오기 and from 예제파일, each in a fresh main window, and checks the data grid.</summary>
+        static void OpenFromBothEntries(string path, params string[] cells)
+        {
+            foreach (string entry in new[] { "toolStripCallFile_Click", "TsbExFileOpen_Click" })
+            {
+                using (var main = new frm_Main())
+                {
+                    Assert.Empty(TestUtil.Answering(() => TestUtil.Call(main, entry, null, EventArgs.Empty), f => { if (!(f is frm_ComMessage)) OpenFile(f, path); }));
+                    Worksheet ws = main.rgc_Data.CurrentWorksheet;
+                    Assert.Equal(cells, new[] { ws.GetCellText(0, 0), ws.GetCellText(0, 1), ws.GetCellText(1, 0), ws.GetCellText(1, 1) });
+                    Assert.Equal(cells[0], main.rgc_Variable.CurrentWorksheet.GetCellData(0, 0));
+                }
+            }
+        }
+
+        [Fact]
+        public void An_xls_with_one_letter_names_and_one_data_row_loads()
+        {
+            IWorkbook book = new HSSFWorkbook();
+            ISheet sheet = book.CreateSheet("자료");
+            IRow names = sheet.CreateRow(0), values = sheet.CreateRow(1);
+            names.CreateCell(0).SetCellValue("x"); names.CreateCell(1).SetCellValue("y");
+            values.CreateCell(0).SetCellValue(3); values.CreateCell(1).SetCellValue(4);
+            string path = Path.Combine(TestUtil.NewFolder(), "xy.xls");
+            using (var file = File.Create(path)) book.Write(file);
+            OpenFromBothEntries(path, "x", "y", "3", "4");
+        }
+
+        [Fact]
+        public void An_upper_case_XLSX_loads()
+        {
+            string folder = TestUtil.NewFolder();
+            using (var main = new frm_Main())
+            {
+                PutSurvey(main);
+                TestUtil.Answering(() => TestUtil.Call(main, "toolStripSaveFile_Click", null, EventArgs.Empty), f => SaveAs(f, folder, "survey", true));
+            }
+            File.Move(Path.Combine(folder, "survey.xlsx"), Path.Combine(folder, "SURVEY.XLSX"));
+            OpenFromBothEntries(Path.Combine(folder, "SURVEY.XLSX"), "성별", "키", "1", "170");
+        }
+
         [Fact]
         public void The_example_project_opens()
         {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Tongrami.Conversion;
 using unvell.ReoGrid;
@@ -64,6 +65,41 @@ namespace Tongrami.Tests
                 vars[0, 1] = null;
                 TestUtil.Call(main, "LoadFile", path, 2);
                 Assert.Equal("1:남자/2:여자", vars.Cells[0, 1].Data);
+            }
+        }
+
+        [Fact]
+        public void Variable_setting_opens_on_a_text_variable_from_each_entry()
+        {
+            using (var main = new frm_Main())
+            {
+                Name(main, 0, "성별", "여", "남", "여");
+                main.rgc_Data.CurrentWorksheet.FocusPos = new CellPosition(0, 0);
+                var click = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+                foreach (Action open in new Action[] { () => TestUtil.Call(main, "lbEditSet_Click", null, EventArgs.Empty),
+                    () => TestUtil.Call(main, "rgc_Variable_MouseClick", null, click), () => TestUtil.Call(main, "rgc_Data_MouseClick", null, click) })
+                {
+                    var shown = new List<object>();
+                    TestUtil.Answering(open, f => { Worksheet values = ((Valiable_Setting)f).ReoValueName.CurrentWorksheet; shown.Add(values.GetCellData(0, 0)); shown.Add(values.GetCellData(1, 0)); });
+                    Assert.Equal(new object[] { "남", "여" }, shown);
+                }
+            }
+        }
+
+        [Fact]
+        public void Seventeen_value_labels_survive_save_and_open()
+        {
+            using (var main = new frm_Main())
+            {
+                Worksheet vars = main.rgc_Variable.CurrentWorksheet;
+                Name(main, 0, "번호", Enumerable.Range(1, 17).Select(n => n.ToString()).ToArray());
+                string[] labels = Enumerable.Range(1, 17).Select(n => n + ":L" + n).ToArray();
+                vars[0, 1] = string.Join("/", labels);
+                string path = Path.Combine(TestUtil.NewFolder(), "paramsetting.txt");
+                TestUtil.Call(main, "SaveFile", path, 4);
+                vars[0, 1] = null;
+                TestUtil.Call(main, "LoadFile", path, 2);
+                Assert.Equal(labels.OrderBy(x => x), vars.Cells[0, 1].Data.ToString().Split('/').OrderBy(x => x));
             }
         }
 
