@@ -223,6 +223,24 @@ namespace Tongrami.Tests
         }
 
         [Fact]
+        public void BinomialDistribution_with_certain_success_ends_at_one()
+        {
+            using (frm_Main main = new frm_Main())
+            {
+                List<string[]> table = null;
+                Job<frm_BinomialDistribution>(main, "BinomialDistributionTest", d =>
+                {
+                    Set(d, "txtN", "5");
+                    Set(d, "txtP", "1");
+                    Run(d);
+                    table = Rows(d, "lvTable");
+                });
+                // B(5, 1): X = 5 for sure, so P(X ≤ 5) = 1.
+                Assert.Equal(new[] { "5", "1", "1" }, table[5]);
+            }
+        }
+
+        [Fact]
         public void BinomialNormalApproximation_exact_against_approximate()
         {
             using (frm_Main main = new frm_Main())

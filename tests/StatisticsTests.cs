@@ -265,5 +265,67 @@ namespace Tongrami.Tests
                 Assert.Equal(new[] { "행변수를 선택해야 합니다.", "행변수는 하나만 선택할 수 있습니다.", "열변수를 선택해야 합니다." }, messages);
             }
         }
+
+        /// <summary>Runs a toolbar job of frm_Main; choose fills in its selection dialog.</summary>
+        static void Toolbar(frm_Main main, string handler, Action<Form> choose)
+        {
+            TestUtil.Answering(() => TestUtil.Call(main, handler, null, EventArgs.Empty), choose);
+        }
+
+        [Fact]
+        public void Basic_statistics_variance_uses_the_exact_mean_at_whole_numbers()
+        {
+            using (var main = Main(new[] { "x", "1", "2", "3", "4" }))
+            {
+                Toolbar(main, "tsbBasic_Statistics_Click", d => { Pick(d, "V1:x", "btnAnaAdd"); Ok(d); });
+                var result = Opened<Basic_Statistics>();
+                TestUtil.Get<ComboBox>(result, "cbDecimal").SelectedIndex = 0;
+
+                // Mean 2.5, squared deviations 2.25 + 0.25 + 0.25 + 2.25 = 5, variance 5/4 = 1.25.
+                Assert.Equal("1", Text(TestUtil.Get<TabControl>(result, "tab_Grid").TabPages[0], "Dispersion"));
+                result.Close();
+            }
+        }
+
+        [Fact]
+        public void Cross_table_with_a_group_shows_labels_only_where_each_value_has_one()
+        {
+            using (var main = Main(new[] { "성별", "1", "2", "1", "2", "1", "2" }, new[] { "선호", "1", "2", "3", "1", "2", "3" }, new[] { "학년", "1", "1", "2", "2", "3", "3" }))
+            {
+                main.rgc_Variable.CurrentWorksheet[1, 1] = "1:가/2:나/3:다";
+                main.rgc_Variable.CurrentWorksheet[2, 1] = "1:1학년/2:2학년";
+                Toolbar(main, "tsbCross_Table_Click", d =>
+                {
+                    Pick(d, "V1:성별", "btnLineAdd");
+                    Pick(d, "V2:선호", "btnColumnAdd");
+                    Pick(d, "V3:학년", "btnGroupAdd");
+                    Ok(d);
+                });
+
+                var result = Opened<Cross_Table>();
+                Worksheet sheet = TestUtil.Get<ReoGridControl[]>(result, "rgc_data")[0].CurrentWorksheet;
+                Assert.Equal(new[] { "성별-선호(1)", "성별-선호(2)", "성별-선호(3)" }, TestUtil.Get<TabControl>(result, "tab_Grid").TabPages.Cast<TabPage>().Select(p => p.Text));
+                Assert.Equal(new[] { "가", "나", "다" }, Enumerable.Range(2, 3).Select(c => sheet.ColumnHeaders[c].Text));
+                result.Close();
+            }
+        }
+
+        [Fact]
+        public void Cross_table_counts_a_row_with_a_blank_as_missing()
+        {
+            using (var main = Main(Sex, new[] { "선호", "A", "B", "A", "", "B", "A" }))
+            {
+                Toolbar(main, "tsbCross_Table_Click", d =>
+                {
+                    Pick(d, "V1:성별", "btnLineAdd");
+                    Pick(d, "V2:선호", "btnColumnAdd");
+                    Ok(d);
+                });
+
+                var result = Opened<Cross_Table>();
+                Assert.Equal("1", Text(TestUtil.Get<TabControl>(result, "tab_Grid").TabPages[0], "lbResultVal"));
+                result.Close();
+            }
+        }
     }
 }

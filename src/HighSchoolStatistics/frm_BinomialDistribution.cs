@@ -42,12 +42,13 @@ namespace Tongrami.HighSchoolStatistics
                 "성공 확률 p에 0 이상 1 이하의 수를 입력해야 합니다.", out p)) return;
 
             double[] ks = new double[(int)n + 1], ps = new double[ks.Length];
+            double cum = 0;
             List<string[]> rows = new List<string[]>();
             for (int k = 0; k <= n; k++)
             {
                 ks[k] = k;
                 ps[k] = Binomial.PMF(p, (int)n, k);
-                rows.Add(new[] { k.ToString(), ps[k].ToString("0.######"), Binomial.CDF(p, (int)n, k).ToString("0.######") });
+                rows.Add(new[] { k.ToString(), ps[k].ToString("0.######"), (cum += ps[k]).ToString("0.######") });
             }
             HsCommon.Table(lvTable, new[] { "k", "P(X = k)", "P(X ≤ k)" }, rows);
             HsCommon.Pairs(lvResult, "평균 E(X) = np", n * p, "분산 V(X) = np(1-p)", n * p * (1 - p),

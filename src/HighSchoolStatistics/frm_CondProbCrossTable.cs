@@ -349,11 +349,10 @@ namespace Tongrami.HighSchoolStatistics
                         // Row % = count / row total * 100. A count of 3 in a row totalling 8 gives
                         // 37.50.
                         double Ratio = ((dRatio / Convert.ToDouble(rSum)) * 100);
-                        worksheet1.Cells[i2 + 1, j1].Data = Ratio;
+                        worksheet1.Cells[i2 + 1, j1].Data = Ratio.ToString();
 
-                        // The value is stored as a number, because the next pass of this loop
-                        // reads the row back through Convert.ToInt32, and is shown with two
-                        // decimals. For example, 37.5 shows as 37.50.
+                        // The value is stored as text and shown with two decimals. For example,
+                        // 37.5 shows as 37.50.
                         worksheet1.SetRangeDataFormat(i2 + 1, j1, 1, 1, DataFormat.CellDataFormatFlag.Number,
                                                         new DataFormat.NumberDataFormatter.NumberFormatArgs { DecimalPlaces = 2 });
 
@@ -1098,8 +1097,8 @@ namespace Tongrami.HighSchoolStatistics
                     if (!chkLine.Checked && !chkDeviation.Checked && !chkAll.Checked)
                     {
                         worksheet12.ColumnHeaders[1].Width = Convert.ToUInt16(0);
-                        worksheet12.ColumnHeaders[worksheet12.ColumnCount - 1].Width = Convert.ToUInt16(0);
                     }
+                    worksheet12.ColumnHeaders[worksheet12.ColumnCount - 1].Width = Convert.ToUInt16(0);
                     for (int j = 0; j < worksheet12.RowCount; j++)
                     {
                         if (j % 4 == 0)

@@ -250,15 +250,12 @@ namespace Tongrami.Statistics {
 
                             //분산 = ΣX^{2}/n-(ΣX/n)^{2}
                             double dispersion_1 = 0;
-                            // Deviations are measured from strAverage parsed back from its
-                            // formatted text. The mean is therefore already rounded to the chosen
-                            // decimals, and the variance shifts with the decimal setting. Example
-                            // with whole numbers: values 1 and 2 have a mean of 1.5, shown as "2",
-                            // so the sum of squares becomes 1 rather than 0.5. Summing (x - mean)²
-                            // equals the formula above when the mean is exact.
+                            // Deviations are measured from the exact mean, the sum over the
+                            // count, not from the rounded strAverage, so summing (x - mean)²
+                            // equals the formula above.
                             for (int l = 0; l < tmpValue.Count(); l++) {
                                 if (NumConvert(tmpValue[l]))
-                                    dispersion_1 = dispersion_1 + Math.Pow(Convert.ToDouble(tmpValue[l]) - Convert.ToDouble(strAverage), 2);
+                                    dispersion_1 = dispersion_1 + Math.Pow(Convert.ToDouble(tmpValue[l]) - dSum / tmpValue.Count(), 2);
                             }
                             // Population variance, divided by Count. Example: {2, 4, 6} has mean 4
                             // and squared deviations 4 + 0 + 4 = 8, so 8/3 shows as "2.67" at two
@@ -271,7 +268,7 @@ namespace Tongrami.Statistics {
                             double deviation_1 = 0;
                             for (int l = 0; l < tmpValue.Count(); l++) {
                                 if (NumConvert(tmpValue[l]))
-                                    deviation_1 = deviation_1 + Math.Pow(Convert.ToDouble(tmpValue[l]) - Convert.ToDouble(strAverage), 2);
+                                    deviation_1 = deviation_1 + Math.Pow(Convert.ToDouble(tmpValue[l]) - dSum / tmpValue.Count(), 2);
                             }
                             string strDeviation = DecimalSet(Math.Sqrt(deviation_1 / tmpValue.Count()));
 
@@ -530,18 +527,18 @@ namespace Tongrami.Statistics {
                     string modeResult = modeArray[0].ToString();
 
                     // Same deviation, range and quartile steps as the grouped branch, with the
-                    // same rounding of the mean and of min, max, Q1 and Q3.
+                    // exact mean and the same rounding of min, max, Q1 and Q3.
                     double dispersion_1 = 0;
                     for (int k = 0; k < strValue.Count(); k++) {
                         if (NumConvert(strValue[k]))
-                            dispersion_1 = dispersion_1 + Math.Pow(Convert.ToDouble(strValue[k]) - Convert.ToDouble(strAverage), 2);
+                            dispersion_1 = dispersion_1 + Math.Pow(Convert.ToDouble(strValue[k]) - dSum / strValue.Count(), 2);
                     }
                     String strDispersion = DecimalSet(dispersion_1 / strValue.Count());
 
                     double deviation_1 = 0;
                     for (int k = 0; k < strValue.Count(); k++) {
                         if (NumConvert(strValue[k]))
-                            deviation_1 = deviation_1 + Math.Pow(Convert.ToDouble(strValue[k]) - Convert.ToDouble(strAverage), 2);
+                            deviation_1 = deviation_1 + Math.Pow(Convert.ToDouble(strValue[k]) - dSum / strValue.Count(), 2);
                     }
                     string strDeviation = DecimalSet(Math.Sqrt(deviation_1 / strValue.Count()));
 
@@ -680,17 +677,15 @@ namespace Tongrami.Statistics {
                 lbGroup_value.TabIndex = 0;
 
                 // strValSub[0], when not blank, is a '/'-separated list of category labels. An
-                // entry matches when its first character equals itemName, so only one-character
-                // categories can match, and the text from index 2 on is shown in parentheses. Each
-                // entry needs at least two characters for Substring(2). If nothing matches, the
-                // label stays empty.
+                // entry matches when its text before ':' equals itemName, and the text after ':'
+                // is shown in parentheses. If nothing matches, the label stays empty.
                 if (!LGSV.strValSub[0].Equals("")) {
                     string[] strSubVal = null;
                     strSubVal = LGSV.strValSub[0].ToString().Split('/');
                     for (int i = 0; i < strSubVal.Count(); i++) {
-                        if (strSubVal[i].Substring(0, 1).Equals(itemName)) {
+                        if (strSubVal[i].Split(':')[0].Equals(itemName)) {
                             aa = LGSV.lstGroupVal.Items[k].ToString().Split(':');
-                            lbGroup_value.Text = aa[1] + "(" + strSubVal[i].Substring(2) + ")";
+                            lbGroup_value.Text = aa[1] + "(" + strSubVal[i].Substring(strSubVal[i].IndexOf(':') + 1) + ")";
                         }
                     }
                 }

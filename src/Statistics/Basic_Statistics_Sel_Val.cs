@@ -39,12 +39,13 @@ namespace Tongrami.Statistics
         /// </summary>
         public string[,] strArray = null;
         /// <summary>
-        /// {group variable index, category}, one per row used in the grouped tables.
+        /// {group variable index, category}, one per row whose group value and every analysis
+        /// value are filled; these rows give the categories of the grouped tables.
         /// </summary>
         public List<string[]> strGroupArray = new List<string[]>();
         /// <summary>
-        /// {group variable index, analysis variable index, value, category}. A row goes in only
-        /// when its group value and every analysis value are filled.
+        /// {group variable index, analysis variable index, value, category}. A value goes in
+        /// when it and its row's group value are filled.
         /// </summary>
         public List<string[]> myListArray = new List<string[]>();
         /// <summary>
@@ -166,11 +167,11 @@ namespace Tongrami.Statistics
                     bool bFilled = sCategory != "";
                     for (int j = 0; j < nAna; j++)
                         bFilled = bFilled && strArray[j, r - 1] != "";
-                    if (!bFilled)
-                        continue;
-                    strGroupArray.Add(new string[] { g.ToString(), sCategory });
+                    if (bFilled)
+                        strGroupArray.Add(new string[] { g.ToString(), sCategory });
                     for (int j = 0; j < nAna; j++)
-                        myListArray.Add(new string[] { g.ToString(), j.ToString(), strArray[j, r - 1], sCategory });
+                        if (sCategory != "" && strArray[j, r - 1] != "")
+                            myListArray.Add(new string[] { g.ToString(), j.ToString(), strArray[j, r - 1], sCategory });
                 }
             }
             if (lstGroupVal.Items.Count > 0 && strGroupArray.Count == 0)

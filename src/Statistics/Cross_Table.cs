@@ -151,7 +151,8 @@ namespace Tongrami.Statistics
                                 rgc_data[k].SheetTabVisible = true;
                                 rgc_data[k].SheetTabWidth = 60;
                                 rgc_data[k].ShowScrollEndSpacing = true;
-                                // The height allows 25 px per distinct row value.
+                                // A starting size only: the Dock below makes the grid fill its
+                                // layout cell, since 25 px per row value would hide its rows.
                                 rgc_data[k].Size = new System.Drawing.Size(540, delLin.Count() * 25);
                                 rgc_data[k].TabIndex = 4;
                                 rgc_data[k].Text = "reoGridControl1";
@@ -162,13 +163,14 @@ namespace Tongrami.Statistics
 
                                 InitGroupGrid(ii, j, k, delLin, delCol, delGrp, rgc_data[k]);
 
-                                tpMain[k] = DrowTable(ii, j, k, 0, delLin, delCol, rgc_data[k], o);
+                                tpMain[k] = DrowTable(ii, j, k, LGSV.nDropDataRowCnt[ii, j], delLin, delCol, rgc_data[k], o);
 
                                 string[] groupLabels = new string[max];
-                                // strGroupValSub[0] is a '/'-separated list of group labels. When
-                                // it is empty, groupLabels stays an array of nulls of length max,
-                                // and the tab title falls back to the raw group value.
-                                if (LGSV.strGroupValSub[0] != "")
+                                // strGroupValSub[0] is a '/'-separated list of group labels, taken
+                                // by position when their count matches the group values. Otherwise
+                                // groupLabels stays an array of nulls of length max, and the tab
+                                // title falls back to the raw group value.
+                                if (LGSV.strGroupValSub[0] != "" && LGSV.strGroupValSub[0].Split('/').Length == delGrp.Count)
                                 {
                                     groupLabels = LGSV.strGroupValSub[0].ToString().Split('/');
                                 }
@@ -184,14 +186,14 @@ namespace Tongrami.Statistics
                                 // raw group value from delGrp is used.
                                 if (groupLabels[k] != null)
                                 {
-                                    // Substring(3) and Substring(2) drop fixed-length prefixes
-                                    // from the item and label text, so each item must be longer
-                                    // than its prefix.
-                                    tp_cross.Text = LGSV.lstLineVal.Items[ii].ToString().Substring(3) + "-" + LGSV.lstColumnVal.Items[j].ToString().Substring(3) + "(" + groupLabels[k].Substring(2) + ")";
+                                    // The variable names are the item text after ':'. Substring(2)
+                                    // drops a fixed-length prefix from the label text, so each
+                                    // label must be longer than it.
+                                    tp_cross.Text = LGSV.lstLineVal.Items[ii].ToString().Split(':')[1] + "-" + LGSV.lstColumnVal.Items[j].ToString().Split(':')[1] + "(" + groupLabels[k].Substring(2) + ")";
                                 }
                                 else
                                 {
-                                    tp_cross.Text = LGSV.lstLineVal.Items[ii].ToString().Substring(3) + "-" + LGSV.lstColumnVal.Items[j].ToString().Substring(3) + "(" + delGrp[k] + ")";
+                                    tp_cross.Text = LGSV.lstLineVal.Items[ii].ToString().Split(':')[1] + "-" + LGSV.lstColumnVal.Items[j].ToString().Split(':')[1] + "(" + delGrp[k] + ")";
                                 }
                                 tp_cross.UseVisualStyleBackColor = true;
                                 tp_cross.AutoScroll = true;
@@ -284,19 +286,9 @@ namespace Tongrami.Statistics
                         rgc_data[k].Dock = DockStyle.Fill;
                         InitGrid(k, j, delLin, delCol, rgc_data[k]);
 
-                        // This counts empty strings among the row values. The result is shown as
-                        // the 결측값 figure in the summary panel.
-                        int imissingCount = 0;
-
-                        for (int x = 0; x < delLin.Count(); x++)
-                        {
-                            if (delLin[x].Equals(""))
-                            {
-                                imissingCount++;
-                            }
-                        }
-
-                        tpMain[k] = DrowTable(k, j, 0, imissingCount, delLin, delCol, rgc_data[k], 0);
+                        // The rows the dialog left out for a blank value are shown as the 결측값
+                        // figure in the summary panel.
+                        tpMain[k] = DrowTable(k, j, 0, LGSV.nDropDataRowCnt[k, j], delLin, delCol, rgc_data[k], 0);
 
                         TabPage tp_cross = new TabPage();
                         tp_cross.SuspendLayout();
@@ -336,7 +328,7 @@ namespace Tongrami.Statistics
 
             #region Cells + ColumnHeader
             sheet.DeleteColumns(0, 1);
-            sheet.ColumnHeaders[0].Text = LGSV.lstLineVal.Items[l].ToString().Substring(3) + "-" + LGSV.lstColumnVal.Items[j].ToString().Substring(3);
+            sheet.ColumnHeaders[0].Text = LGSV.lstLineVal.Items[l].ToString().Split(':')[1] + "-" + LGSV.lstColumnVal.Items[j].ToString().Split(':')[1];
             sheet.ColumnHeaders[0].Width = 100;
 
             sheet.ColumnHeaders[1].Text = "";
@@ -348,21 +340,17 @@ namespace Tongrami.Statistics
             for (int col = 0; col < ColumnData.Count(); col++)
             {
                 string[] splitColumn = null;
-                // Headers from strValSub[0] are used only when there are exactly two column
-                // values. With any other count and a non-empty strValSub[0], these headers keep
-                // the grid's own text.
-                if (LGSV.strValSub[0] != "")
+                // Headers from strValSub[0] are used only when their count matches the column
+                // values, as in InitGrid. Otherwise the raw values are shown.
+                if (LGSV.strValSub[0] != "" && LGSV.strValSub[0].Split('/').Length == ColumnData.Count())
                 {
-                    if (ColumnData.Count() == 2)
+                    splitColumn = LGSV.strValSub[0].ToString().Split('/');
+                    for (int x = 1; x <= splitColumn.Count(); x++)
                     {
-                        splitColumn = LGSV.strValSub[0].ToString().Split('/');
-                        for (int x = 1; x <= splitColumn.Count(); x++)
-                        {
-                            sheet.ColumnHeaders[col + 2].Text = splitColumn[col].ToString().Substring(2);
-                            // Header width shares the grid width minus 250 px among the value
-                            // columns. For example, width 540 and 2 columns give 145 px each.
-                            sheet.ColumnHeaders[col + 2].Width = Convert.ToUInt16((rgc_data.Size.Width - 250) / ColumnData.Count());
-                        }
+                        sheet.ColumnHeaders[col + 2].Text = splitColumn[col].ToString().Substring(2);
+                        // Header width shares the grid width minus 250 px among the value
+                        // columns. For example, width 540 and 2 columns give 145 px each.
+                        sheet.ColumnHeaders[col + 2].Width = Convert.ToUInt16((rgc_data.Size.Width - 250) / ColumnData.Count());
                     }
                 }
                 else
@@ -516,7 +504,7 @@ namespace Tongrami.Statistics
                             rowRatio = 0;
                         }
 
-                        sheet.Cells[row + 1, column].Data = rowRatio;
+                        sheet.Cells[row + 1, column].Data = rowRatio.ToString();
                         sheet.SetRangeDataFormat(row + 1, column, 1, 1, CellDataFormatFlag.Number, new NumberDataFormatter.NumberFormatArgs() { DecimalPlaces = 2 });
                         sheet.Cells[row + 1, column].Style.HAlign = ReoGridHorAlign.Left;
                         // Percent rows start hidden. The 행%, 열% and 전체% check boxes show them
@@ -839,7 +827,7 @@ namespace Tongrami.Statistics
                         }
 
                         double rowRatio = ratio / Convert.ToDouble(rowsum) * 100;
-                        sheet.Cells[row + 1, column].Data = rowRatio;
+                        sheet.Cells[row + 1, column].Data = rowRatio.ToString();
                         sheet.SetRangeDataFormat(row + 1, column, 1, 1, CellDataFormatFlag.Number, new NumberDataFormatter.NumberFormatArgs() { DecimalPlaces = 2 });
                         sheet.Cells[row + 1, column].Style.HAlign = ReoGridHorAlign.Left;
                         sheet.HideRows(row + 1, 1);
@@ -1331,8 +1319,8 @@ namespace Tongrami.Statistics
                     if (chkLine.Checked == false && chkDeviation.Checked == false && chkAll.Checked == false)
                     {
                         sheet.ColumnHeaders[1].Width = 0;
-                        sheet.ColumnHeaders[sheet.ColumnCount - 1].Width = 0;
                     }
+                    sheet.ColumnHeaders[sheet.ColumnCount - 1].Width = 0;
                     for (int i = 0; i < sheet.RowCount; i++)
                     {
                         if (i % 4 == 0)

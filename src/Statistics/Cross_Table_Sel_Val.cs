@@ -45,6 +45,11 @@ namespace Tongrami.Statistics
         public string[] strValSub = null;
         public string[] strLineValSub = null;
         public string[] strGroupValSub = null;
+        /// <summary>
+        /// [row var index, column var index]: data rows left out because a chosen value is blank,
+        /// up to the last row holding one of them.
+        /// </summary>
+        public int[,] nDropDataRowCnt = null;
         #endregion ******* 변수 선언부 *******
 
         public Cross_Table_Sel_Val(frm_Main main)
@@ -100,15 +105,19 @@ namespace Tongrami.Statistics
 
             Worksheet sheet = frmmain.rgc_Data.CurrentWorksheet;
             myList.Clear();
+            nDropDataRowCnt = new int[lstLineVal.Items.Count, lstColumnVal.Items.Count];
             for (int k = 0; k < lstLineVal.Items.Count; k++)
             {
                 for (int j = 0; j < lstColumnVal.Items.Count; j++)
                 {
+                    int nLast = 0, nKept = myList.Count;
                     for (int r = 1; r < sheet.RowCount; r++)
                     {
                         string sLine = Basic_Statistics_Sel_Val.CellText(sheet, r, Basic_Statistics_Sel_Val.ColOf(lstLineVal.Items[k]));
                         string sColumn = Basic_Statistics_Sel_Val.CellText(sheet, r, Basic_Statistics_Sel_Val.ColOf(lstColumnVal.Items[j]));
                         string sGroup = bGroup ? Basic_Statistics_Sel_Val.CellText(sheet, r, Basic_Statistics_Sel_Val.ColOf(lstGroupVal.Items[0])) : "-";
+                        if (sLine != "" || sColumn != "" || (bGroup && sGroup != ""))
+                            nLast = r;
                         if (sLine == "" || sColumn == "" || sGroup == "")
                             continue;
                         if (bGroup)
@@ -116,6 +125,7 @@ namespace Tongrami.Statistics
                         else
                             myList.Add(new string[] { k.ToString(), j.ToString(), sLine, sColumn });
                     }
+                    nDropDataRowCnt[k, j] = nLast - (myList.Count - nKept);
                 }
             }
             if (myList.Count == 0)

@@ -203,13 +203,17 @@ namespace unvell.ReoGrid
             return t >= TypeCode.SByte && t <= TypeCode.Decimal;
         }
 
-        /// <summary>Stores the object as given (no copy, no conversion). A null write makes no new entry.</summary>
+        /// <summary>
+        /// Stores the object as given, except that a numeric text in a cell with a number format
+        /// is stored as a double, as ReoGrid does. A null write makes no new entry.
+        /// </summary>
         internal void SetData(int row, int col, object value)
         {
             Entry e = value == null ? Find(row, col) : Get(row, col);
             if (e == null)
                 return;
-            e.Data = value;
+            double d;
+            e.Data = e.DecimalPlaces >= 0 && value is string && TryGetNumber(value, out d) ? d : value;
             Changed(false);
         }
 
@@ -512,14 +516,17 @@ namespace unvell.ReoGrid
             return result;
         }
 
-        /// <summary>Number format: GetCellText shows numbers with the given decimals; Data is unchanged.</summary>
+        /// <summary>Number format: GetCellText shows numbers with the given decimals; a numeric text already in the cell becomes a double.</summary>
         public void SetRangeDataFormat(int row, int col, int rows, int cols, CellDataFormatFlag flag, object args)
         {
             NumberDataFormatter.NumberFormatArgs a = args as NumberDataFormatter.NumberFormatArgs;
             int places = a == null ? 2 : Math.Max(0, a.DecimalPlaces);
             for (int r = row; r < row + rows; r++)
                 for (int c = col; c < col + cols; c++)
+                {
                     Get(r, c).DecimalPlaces = places;
+                    SetData(r, c, GetCellData(r, c));
+                }
             Changed(false);
         }
 
@@ -641,7 +648,7 @@ namespace unvell.ReoGrid
             this.col = col;
         }
 
-        /// <summary>Exactly the object assigned (never copied or converted); null when never written.</summary>
+        /// <summary>The object assigned (a numeric text becomes a double in a cell with a number format); null when never written.</summary>
         public object Data
         {
             get { return sheet.GetCellData(row, col); }
