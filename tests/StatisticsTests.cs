@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Tongrami.HighSchoolStatistics;
@@ -43,6 +44,18 @@ namespace Tongrami.Tests
             TestUtil.Call(dialog, "btnOK_Click", null, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Runs a job through frm_Main's handler; choose fills in its selection dialog. Returns
+        /// the messages shown.
+        /// </summary>
+        static List<string> Toolbar(frm_Main main, string handler, Action<Form> choose)
+        {
+            return TestUtil.Answering(() => TestUtil.Call(main, handler, null, EventArgs.Empty), f =>
+            {
+                if (!(f is frm_ComMessage)) choose(f);
+            });
+        }
+
         static T Opened<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().Last();
@@ -58,9 +71,7 @@ namespace Tongrami.Tests
         {
             using (var main = Main(new[] { "점수", "3", "10", "", "1", "8", "3", "5" }))
             {
-                var dialog = new Basic_Statistics_Sel_Val(main);
-                Pick(dialog, "V1:점수", "btnAnaAdd");
-                Ok(dialog);
+                Toolbar(main, "tsbBasic_Statistics_Click", d => { Pick(d, "V1:점수", "btnAnaAdd"); Ok(d); });
 
                 var result = Opened<Basic_Statistics>();
                 var quartile = TestUtil.Get<CheckBox>(result, "chkQuartile");
@@ -89,11 +100,13 @@ namespace Tongrami.Tests
             using (var main = Main(new[] { "점수", "2", "4", "6", "8" }, new[] { "키", "10", "20", "30", "50" }, new[] { "반", "1", "1", "2", "2" }))
             {
                 main.rgc_Variable.CurrentWorksheet[2, 1] = "1:1반/2:2반";
-                var dialog = new Basic_Statistics_Sel_Val(main);
-                Pick(dialog, "V1:점수", "btnAnaAdd");
-                Pick(dialog, "V2:키", "btnAnaAdd");
-                Pick(dialog, "V3:반", "btnGroupAdd");
-                Ok(dialog);
+                Toolbar(main, "tsbBasic_Statistics_Click", d =>
+                {
+                    Pick(d, "V1:점수", "btnAnaAdd");
+                    Pick(d, "V2:키", "btnAnaAdd");
+                    Pick(d, "V3:반", "btnGroupAdd");
+                    Ok(d);
+                });
 
                 var result = Opened<Basic_Statistics>();
                 TabControl tabs = TestUtil.Get<TabControl>(result, "tab_Grid");
@@ -112,9 +125,11 @@ namespace Tongrami.Tests
             using (var main = Main(new[] { "등급", "2", "10", "2", "", "1", "10", "2" }))
             {
                 main.rgc_Variable.CurrentWorksheet[0, 1] = "1:하/2:중/10:상";
-                var dialog = new Frequency_Distribution_Sel_Val(main);
-                TestUtil.Get<ListBox>(dialog, "lstVal").SelectedItem = "V1:등급";
-                Ok(dialog);
+                Toolbar(main, "tsbFrequency_Distribution_Click", d =>
+                {
+                    TestUtil.Get<ListBox>(d, "lstVal").SelectedItem = "V1:등급";
+                    Ok(d);
+                });
 
                 var result = Opened<Frequency_Distribution>();
                 Worksheet sheet = result.rgc_Freq.CurrentWorksheet;
@@ -141,11 +156,13 @@ namespace Tongrami.Tests
             using (var main = Main(Sex, Likes, Grade))
             {
                 main.rgc_Variable.CurrentWorksheet[0, 1] = "1:남/2:여";
-                var dialog = new Cross_Table_Sel_Val(main);
-                Pick(dialog, "V1:성별", "btnLineAdd");
-                Pick(dialog, "V3:학년", "btnLineAdd");
-                Pick(dialog, "V2:선호", "btnColumnAdd");
-                Ok(dialog);
+                Toolbar(main, "tsbCross_Table_Click", d =>
+                {
+                    Pick(d, "V1:성별", "btnLineAdd");
+                    Pick(d, "V3:학년", "btnLineAdd");
+                    Pick(d, "V2:선호", "btnColumnAdd");
+                    Ok(d);
+                });
 
                 var result = Opened<Cross_Table>();
                 var grids = TestUtil.Get<ReoGridControl[]>(result, "rgc_data");
@@ -160,11 +177,13 @@ namespace Tongrami.Tests
         {
             using (var main = Main(Sex, Likes, Grade))
             {
-                var dialog = new Cross_Table_Sel_Val(main);
-                Pick(dialog, "V1:성별", "btnLineAdd");
-                Pick(dialog, "V2:선호", "btnColumnAdd");
-                Pick(dialog, "V3:학년", "btnGroupAdd");
-                Ok(dialog);
+                Toolbar(main, "tsbCross_Table_Click", d =>
+                {
+                    Pick(d, "V1:성별", "btnLineAdd");
+                    Pick(d, "V2:선호", "btnColumnAdd");
+                    Pick(d, "V3:학년", "btnGroupAdd");
+                    Ok(d);
+                });
 
                 var result = Opened<Cross_Table>();
                 var grids = TestUtil.Get<ReoGridControl[]>(result, "rgc_data");
@@ -182,10 +201,12 @@ namespace Tongrami.Tests
             using (var main = Main(new[] { "성별", "1", "1", "2", "2", "2", "1", "1" }, new[] { "선호", "A", "B", "A", "B", "A", "A", "" }))
             {
                 main.rgc_Variable.CurrentWorksheet[0, 1] = "1:남/2:여";
-                var dialog = new frm_ConditionalProbability_SelVal(main);
-                Pick(dialog, "V1:성별", "btnLineAdd");
-                Pick(dialog, "V2:선호", "btnColumnAdd");
-                Ok(dialog);
+                Toolbar(main, "lbConditionalProbability_Click", d =>
+                {
+                    Pick(d, "V1:성별", "btnLineAdd");
+                    Pick(d, "V2:선호", "btnColumnAdd");
+                    Ok(d);
+                });
 
                 var result = Opened<frm_CondProbCrossTable>();
                 var given = TestUtil.Get<ComboBox>(result, "cboDenominator");
@@ -213,16 +234,17 @@ namespace Tongrami.Tests
             using (var main = Main(new[] { "키", "170", "165" }, new[] { "이름", "가", "나" }, new[] { "반", "1", "2" }, new[] { "학교", "A", "B" }))
             {
                 main.rgc_Variable.CurrentWorksheet[3, 4] = "문자형";
-                var dialog = new Basic_Statistics_Sel_Val(main);
-                Assert.Equal(new[] { "V1:키", "V2:이름", "V3:반" }, TestUtil.Get<ListBox>(dialog, "lstVal").Items.Cast<string>());
-                var messages = TestUtil.Answering(() =>
+                string[] listed = null;
+                var messages = Toolbar(main, "tsbBasic_Statistics_Click", d =>
                 {
-                    Ok(dialog);
-                    Pick(dialog, "V2:이름", "btnAnaAdd");
-                    Ok(dialog);
-                    Pick(dialog, "V1:키", "btnGroupAdd");
-                    Pick(dialog, "V3:반", "btnGroupAdd");
+                    listed = TestUtil.Get<ListBox>(d, "lstVal").Items.Cast<string>().ToArray();
+                    Ok(d);
+                    Pick(d, "V2:이름", "btnAnaAdd");
+                    Ok(d);
+                    Pick(d, "V1:키", "btnGroupAdd");
+                    Pick(d, "V3:반", "btnGroupAdd");
                 });
+                Assert.Equal(new[] { "V1:키", "V2:이름", "V3:반" }, listed);
                 Assert.Equal(new[] { "분석변수를 선택해야 합니다.", "V2:이름 변수에 숫자가 아닌 값이 있습니다.", "그룹변수는 하나만 선택할 수 있습니다." }, messages);
             }
         }
@@ -232,11 +254,9 @@ namespace Tongrami.Tests
         {
             using (var main = Main(Sex, Likes, Grade, new[] { "반", "1", "2" }))
             {
-                var frequency = new Frequency_Distribution_Sel_Val(main);
-                var cross = new Cross_Table_Sel_Val(main);
-                var messages = TestUtil.Answering(() =>
+                var messages = Toolbar(main, "tsbFrequency_Distribution_Click", Ok);
+                messages.AddRange(Toolbar(main, "tsbCross_Table_Click", cross =>
                 {
-                    Ok(frequency);
                     Ok(cross);
                     Pick(cross, "V1:성별", "btnLineAdd");
                     Ok(cross);
@@ -244,7 +264,7 @@ namespace Tongrami.Tests
                     Pick(cross, "V3:학년", "btnColumnAdd");
                     Pick(cross, "V4:반", "btnGroupAdd");
                     Ok(cross);
-                });
+                }));
                 Assert.Equal(new[] { "변수를 선택해야 합니다.", "행변수를 선택해야 합니다.", "열변수를 선택해야 합니다.", "그룹변수를 선택하면 행변수와 열변수는 하나씩만 선택할 수 있습니다." }, messages);
             }
         }
@@ -254,22 +274,15 @@ namespace Tongrami.Tests
         {
             using (var main = Main(Sex, Likes, Grade))
             {
-                var dialog = new frm_ConditionalProbability_SelVal(main);
-                var messages = TestUtil.Answering(() =>
+                var messages = Toolbar(main, "lbConditionalProbability_Click", d =>
                 {
-                    Ok(dialog);
-                    Pick(dialog, "V1:성별", "btnLineAdd");
-                    Pick(dialog, "V3:학년", "btnLineAdd");
-                    Ok(dialog);
+                    Ok(d);
+                    Pick(d, "V1:성별", "btnLineAdd");
+                    Pick(d, "V3:학년", "btnLineAdd");
+                    Ok(d);
                 });
                 Assert.Equal(new[] { "행변수를 선택해야 합니다.", "행변수는 하나만 선택할 수 있습니다.", "열변수를 선택해야 합니다." }, messages);
             }
-        }
-
-        /// <summary>Runs a toolbar job of frm_Main; choose fills in its selection dialog.</summary>
-        static void Toolbar(frm_Main main, string handler, Action<Form> choose)
-        {
-            TestUtil.Answering(() => TestUtil.Call(main, handler, null, EventArgs.Empty), choose);
         }
 
         [Fact]
