@@ -120,6 +120,26 @@ namespace Tongrami.Tests
         }
 
         [Fact]
+        public void Basic_statistics_can_group_by_a_text_variable()
+        {
+            using (var main = Main(new[] { "점수", "2", "4", "6", "8" }, new[] { "성별", "남", "여", "남", "여" }))
+            {
+                main.rgc_Variable.CurrentWorksheet[1, 4] = "문자형";
+                Toolbar(main, "tsbBasic_Statistics_Click", d =>
+                {
+                    Pick(d, "V1:점수", "btnAnaAdd");
+                    Pick(d, "V2:성별", "btnGroupAdd");
+                    Ok(d);
+                });
+
+                TabPage page = TestUtil.Get<TabControl>(Opened<Basic_Statistics>(), "tab_Grid").TabPages[0];
+                Assert.Equal(new[] { "성별(남)", "성별(여)" }, new[] { 0, 1 }.Select(k => Text(page.Controls.Find("tlpMain" + k, false)[0], "lbGroup")));
+                Assert.Equal("6.00", Text(page.Controls.Find("tlpMain1", false)[0], "lbAverage"));
+                Opened<Basic_Statistics>().Close();
+            }
+        }
+
+        [Fact]
         public void Frequency_table_counts_each_value_in_numeric_order_with_its_label()
         {
             using (var main = Main(new[] { "등급", "2", "10", "2", "", "1", "10", "2" }))
@@ -231,20 +251,16 @@ namespace Tongrami.Tests
         [Fact]
         public void Basic_statistics_dialog_checks_its_selection()
         {
-            using (var main = Main(new[] { "키", "170", "165" }, new[] { "이름", "가", "나" }, new[] { "반", "1", "2" }, new[] { "학교", "A", "B" }))
+            using (var main = Main(new[] { "키", "170", "165" }, new[] { "이름", "가", "나" }, new[] { "반", "1", "2" }))
             {
-                main.rgc_Variable.CurrentWorksheet[3, 4] = "문자형";
-                string[] listed = null;
                 var messages = Toolbar(main, "tsbBasic_Statistics_Click", d =>
                 {
-                    listed = TestUtil.Get<ListBox>(d, "lstVal").Items.Cast<string>().ToArray();
                     Ok(d);
                     Pick(d, "V2:이름", "btnAnaAdd");
                     Ok(d);
                     Pick(d, "V1:키", "btnGroupAdd");
                     Pick(d, "V3:반", "btnGroupAdd");
                 });
-                Assert.Equal(new[] { "V1:키", "V2:이름", "V3:반" }, listed);
                 Assert.Equal(new[] { "분석변수를 선택해야 합니다.", "V2:이름 변수에 숫자가 아닌 값이 있습니다.", "그룹변수는 하나만 선택할 수 있습니다." }, messages);
             }
         }
@@ -319,6 +335,28 @@ namespace Tongrami.Tests
                 Worksheet sheet = TestUtil.Get<ReoGridControl[]>(result, "rgc_data")[0].CurrentWorksheet;
                 Assert.Equal(new[] { "성별-선호(1)", "성별-선호(2)", "성별-선호(3)" }, TestUtil.Get<TabControl>(result, "tab_Grid").TabPages.Cast<TabPage>().Select(p => p.Text));
                 Assert.Equal(new[] { "가", "나", "다" }, Enumerable.Range(2, 3).Select(c => sheet.ColumnHeaders[c].Text));
+                result.Close();
+            }
+        }
+
+        [Fact]
+        public void Cross_table_heads_each_column_with_its_own_values_label()
+        {
+            var n = new[] { "n" }.Concat(Enumerable.Range(1, 12).Select(v => v.ToString())).ToArray();
+            using (var main = Main(new[] { "x" }.Concat(Enumerable.Repeat("1", 12)).ToArray(), n))
+            {
+                main.rgc_Variable.CurrentWorksheet[1, 1] = string.Join("/", Enumerable.Range(1, 12).Select(v => v + ":L" + v));
+                Toolbar(main, "tsbCross_Table_Click", d =>
+                {
+                    Pick(d, "V1:x", "btnLineAdd");
+                    Pick(d, "V2:n", "btnColumnAdd");
+                    Ok(d);
+                });
+
+                var result = Opened<Cross_Table>();
+                Worksheet sheet = TestUtil.Get<ReoGridControl[]>(result, "rgc_data")[0].CurrentWorksheet;
+                // Columns stand in text order 1, 10, 11, 12, 2, ...
+                Assert.Equal(new[] { "L1", "L10", "L11", "L12", "L2" }, Enumerable.Range(2, 5).Select(c => sheet.ColumnHeaders[c].Text));
                 result.Close();
             }
         }

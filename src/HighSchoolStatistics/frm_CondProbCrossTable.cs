@@ -93,8 +93,7 @@ namespace Tongrami.HighSchoolStatistics
                     }
                     LineDataList.Sort();
 
-                    // Distinct column values, sorted. The count columns follow this order, and so
-                    // do the positions in strValSub.
+                    // Distinct column values, sorted. The count columns follow this order.
                     List<string> ColumnDataList = new List<string>();
                     for (int z = 0; z < ColumnData.Count; z++)
                     {
@@ -194,9 +193,8 @@ namespace Tongrami.HighSchoolStatistics
             {
                 string[] Datavalue = null;
                 // strValSub[i] holds "code:label" pairs separated by '/'. These pairs are used as
-                // headers only when their number equals the number of distinct column values, and
-                // they are matched by position to the sorted values. Otherwise the raw values are
-                // shown.
+                // headers only when their number equals the number of distinct column values, each
+                // value headed by its own label. Otherwise the raw values are shown.
                 if (LGSV.strValSub[i] != "")
                 {
                     Datavalue = LGSV.strValSub[i].ToString().Split('/');
@@ -204,8 +202,7 @@ namespace Tongrami.HighSchoolStatistics
                     {
                         for (int f = 1; f <= Datavalue.Count(); f++)
                         {
-                            str = Datavalue[s].Split(':');
-                            worksheet1.ColumnHeaders[s + 2].Text = str[1];
+                            worksheet1.ColumnHeaders[s + 2].Text = Statistics.Cross_Table.ValueLabel(LGSV.strValSub[i], ColumnData[s]);
                             // Shares the grid width, less 250, among the categories. A 540-wide
                             // grid with 2 categories gives each column 145.
                             worksheet1.ColumnHeaders[s + 2].Width = Convert.ToUInt16(((int)(rgc_data.Size.Width - 250) / ColumnData.Count()));
@@ -243,8 +240,7 @@ namespace Tongrami.HighSchoolStatistics
                     if (strVal.Length == LineData.Count)
                     {
                         // n / 4 is the row category index of the current block.
-                        str = strVal[n / 4].Split(':');
-                        worksheet1.Cells[n, 0].Data = str[1];
+                        worksheet1.Cells[n, 0].Data = Statistics.Cross_Table.ValueLabel(LGSV.strLineValSub[j], LineData[n / 4]);
                         worksheet1.Cells[n, 0].Style.HAlign = ReoGridHorAlign.Left;
                         worksheet1.Cells[n, 0].Style.TextColor = SolidColor.Blue;
 

@@ -8,8 +8,7 @@ namespace Tongrami.Statistics
 {
     /// <summary>
     /// 기초통계량 변수 선택. Analysis variables (numbers only) and at most one group variable are
-    /// picked from the named, non-"문자형" columns; OK fills the members Basic_Statistics reads and
-    /// opens it.
+    /// picked from the named columns; OK fills the members Basic_Statistics reads and opens it.
     /// </summary>
     public class Basic_Statistics_Sel_Val : Form
     {
@@ -60,7 +59,7 @@ namespace Tongrami.Statistics
             InitializeComponent();
             frmmain = main;
 
-            AddVariables(frmmain, lstVal.Items, true);
+            AddVariables(frmmain, lstVal.Items, false);
         }
 
         /// <summary>

@@ -166,10 +166,10 @@ namespace Tongrami.Statistics
                                 tpMain[k] = DrowTable(ii, j, k, LGSV.nDropDataRowCnt[ii, j], delLin, delCol, rgc_data[k], o);
 
                                 string[] groupLabels = new string[max];
-                                // strGroupValSub[0] is a '/'-separated list of group labels, taken
-                                // by position when their count matches the group values. Otherwise
-                                // groupLabels stays an array of nulls of length max, and the tab
-                                // title falls back to the raw group value.
+                                // strGroupValSub[0] is a '/'-separated list of group labels, used
+                                // when their count matches the group values. Otherwise groupLabels
+                                // stays an array of nulls of length max, and the tab title falls
+                                // back to the raw group value.
                                 if (LGSV.strGroupValSub[0] != "" && LGSV.strGroupValSub[0].Split('/').Length == delGrp.Count)
                                 {
                                     groupLabels = LGSV.strGroupValSub[0].ToString().Split('/');
@@ -186,10 +186,9 @@ namespace Tongrami.Statistics
                                 // raw group value from delGrp is used.
                                 if (groupLabels[k] != null)
                                 {
-                                    // The variable names are the item text after ':'. Substring(2)
-                                    // drops a fixed-length prefix from the label text, so each
-                                    // label must be longer than it.
-                                    tp_cross.Text = LGSV.lstLineVal.Items[ii].ToString().Split(':')[1] + "-" + LGSV.lstColumnVal.Items[j].ToString().Split(':')[1] + "(" + groupLabels[k].Substring(2) + ")";
+                                    // The variable names are the item text after ':', and the
+                                    // group is shown by its own value's label.
+                                    tp_cross.Text = LGSV.lstLineVal.Items[ii].ToString().Split(':')[1] + "-" + LGSV.lstColumnVal.Items[j].ToString().Split(':')[1] + "(" + ValueLabel(LGSV.strGroupValSub[0], delGrp[k]) + ")";
                                 }
                                 else
                                 {
@@ -347,7 +346,7 @@ namespace Tongrami.Statistics
                     splitColumn = LGSV.strValSub[0].ToString().Split('/');
                     for (int x = 1; x <= splitColumn.Count(); x++)
                     {
-                        sheet.ColumnHeaders[col + 2].Text = splitColumn[col].ToString().Substring(2);
+                        sheet.ColumnHeaders[col + 2].Text = ValueLabel(LGSV.strValSub[0], ColumnData[col]);
                         // Header width shares the grid width minus 250 px among the value
                         // columns. For example, width 540 and 2 columns give 145 px each.
                         sheet.ColumnHeaders[col + 2].Width = Convert.ToUInt16((rgc_data.Size.Width - 250) / ColumnData.Count());
@@ -643,6 +642,21 @@ namespace Tongrami.Statistics
             #endregion
         }
 
+        /// <summary>
+        /// The label of value in "value:label/..." labels: the text after ':' of the piece whose
+        /// text before ':' equals value, or value itself when no piece matches.
+        /// </summary>
+        internal static string ValueLabel(string labels, string value)
+        {
+            foreach (string piece in labels.Split('/'))
+            {
+                int p = piece.IndexOf(':');
+                if (p > 0 && piece.Substring(0, p).Trim() == value)
+                    return piece.Substring(p + 1);
+            }
+            return value;
+        }
+
         // 기본
         private void InitGrid(int j, int k,
                               List<string> LineData, List<string> ColumnData,
@@ -674,15 +688,13 @@ namespace Tongrami.Statistics
                 if (LGSV.strValSub[k] != "")
                 {
                     splitColumn = LGSV.strValSub[k].ToString().Split('/');
-                    // Labels are used only when their count matches ColumnData. They pair with the
-                    // sorted values by position, so the label order must match that sort. Each
-                    // piece must contain ':', and the text after it is shown.
+                    // Labels are used only when their count matches ColumnData. Each value is
+                    // headed by its own label, see ValueLabel.
                     if (splitColumn.Length == ColumnData.Count)
                     {
                         for (int x = 1; x <= splitColumn.Count(); x++)
                         {
-                            string[] splitData = splitColumn[col].Split(':');
-                            sheet.ColumnHeaders[col + 2].Text = splitData[1];
+                            sheet.ColumnHeaders[col + 2].Text = ValueLabel(LGSV.strValSub[k], ColumnData[col]);
                             sheet.ColumnHeaders[col + 2].Width = Convert.ToUInt16((rgc_data.Size.Width - 250) / ColumnData.Count());
                         }
                     }
@@ -708,8 +720,8 @@ namespace Tongrami.Statistics
             #endregion
 
             #region 행 변수
-            // Row labels follow the same rule: one '/'-separated piece per row value, in sorted
-            // order, each containing ':'. Otherwise the raw values are shown.
+            // Row labels follow the same rule: one '/'-separated piece per row value, each row
+            // shown by its own value's label. Otherwise the raw values are shown.
             string[] splitLine = LGSV.strLineValSub[j].ToString().Split('/');
             for (int row = 0; row < LineData.Count() * 4; row++)
             {
@@ -717,8 +729,7 @@ namespace Tongrami.Statistics
                 {
                     if (splitLine.Length == LineData.Count)
                     {
-                        string[] splitData = splitLine[row / 4].Split(':');
-                        sheet.Cells[row, 0].Data = splitData[1];
+                        sheet.Cells[row, 0].Data = ValueLabel(LGSV.strLineValSub[j], LineData[row / 4]);
                         sheet.Cells[row, 0].Style.HAlign = ReoGridHorAlign.Left;
                         sheet.Cells[row, 0].Style.TextColor = (SolidColor)Color.Blue;
                     }
