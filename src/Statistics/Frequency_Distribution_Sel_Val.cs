@@ -61,13 +61,7 @@ namespace Tongrami.Statistics
                 classes.Sort();
 
             // Value labels "1:남자/2:여자" from the variable grid.
-            Dictionary<string, string> labels = new Dictionary<string, string>();
-            foreach (string s in Basic_Statistics_Sel_Val.CellText(frmmain.rgc_Variable.CurrentWorksheet, nCol, 1).Split('/'))
-            {
-                int p = s.IndexOf(':');
-                if (p > 0)
-                    labels[s.Substring(0, p).Trim()] = s.Substring(p + 1).Trim();
-            }
+            string labels = Basic_Statistics_Sel_Val.CellText(frmmain.rgc_Variable.CurrentWorksheet, nCol, 1);
 
             Frequency_Distribution frm = new Frequency_Distribution();
             frm.Text = "도수분포표 - " + item[1];
@@ -87,7 +81,7 @@ namespace Tongrami.Statistics
             {
                 int nFreq = values.Count(s => s == classes[i]);
                 nCum += nFreq;
-                result[i, 0] = labels.ContainsKey(classes[i]) ? labels[classes[i]] : classes[i];
+                result[i, 0] = Cross_Table.ValueLabel(labels, classes[i]);
                 result[i, 1] = nFreq.ToString();
                 result[i, 2] = ((double)nFreq / values.Count).ToString("0.000");
                 result[i, 3] = nCum.ToString();
