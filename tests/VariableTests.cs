@@ -164,6 +164,16 @@ namespace Tongrami.Tests
                 Assert.Null(data.Cells[3, 2].Data);
                 Assert.Equal("z", vars.Cells[2, 0].Data);
                 Assert.Equal("연속형", vars.Cells[2, 4].Data);
+
+                // A quotient printed in exponent form (5E-06) is still taken by the next step.
+                TestUtil.Answering(() => TestUtil.Call(main, "lbVarCal_Click", null, EventArgs.Empty), f =>
+                {
+                    TestUtil.Get<TextBox>(f, "txtCal").Text = "V1/V2/1000000+1";
+                    TestUtil.Get<ComboBox>(f, "cboNewVal").SelectedItem = "V4:V4";
+                    TestUtil.Get<TextBox>(f, "txtNewValName").Text = "w";
+                    Press(f, "btnOK");
+                });
+                Assert.Equal("1.000005", data.Cells[1, 3].Data);
             }
         }
 
@@ -185,10 +195,12 @@ namespace Tongrami.Tests
                     Press(f, "btnOK");
                     TestUtil.Get<TextBox>(f, "txtNewValName").Text = "z";
                     Press(f, "btnOK");
+                    cal.Text = "V100*2";
+                    Press(f, "btnOK");
                     Press(f, "btnClose");
                 });
 
-                Assert.Equal(new[] { "새변수를 선택해야 합니다.", "연관식은 입력해야 합니다.", "새변수명을 작성해주세요.", "계산식에 포함된 열이 범위를 초과하였습니다." }, messages);
+                Assert.Equal(new[] { "새변수를 선택해야 합니다.", "연관식은 입력해야 합니다.", "새변수명을 작성해주세요.", "계산식에 포함된 열이 범위를 초과하였습니다.", "계산식에 포함된 열이 범위를 초과하였습니다." }, messages);
                 Assert.Null(main.rgc_Data.CurrentWorksheet.Cells[0, 1].Data);
             }
         }

@@ -225,17 +225,18 @@ namespace Tongrami.Conversion
                     continue;
                 }
 
-                // Each segment after a "V" starts with the column number, and at most two leading
-                // digits are taken: "12*2" yields V12 and "1+" yields V1. A segment that starts
-                // with neither adds no entry, so ListExpVal does not line up index for index with
-                // sAry.
-                if(sAry[i].Length > 1 && CheckColNumber(sAry[i].Substring(0, 2)))
+                // Each segment after a "V" starts with the column number, and all its leading
+                // digits are taken: "12*2" yields V12, "100*2" V100 and "1+" yields V1. A segment
+                // that starts with none adds no entry, so ListExpVal does not line up index for
+                // index with sAry.
+                string sColNum = new string(sAry[i].TakeWhile(c => CheckColNumber(c.ToString())).ToArray());
+                if(sColNum.Length > 1)
                 {
-                    ListExpVal.Add("V" + sAry[i].Substring(0, 2));
+                    ListExpVal.Add("V" + sColNum);
 
                     //계산식에 number 참조가 있을때 범위체크
                     int nColNum = 0;
-                    int.TryParse(sAry[i].Substring(0, 2), out nColNum);
+                    int.TryParse(sColNum, out nColNum);
                     //원본 DEFINITION Column Count가 계산식에서 참조하고자하는 Column Count 보다 크지 않았을때
                     if (nColNum > sheet.ColumnCount)
                     {
@@ -437,7 +438,8 @@ namespace Tongrami.Conversion
         private bool CheckNumber(string aString)
         {
             // Checks characters only, not their order: digits (the range just above '/' and below
-            // '<'), '.' and '-' may appear anywhere. An empty string fails.
+            // '<'), '.' and '-' may appear anywhere, and 'E' with its '+' for the exponent form
+            // (1E-05, 1E+15) in which double.ToString() passes results on. An empty string fails.
             if (aString == "")
                 return false;
 
@@ -449,6 +451,8 @@ namespace Tongrami.Conversion
                 else if (ch[i] == '.')
                     continue;
                 else if (ch[i] == '-')
+                    continue;
+                else if (ch[i] == 'E' || (ch[i] == '+' && i > 0 && ch[i - 1] == 'E'))
                     continue;
                 else
                     return false;
@@ -835,8 +839,8 @@ namespace Tongrami.Conversion
         private string CalcMath(string astrMathType, string astrValue)
         {
             // The argument must pass CheckNumber. Values travel between stages as
-            // double.ToString() text, so an earlier result printed in exponent form (1E-05) or as
-            // NaN or infinity is rejected here.
+            // double.ToString() text, so an earlier result printed as NaN or infinity is rejected
+            // here.
             if (!CheckNumber(astrValue))
             {
                 return "ERROR";
@@ -972,8 +976,9 @@ namespace Tongrami.Conversion
         /// </summary>
         private bool CalcAdd2(string astrCalcType, string astrLeft, string astrRight, ref double adouRtn)
         {
-            // Both sides must pass CheckNumber. Double division by zero yields infinity rather
-            // than an exception. That text then fails CheckNumber if another operator consumes it.
+            // Both sides must pass CheckNumber and parse as numbers. Double division by zero yields
+            // infinity rather than an exception. That text then fails CheckNumber if another
+            // operator consumes it.
             try
             {
                 double dblLeft = 0.0;
@@ -983,8 +988,10 @@ namespace Tongrami.Conversion
                     return false;
                 }
 
-                double.TryParse(astrLeft, out dblLeft);
-                double.TryParse(astrRight, out dblRight);
+                if (!double.TryParse(astrLeft, out dblLeft) || !double.TryParse(astrRight, out dblRight))
+                {
+                    return false;
+                }
 
                 if (astrCalcType == "+")
                 {
@@ -1504,7 +1511,8 @@ namespace Tongrami.Conversion
             try
             {
                 adouResult = 0.0;
-                double.TryParse(astrVal, out adouResult);
+                if (!double.TryParse(astrVal, out adouResult))
+                    return false;
                 adouResult = Math.Log(adouResult);
             }
             catch
@@ -1526,7 +1534,8 @@ namespace Tongrami.Conversion
             try
             {
                 adouResult = 0.0;
-                double.TryParse(astrVal, out adouResult);
+                if (!double.TryParse(astrVal, out adouResult))
+                    return false;
                 adouResult = Math.Sqrt(adouResult);
             }
             catch
@@ -1547,7 +1556,8 @@ namespace Tongrami.Conversion
             try
             {
                 adouResult = 0.0;
-                double.TryParse(astrVal, out adouResult);
+                if (!double.TryParse(astrVal, out adouResult))
+                    return false;
                 adouResult = Math.Abs(adouResult);
             }
             catch
@@ -1568,7 +1578,8 @@ namespace Tongrami.Conversion
             try
             {
                 adouResult = 0.0;
-                double.TryParse(astrVal, out adouResult);
+                if (!double.TryParse(astrVal, out adouResult))
+                    return false;
                 adouResult = Math.Exp(adouResult);
             }
             catch
@@ -1589,7 +1600,8 @@ namespace Tongrami.Conversion
             try
             {
                 adouResult = 0.0;
-                double.TryParse(astrVal, out adouResult);
+                if (!double.TryParse(astrVal, out adouResult))
+                    return false;
                 adouResult = Math.Log10(adouResult);
             }
             catch
@@ -1611,7 +1623,8 @@ namespace Tongrami.Conversion
             try
             {
                 adouResult = 0.0;
-                double.TryParse(astrVal, out adouResult);
+                if (!double.TryParse(astrVal, out adouResult))
+                    return false;
                 adouResult = Math.Sin(adouResult);
             }
             catch
@@ -1633,7 +1646,8 @@ namespace Tongrami.Conversion
             try
             {
                 adouResult = 0.0;
-                double.TryParse(astrVal, out adouResult);
+                if (!double.TryParse(astrVal, out adouResult))
+                    return false;
                 adouResult = Math.Cos(adouResult);
             }
             catch
@@ -1655,7 +1669,8 @@ namespace Tongrami.Conversion
             try
             {
                 adouResult = 0.0;
-                double.TryParse(astrVal, out adouResult);
+                if (!double.TryParse(astrVal, out adouResult))
+                    return false;
                 adouResult = Math.Tan(adouResult);
             }
             catch
@@ -1677,9 +1692,11 @@ namespace Tongrami.Conversion
             try
             {
                 adouResult = 0.0;
-                double.TryParse(astrVal, out adouResult);
+                if (!double.TryParse(astrVal, out adouResult))
+                    return false;
                 double douV = 0.0;
-                double.TryParse(astrVal2, out douV);
+                if (!double.TryParse(astrVal2, out douV))
+                    return false;
                 adouResult = Math.Pow(adouResult, douV);
             }
             catch
@@ -1703,10 +1720,12 @@ namespace Tongrami.Conversion
             try
             {
                 adouResult = 0.0;
-                double.TryParse(astrVal, out adouResult);
+                if (!double.TryParse(astrVal, out adouResult))
+                    return false;
 
                 int nDigits = 0;
-                int.TryParse(astrVal2, out nDigits);
+                if (!int.TryParse(astrVal2, out nDigits))
+                    return false;
 
                 adouResult = Math.Round(adouResult, nDigits);
             }
