@@ -170,10 +170,15 @@ namespace Tongrami.Tests
             return string.Join("|", Enumerable.Range(0, 3).Select(b => string.Join(" ", Enumerable.Range(0, 5).Select(c => s.GetCellText(b * 4, c)))));
         }
 
-        [Fact]
-        public void Cross_table_counts_each_row_variable_against_the_column_variable()
+        static ReoGridControl GridOf(Control c)
         {
-            using (var main = Main(Sex, Likes, Grade))
+            return c as ReoGridControl ?? c.Controls.Cast<Control>().Select(GridOf).FirstOrDefault(g => g != null);
+        }
+
+        [Fact]
+        public void Cross_table_counts_each_row_variable_against_each_column_variable()
+        {
+            using (var main = Main(Sex, Likes, Grade, new[] { "반", "1", "2", "1", "2", "1", "2" }))
             {
                 main.rgc_Variable.CurrentWorksheet[0, 1] = "1:남/2:여";
                 Toolbar(main, "tsbCross_Table_Click", d =>
@@ -181,6 +186,7 @@ namespace Tongrami.Tests
                     Pick(d, "V1:성별", "btnLineAdd");
                     Pick(d, "V3:학년", "btnLineAdd");
                     Pick(d, "V2:선호", "btnColumnAdd");
+                    Pick(d, "V4:반", "btnColumnAdd");
                     Ok(d);
                 });
 
@@ -188,6 +194,13 @@ namespace Tongrami.Tests
                 var grids = TestUtil.Get<ReoGridControl[]>(result, "rgc_data");
                 Assert.Equal("남  2 1 3|여  2 1 3|열합계  4 2 6", Table(grids[0]));
                 Assert.Equal("1  2 1 3|2  2 1 3|열합계  4 2 6", Table(grids[1]));
+                Assert.Equal("남  1 2 3|여  2 1 3|열합계  3 3 6", Table(grids[2]));
+
+                // 행% reaches the tables of the first column variable too.
+                var line = TestUtil.Get<CheckBox>(result, "chkLine");
+                line.Checked = true;
+                TestUtil.Call(result, "chkLine_Click", line, EventArgs.Empty);
+                Assert.All(TestUtil.Get<TabControl>(result, "tab_Grid").TabPages.Cast<TabPage>(), p => Assert.Equal(80, GridOf(p).CurrentWorksheet.ColumnHeaders[1].Width));
                 result.Close();
             }
         }

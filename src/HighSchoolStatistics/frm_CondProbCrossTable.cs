@@ -52,13 +52,13 @@ namespace Tongrami.HighSchoolStatistics
         }
         /// <summary>
         /// Builds one tab per pair of row variable and column variable, each holding a cross table.
-        /// The arrays are indexed by the row variable only, so each pass over a further column
-        /// variable replaces the entries from the previous one.
+        /// rgc_data holds the grids in tab order, so the check boxes and the option button reach
+        /// every tab.
         /// </summary>
         void DrowData()
         {
             tabpage = new TabPage[LGSV.lstLineVal.Items.Count];//tab 배열 생성
-            rgc_data = new ReoGridControl[LGSV.lstLineVal.Items.Count];
+            rgc_data = new ReoGridControl[LGSV.lstLineVal.Items.Count * LGSV.lstColumnVal.Items.Count];
 
             for (int i = 0; i < LGSV.lstColumnVal.Items.Count; i++)
             {
@@ -104,28 +104,29 @@ namespace Tongrami.HighSchoolStatistics
                     }
                     ColumnDataList.Sort();
 
-                    rgc_data[j] = new ReoGridControl();
-                    rgc_data[j].BackColor = System.Drawing.Color.White;
-                    rgc_data[j].ColumnHeaderContextMenuStrip = null;
-                    rgc_data[j].LeadHeaderContextMenuStrip = null;
-                    rgc_data[j].Location = new Point(0, j * 350 + 25);
-                    rgc_data[j].Name = rgc_data + j.ToString();
-                    rgc_data[j].RowHeaderContextMenuStrip = null;
-                    rgc_data[j].Script = null;
-                    rgc_data[j].SheetTabContextMenuStrip = null;
-                    rgc_data[j].SheetTabNewButtonVisible = true;
-                    rgc_data[j].SheetTabVisible = true;
-                    rgc_data[j].SheetTabWidth = 60;
-                    rgc_data[j].ShowScrollEndSpacing = true;
-                    rgc_data[j].Size = new Size(540, LineDataList.Count() * 25);
-                    rgc_data[j].TabIndex = 4;
-                    rgc_data[j].Text = "reoGridControl1";
-                    rgc_data[j].SetSettings(WorkbookSettings.View_ShowSheetTabControl, false);
-                    rgc_data[j].SetSettings(WorkbookSettings.View_ShowScrolls, true);
-                    rgc_data[j].Dock = DockStyle.Fill;
-                    rgc_data[j].ShowScrollEndSpacing = false;
+                    int g = i * LGSV.lstLineVal.Items.Count + j;
+                    rgc_data[g] = new ReoGridControl();
+                    rgc_data[g].BackColor = System.Drawing.Color.White;
+                    rgc_data[g].ColumnHeaderContextMenuStrip = null;
+                    rgc_data[g].LeadHeaderContextMenuStrip = null;
+                    rgc_data[g].Location = new Point(0, j * 350 + 25);
+                    rgc_data[g].Name = rgc_data + j.ToString();
+                    rgc_data[g].RowHeaderContextMenuStrip = null;
+                    rgc_data[g].Script = null;
+                    rgc_data[g].SheetTabContextMenuStrip = null;
+                    rgc_data[g].SheetTabNewButtonVisible = true;
+                    rgc_data[g].SheetTabVisible = true;
+                    rgc_data[g].SheetTabWidth = 60;
+                    rgc_data[g].ShowScrollEndSpacing = true;
+                    rgc_data[g].Size = new Size(540, LineDataList.Count() * 25);
+                    rgc_data[g].TabIndex = 4;
+                    rgc_data[g].Text = "reoGridControl1";
+                    rgc_data[g].SetSettings(WorkbookSettings.View_ShowSheetTabControl, false);
+                    rgc_data[g].SetSettings(WorkbookSettings.View_ShowScrolls, true);
+                    rgc_data[g].Dock = DockStyle.Fill;
+                    rgc_data[g].ShowScrollEndSpacing = false;
 
-                    InitGrid(j, i, LineDataList, ColumnDataList, rgc_data[j]);
+                    InitGrid(j, i, LineDataList, ColumnDataList, rgc_data[g]);
 
                     // An empty row value counts as missing.
                     int nMissingCnt = 0;
@@ -138,7 +139,7 @@ namespace Tongrami.HighSchoolStatistics
                     }
                     string MissingCount = nMissingCnt.ToString();
 
-                    tpMain[j] = DrowTable(j, i, 0, nMissingCnt, LineDataList, ColumnDataList, rgc_data[j], 0);
+                    tpMain[j] = DrowTable(j, i, 0, nMissingCnt, LineDataList, ColumnDataList, rgc_data[g], 0);
 
                     TabPage NewTab = new TabPage();
                     NewTab.SuspendLayout();
@@ -267,8 +268,8 @@ namespace Tongrami.HighSchoolStatistics
             for (int a = 1; a <= ColumnData.Count(); a++)
             {
                 string columnVal = ColumnData[a - 1];
-                // The count is the number of records in myList whose row value and column value
-                // both match this cell's categories.
+                // The count is the number of records in myList of this row and column variable
+                // pair whose row value and column value both match this cell's categories.
                 for (int z = 0; z < LineData.Count() * 4; z++)
                 {
                     string lineVal = LineData[z / 4].ToString();
@@ -276,7 +277,7 @@ namespace Tongrami.HighSchoolStatistics
                     for (int ci = 0; ci != LGSV.myList.Count(); ci++)
                     {
 
-                        if (LGSV.myList[ci][3].Equals(columnVal) && LGSV.myList[ci][2].Equals(lineVal))
+                        if (LGSV.myList[ci][0].Equals(j.ToString()) && LGSV.myList[ci][1].Equals(i.ToString()) && LGSV.myList[ci][3].Equals(columnVal) && LGSV.myList[ci][2].Equals(lineVal))
                         {
                             Cnt++;
                         }
@@ -972,10 +973,15 @@ namespace Tongrami.HighSchoolStatistics
         {
             tab_Grid.Controls.Clear();
             DrowData();
+            // The new grids show what the check boxes say.
+            chkLine_Click(chkLine, EventArgs.Empty);
+            chkDeviation_Click(chkDeviation, EventArgs.Empty);
+            chkAll_Click(chkAll, EventArgs.Empty);
         }
         /// <summary>
-        /// Shows or hides the row % line (offset 1) of every block. Column 1 holds the captions for
-        /// all three percent lines, so it is narrowed only when all three boxes are unchecked.
+        /// Shows or hides the row % line (offset 1) of every block, not the 열합계 and last rows.
+        /// Column 1 holds the captions for all three percent lines, so it is narrowed only when all
+        /// three boxes are unchecked.
         /// </summary>
         private void chkLine_Click(object sender, EventArgs e)
         {
@@ -985,7 +991,7 @@ namespace Tongrami.HighSchoolStatistics
                 {
                     Worksheet worksheet12 = rgc_data[u].CurrentWorksheet;
                     worksheet12.ColumnHeaders[1].Width = Convert.ToUInt16(80);
-                    for (int i = 0; i < worksheet12.RowCount; i++)
+                    for (int i = 0; i < worksheet12.RowCount - 2; i++)
                     {
 
                         if (i % 4 == 0)
@@ -1005,7 +1011,7 @@ namespace Tongrami.HighSchoolStatistics
                     {
                         worksheet12.ColumnHeaders[1].Width = Convert.ToUInt16(0);
                     }
-                    for (int j = 0; j < worksheet12.RowCount; j++)
+                    for (int j = 0; j < worksheet12.RowCount - 2; j++)
                     {
                         if (j % 4 == 0)
                         {

@@ -168,6 +168,9 @@ namespace Tongrami.Statistics {
                                     strMissingCount_int++;
                             }
                             string strMissingCount = strMissingCount_int.ToString();
+                            // As in the ungrouped branch, every figure below is taken over the
+                            // numbers alone.
+                            tmpValue = tmpValue.Where(s => s != "").ToList();
 
                             double dSum = 0;
                             for (int l = 0; l < tmpValue.Count(); l++) {
@@ -179,7 +182,7 @@ namespace Tongrami.Statistics {
                             }
 
                             String strSum = DecimalSet(dSum);
-                            String strAverage = DecimalSet(dSum / Convert.ToDouble(strDataCount));
+                            String strAverage = DecimalSet(dSum / tmpValue.Count());
 
                             string strCenterData = String.Empty;
                             // Count-1 being odd means Count is even, so the two middle entries are

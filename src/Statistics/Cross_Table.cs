@@ -139,31 +139,34 @@ namespace Tongrami.Statistics
                     {
                         for (int j = 0; j < LGSV.lstColumnVal.Items.Count; j++)
                         {
-                            for (int k = 0; k < max; k++)
+                            for (int k = 0; k < delGrp.Count; k++)
                             {
-                                rgc_data[k] = new ReoGridControl();
-                                rgc_data[k].BackColor = System.Drawing.Color.White;
-                                rgc_data[k].Location = new System.Drawing.Point(0, 25);
-                                rgc_data[k].Name = rgc_data.ToString() + 0.ToString();
-                                rgc_data[k].Script = null;
-                                rgc_data[k].SheetTabContextMenuStrip = null;
-                                rgc_data[k].SheetTabNewButtonVisible = true;
-                                rgc_data[k].SheetTabVisible = true;
-                                rgc_data[k].SheetTabWidth = 60;
-                                rgc_data[k].ShowScrollEndSpacing = true;
+                                // k is the group value; the grid's place in rgc_data is its tab's
+                                // place, so the check boxes reach every tab.
+                                int g = (ii * LGSV.lstColumnVal.Items.Count + j) * delGrp.Count + k;
+                                rgc_data[g] = new ReoGridControl();
+                                rgc_data[g].BackColor = System.Drawing.Color.White;
+                                rgc_data[g].Location = new System.Drawing.Point(0, 25);
+                                rgc_data[g].Name = rgc_data.ToString() + 0.ToString();
+                                rgc_data[g].Script = null;
+                                rgc_data[g].SheetTabContextMenuStrip = null;
+                                rgc_data[g].SheetTabNewButtonVisible = true;
+                                rgc_data[g].SheetTabVisible = true;
+                                rgc_data[g].SheetTabWidth = 60;
+                                rgc_data[g].ShowScrollEndSpacing = true;
                                 // A starting size only: the Dock below makes the grid fill its
                                 // layout cell, since 25 px per row value would hide its rows.
-                                rgc_data[k].Size = new System.Drawing.Size(540, delLin.Count() * 25);
-                                rgc_data[k].TabIndex = 4;
-                                rgc_data[k].Text = "reoGridControl1";
-                                rgc_data[k].SetSettings(unvell.ReoGrid.WorkbookSettings.View_ShowSheetTabControl, false);
-                                rgc_data[k].SetSettings(unvell.ReoGrid.WorkbookSettings.View_ShowScrolls, true);
+                                rgc_data[g].Size = new System.Drawing.Size(540, delLin.Count() * 25);
+                                rgc_data[g].TabIndex = 4;
+                                rgc_data[g].Text = "reoGridControl1";
+                                rgc_data[g].SetSettings(unvell.ReoGrid.WorkbookSettings.View_ShowSheetTabControl, false);
+                                rgc_data[g].SetSettings(unvell.ReoGrid.WorkbookSettings.View_ShowScrolls, true);
                                 // As in the ungrouped branch, the grid fills its layout cell.
-                                rgc_data[k].Dock = DockStyle.Fill;
+                                rgc_data[g].Dock = DockStyle.Fill;
 
-                                InitGroupGrid(ii, j, k, delLin, delCol, delGrp, rgc_data[k]);
+                                InitGroupGrid(ii, j, k, delLin, delCol, delGrp, rgc_data[g]);
 
-                                tpMain[k] = DrowTable(ii, j, k, LGSV.nDropDataRowCnt[ii, j], delLin, delCol, rgc_data[k], o);
+                                tpMain[k] = DrowTable(ii, j, k, LGSV.nDropDataRowCnt[ii, j], delLin, delCol, rgc_data[g], o);
 
                                 string[] groupLabels = new string[max];
                                 // strGroupValSub[0] is a '/'-separated list of group labels, used
@@ -213,7 +216,7 @@ namespace Tongrami.Statistics
             {
                 //변수 1개
                 tabpage = new TabPage[LGSV.lstLineVal.Items.Count];
-                rgc_data = new ReoGridControl[LGSV.lstLineVal.Items.Count];
+                rgc_data = new ReoGridControl[LGSV.lstLineVal.Items.Count * LGSV.lstColumnVal.Items.Count];
 
                 for (int j = 0; j < LGSV.lstColumnVal.Items.Count; j++)
                 {
@@ -261,33 +264,35 @@ namespace Tongrami.Statistics
                         }
                         delCol.Sort();
 
-                        rgc_data[k] = new ReoGridControl();
-                        rgc_data[k].BackColor = System.Drawing.Color.White;
-                        rgc_data[k].ColumnHeaderContextMenuStrip = null;
-                        rgc_data[k].LeadHeaderContextMenuStrip = null;
-                        rgc_data[k].Location = new System.Drawing.Point(0, k * 350 + 25);
-                        rgc_data[k].Name = rgc_data.ToString() + k.ToString();
-                        rgc_data[k].RowHeaderContextMenuStrip = null;
-                        rgc_data[k].Script = null;
-                        rgc_data[k].SheetTabContextMenuStrip = null;
-                        rgc_data[k].SheetTabNewButtonVisible = true;
-                        rgc_data[k].SheetTabVisible = true;
-                        rgc_data[k].SheetTabWidth = 60;
-                        rgc_data[k].ShowScrollEndSpacing = true;
-                        rgc_data[k].Size = new System.Drawing.Size(540, delLin.Count() * 25);
-                        rgc_data[k].TabIndex = 4;
-                        rgc_data[k].Text = "reoGridControl1";
-                        rgc_data[k].SetSettings(unvell.ReoGrid.WorkbookSettings.View_ShowSheetTabControl, false);
-                        rgc_data[k].SetSettings(unvell.ReoGrid.WorkbookSettings.View_ShowScrolls, true);
+                        // One grid per tab, in tab order, so the check boxes reach every tab.
+                        int g = j * LGSV.lstLineVal.Items.Count + k;
+                        rgc_data[g] = new ReoGridControl();
+                        rgc_data[g].BackColor = System.Drawing.Color.White;
+                        rgc_data[g].ColumnHeaderContextMenuStrip = null;
+                        rgc_data[g].LeadHeaderContextMenuStrip = null;
+                        rgc_data[g].Location = new System.Drawing.Point(0, k * 350 + 25);
+                        rgc_data[g].Name = rgc_data.ToString() + k.ToString();
+                        rgc_data[g].RowHeaderContextMenuStrip = null;
+                        rgc_data[g].Script = null;
+                        rgc_data[g].SheetTabContextMenuStrip = null;
+                        rgc_data[g].SheetTabNewButtonVisible = true;
+                        rgc_data[g].SheetTabVisible = true;
+                        rgc_data[g].SheetTabWidth = 60;
+                        rgc_data[g].ShowScrollEndSpacing = true;
+                        rgc_data[g].Size = new System.Drawing.Size(540, delLin.Count() * 25);
+                        rgc_data[g].TabIndex = 4;
+                        rgc_data[g].Text = "reoGridControl1";
+                        rgc_data[g].SetSettings(unvell.ReoGrid.WorkbookSettings.View_ShowSheetTabControl, false);
+                        rgc_data[g].SetSettings(unvell.ReoGrid.WorkbookSettings.View_ShowScrolls, true);
 
                         // The grid fills its layout cell, so the Size set above is only a starting
                         // size.
-                        rgc_data[k].Dock = DockStyle.Fill;
-                        InitGrid(k, j, delLin, delCol, rgc_data[k]);
+                        rgc_data[g].Dock = DockStyle.Fill;
+                        InitGrid(k, j, delLin, delCol, rgc_data[g]);
 
                         // The rows the dialog left out for a blank value are shown as the 결측값
                         // figure in the summary panel.
-                        tpMain[k] = DrowTable(k, j, 0, LGSV.nDropDataRowCnt[k, j], delLin, delCol, rgc_data[k], 0);
+                        tpMain[k] = DrowTable(k, j, 0, LGSV.nDropDataRowCnt[k, j], delLin, delCol, rgc_data[g], 0);
 
                         TabPage tp_cross = new TabPage();
                         tp_cross.SuspendLayout();
@@ -407,9 +412,10 @@ namespace Tongrami.Statistics
 
                     for (int bb = 0; bb < LGSV.myList.Count(); bb++)
                     {
-                        // A record matches on its column value (field 4), row value (field 3) and
-                        // group value (field 5). The count is the number of matching records.
-                        if (LGSV.myList[bb][4].Equals(b3) && LGSV.myList[bb][3].Equals(b2) && LGSV.myList[bb][5].Equals(GroupData[k]))
+                        // A record matches on its row and column variables (fields 0 and 1), column
+                        // value (field 4), row value (field 3) and group value (field 5). The count
+                        // is the number of matching records.
+                        if (LGSV.myList[bb][0].Equals(l.ToString()) && LGSV.myList[bb][1].Equals(j.ToString()) && LGSV.myList[bb][4].Equals(b3) && LGSV.myList[bb][3].Equals(b2) && LGSV.myList[bb][5].Equals(GroupData[k]))
                         {
                             flag++;
                         }
@@ -1213,11 +1219,16 @@ namespace Tongrami.Statistics
             // rebuild also replaces the grid arrays that the check box handlers work on.
             tab_Grid.Controls.Clear();
             DrowData();
+            // The new grids show what the check boxes say.
+            chkLine_Click(chkLine, EventArgs.Empty);
+            chkDeviation_Click(chkDeviation, EventArgs.Empty);
+            chkAll_Click(chkAll, EventArgs.Empty);
         }
 
         /// <summary>
         /// Click fires after the check box has toggled, so Checked is already the new state. This
-        /// shows or hides the row-percent row, the row at offset 1 in every block.
+        /// shows or hides the row-percent row, the row at offset 1 in every block; the column
+        /// totals and the 전체% row after them are left to 전체%.
         /// </summary>
         private void chkLine_Click(object sender, EventArgs e)
         {
@@ -1227,7 +1238,7 @@ namespace Tongrami.Statistics
                 {
                     Worksheet sheet = rgc_data[j].CurrentWorksheet;
                     sheet.ColumnHeaders[1].Width = 80;
-                    for (int i = 0; i < sheet.RowCount; i++)
+                    for (int i = 0; i < sheet.RowCount - 2; i++)
                     {
                         if (i % 4 == 0)
                         {
@@ -1245,7 +1256,7 @@ namespace Tongrami.Statistics
                     // percent kinds is shown.
                     if (chkLine.Checked == false && chkDeviation.Checked == false && chkAll.Checked == false)
                         sheet.ColumnHeaders[1].Width = 0;
-                    for (int i = 0; i < sheet.RowCount; i++)
+                    for (int i = 0; i < sheet.RowCount - 2; i++)
                     {
                         if (i % 4 == 0)
                         {
