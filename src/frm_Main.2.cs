@@ -173,7 +173,7 @@ namespace Tongrami
                 bSideedit = true;
 
                 // This guard keeps this panel from attaching the edit label's handlers more than
-                // once; 변환 attaches its mouse handlers again, and Click is removed before each add.
+                // once; 변환 attaches them too, so each is removed before it is added.
                 if (!bSideeditCreate)
                 {
                     //edit - 변수설정
@@ -184,7 +184,9 @@ namespace Tongrami
                     lbEditSet.TabIndex = 0;
                     lbEditSet.Text = "▶ 변수설정";
                     lbEditSet.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                    lbEditSet.MouseLeave -= new System.EventHandler(this.lbEditSet_MouseLeave);
                     lbEditSet.MouseLeave += new System.EventHandler(this.lbEditSet_MouseLeave);
+                    lbEditSet.MouseMove -= new System.Windows.Forms.MouseEventHandler(this.lbEditSet_MouseMove);
                     lbEditSet.MouseMove += new System.Windows.Forms.MouseEventHandler(this.lbEditSet_MouseMove);
                     lbEditSet.Click -= new System.EventHandler(this.lbEditSet_Click);
                     lbEditSet.Click += new System.EventHandler(this.lbEditSet_Click);
@@ -253,9 +255,9 @@ namespace Tongrami
 
             Worksheet wsData = rgc_Variable.CurrentWorksheet;
 
-            // A row in the variable sheet stands for a column in the data sheet. So this row
-            // index, and cellCurrent.Row further down, are used as column indexes into rgc_Data.
-            int iSelCol = wsData.SelectionRange.Row;
+            // A row in the variable sheet stands for a column in the data sheet. So the focused
+            // row, here and as cellCurrent.Row further down, is the column index into rgc_Data.
+            int iSelCol = wsData.FocusPos.Row;
             CellPosition cellCurrent = wsData.FocusPos;
 
             Worksheet wsValueName = frm.ReoValueName.CurrentWorksheet;
@@ -336,7 +338,7 @@ namespace Tongrami
 
             ///////////////////
             // 변숫값 Row
-            wsValueName.RowCount = iColCount - 1;
+            wsValueName.RowCount = Math.Max(iColCount - 1, 0);
 
             // A count below 2 means nothing was found past row 0, so the value grid is hidden.
             if (iColCount < 2)
@@ -531,7 +533,9 @@ namespace Tongrami
                     lbEditSet.TabIndex = 0;
                     lbEditSet.Text = "▶ 변수설정";
                     lbEditSet.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+                    lbEditSet.MouseLeave -= new System.EventHandler(this.lbEditSet_MouseLeave);
                     lbEditSet.MouseLeave += new System.EventHandler(this.lbEditSet_MouseLeave);
+                    lbEditSet.MouseMove -= new System.Windows.Forms.MouseEventHandler(this.lbEditSet_MouseMove);
                     lbEditSet.MouseMove += new System.Windows.Forms.MouseEventHandler(this.lbEditSet_MouseMove);
                     lbEditSet.Click -= new System.EventHandler(this.lbEditSet_Click);
                     lbEditSet.Click += new System.EventHandler(this.lbEditSet_Click);

@@ -558,9 +558,8 @@ namespace Tongrami
         }
 
         /// <summary>
-        /// Resets the grids, document and open child forms only when Job_Stat is true. The
-        /// analysis, group, line and column lists are cleared either way, even when the user
-        /// cancels.
+        /// Resets the grids, document, open child forms and the analysis, group, line and column
+        /// lists only when Job_Stat is true; when the user cancels, nothing changes.
         /// </summary>
         private void ScreenInit(bool Job_Stat)
         {
@@ -584,11 +583,11 @@ namespace Tongrami
                     // frm_Main Form을 제외한 Form은 Close
                     if (f.Name != "frm_Main") f.Close();
                 }
+                Anallist.Clear();
+                Grouplist.Clear();
+                lineList.Clear();
+                columnList.Clear();
             }
-            Anallist.Clear();
-            Grouplist.Clear();
-            lineList.Clear();
-            columnList.Clear();
         }
 
         /// <summary>

@@ -71,10 +71,11 @@ namespace Tongrami
                             strDataformatList = Regex.Split(strLine, ",");
 
                             // Saved data lines put the column first, as [column,row,value]. The
-                            // sheet indexer takes the row first.
+                            // sheet indexer takes the row first. The value is everything after the
+                            // second comma, so a value holding commas comes back whole.
                             iColumn = Convert.ToInt32(strDataformatList[0].ToString()); // 컬럼번호
                             iRow = Convert.ToInt32(strDataformatList[1].ToString()); //로우번호
-                            strDataformat = strDataformatList[2]; //데이터 내용
+                            strDataformat = string.Join(",", strDataformatList, 2, strDataformatList.Length - 2); //데이터 내용
 
                             if (strDataformat.Trim() != "")
                             {
@@ -145,7 +146,10 @@ namespace Tongrami
 
                             if (!strLine.Equals(""))
                             {
-                                strCurv = strVarformatList[2];
+                                // The label is the field before the colour, the last one. A value
+                                // holding commas (such a value never has a label) adds fields, but
+                                // its empty label is still found here.
+                                strCurv = strVarformatList[strVarformatList.Length - 2];
                                 strValueName = strVarformatList[0];
                             }
 
@@ -856,7 +860,8 @@ namespace Tongrami
                     
                     // Element names and order must match what LoadFile reads. Index k of
                     // listGraphs[i] feeds the k-th element after GRAPH_SN, so each entry needs at
-                    // least 19 items. GRAPH_SN is just the position i.
+                    // least 19 items. GRAPH_SN is just the position i. The caption, subcaption and
+                    // filter texts are escaped, so '&' or '<' in them keep the XML well-formed.
                     strXml = "<GRAPHLIST>\r\n";          
 
                     for (int i = 0; i < listGraphs.Count;  i++)
@@ -880,9 +885,9 @@ namespace Tongrami
                         strXml = strXml + "<SECT_MAX>" + listGraphs[i][13] + "</SECT_MAX>\r\n";
                         strXml = strXml + "<SECT_CNT>" + listGraphs[i][14] + "</SECT_CNT>\r\n";
                         strXml = strXml + "<SECT_STYPE>" + listGraphs[i][15] + "</SECT_STYPE>\r\n";
-                        strXml = strXml + "<CAPTION>" + listGraphs[i][16] + "</CAPTION>\r\n";
-                        strXml = strXml + "<SUBCAPTION>" + listGraphs[i][17] + "</SUBCAPTION>\r\n";
-                        strXml = strXml + "<FILTER_ITEM>" + listGraphs[i][18] + "</FILTER_ITEM>\r\n";
+                        strXml = strXml + "<CAPTION>" + System.Security.SecurityElement.Escape(listGraphs[i][16]) + "</CAPTION>\r\n";
+                        strXml = strXml + "<SUBCAPTION>" + System.Security.SecurityElement.Escape(listGraphs[i][17]) + "</SUBCAPTION>\r\n";
+                        strXml = strXml + "<FILTER_ITEM>" + System.Security.SecurityElement.Escape(listGraphs[i][18]) + "</FILTER_ITEM>\r\n";
                         strXml = strXml + "</GRAPH>\r\n";
                     }
 

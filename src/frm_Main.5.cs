@@ -32,9 +32,9 @@ namespace Tongrami
         {
             Valiable_Setting frm = new Valiable_Setting(this);
             Worksheet data = rgc_Variable.CurrentWorksheet;
-            // i is the selected row, used both to pick the data column and as the colour offset;
-            // it is assumed to match cp.Row.
-            int i = data.SelectionRange.Row;
+            // i is the focused row, the same as cp.Row, used both to pick the data column and as
+            // the colour offset.
+            int i = data.FocusPos.Row;
             CellPosition cp = data.FocusPos; //현재 클릭한 셀 값 반환(셀위치)
             Worksheet sheet = frm.ReoValueName.CurrentWorksheet;
             unvell.ReoGrid.RowHeader GridRowHeader = sheet.RowHeaders[0];
@@ -108,8 +108,8 @@ namespace Tongrami
             }
 
             // Sized from the count, then resized below to the number of distinct values;
-            // with countData 0 this asks for -1 rows.
-            sheet.RowCount = countData - 1;
+            // with countData 0 this asks for no rows.
+            sheet.RowCount = Math.Max(countData - 1, 0);
             if (countData < 2)
             {
                 frm.ReoValueName.Visible = false;
@@ -564,7 +564,7 @@ namespace Tongrami
 
 
             int r = data.SelectionRange.Row;
-            int c = data.SelectionRange.Col;
+            int c = data.FocusPos.Col;
 
             if (r == 0)
             {
@@ -648,9 +648,9 @@ namespace Tongrami
                     }
                 }
 
-                // With countData 0 or 1 this sets RowCount to -1 or 0 and hides the grid; the
-                // count is replaced with the distinct count below.
-                sheet.RowCount = countData - 1;
+                // With countData 0 or 1 this sets RowCount to 0 and hides the grid; the count is
+                // replaced with the distinct count below.
+                sheet.RowCount = Math.Max(countData - 1, 0);
                 if (countData < 2)
                 {
                     frm.ReoValueName.Visible = false;

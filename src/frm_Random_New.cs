@@ -81,9 +81,6 @@ namespace Tongrami
                 // is not numeric.
                 int idx = Convert.ToInt32(cbSel.SelectedItem.ToString().Substring(1)) - 1;
                 string ValName = txtValName.Text;
-                // Row 0 holds the variable name and data starts at row 1. The name is written
-                // before the checks below, so a later early return leaves it in place.
-                _workingdata.Cells[0, idx].Data = txtValName.Text;
 
                 // One generator serves every cell of this click, so values in the column differ.
                 Random rd = new Random();
@@ -101,7 +98,7 @@ namespace Tongrami
                         // Both ends are inclusive: start 2 and end 5 give 4 rows, 2 to 5. If end
                         // is less than start the count is zero or below, and nothing is written.
                         int RowCount = Convert.ToInt32(txtRowEnd.Text) - Convert.ToInt32(txtRowStart.Text) + 1;
-                        if (txtDataStart.Text == "" || txtDataEnd.Text == "")
+                        if (txtDataStart.Text == "" || txtDataEnd.Text == "" || Convert.ToInt32(txtDataStart.Text) > Convert.ToInt32(txtDataEnd.Text))
                         {
                             frmmain.MessageBoxShow("랜덤자료생성", "데이터 범위를 입력해 주세요.");
                             return;
@@ -109,8 +106,7 @@ namespace Tongrami
                         for (int i = 0; i < RowCount; i++)
                         {
                             // The upper bound of Random.Next is exclusive, so the +1 makes DataEnd
-                            // reachable: 1 to 6 calls Next(1, 7). Next throws if the lower bound
-                            // exceeds the upper.
+                            // reachable: 1 to 6 calls Next(1, 7).
                             _workingdata.Cells[i + Convert.ToInt32(txtRowStart.Text), idx].Data = rd.Next(Convert.ToInt32(txtDataStart.Text), Convert.ToInt32(txtDataEnd.Text) + 1);
                         }
                     }
@@ -147,8 +143,11 @@ namespace Tongrami
                     }
                 }
 
-                // The variable sheet has one row per data column, so row idx matches column idx.
-                // Column 0 holds the name and column 4 the type.
+                // Row 0 holds the variable name and data starts at row 1. The name is written
+                // after the checks above, with the variable sheet, so an early return changes
+                // neither. The variable sheet has one row per data column, so row idx matches
+                // column idx. Column 0 holds the name and column 4 the type.
+                _workingdata.Cells[0, idx].Data = txtValName.Text;
                 _workingvar = frmmain.rgc_Variable.CurrentWorksheet;
                 _workingvar.Cells[idx, 0].Data = txtValName.Text;
                 _workingvar.Cells[idx, 4].Data = "연속형";

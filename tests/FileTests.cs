@@ -46,6 +46,7 @@ namespace Tongrami.Tests
             using (var main = new frm_Main())
             {
                 PutSurvey(main);
+                main.rgc_Data.CurrentWorksheet[4, 1] = "170,5";
                 TestUtil.Get<Editor>(main, "Edt_Dcument").Html = "<body>키는 cm 단위</body>";
                 TestUtil.Answering(() => TestUtil.Call(main, "toolStripSaveFile_Click", null, EventArgs.Empty), f => SaveAs(f, folder, "설문", false));
             }
@@ -58,6 +59,7 @@ namespace Tongrami.Tests
                 Worksheet vs = main.rgc_Variable.CurrentWorksheet;
                 Assert.Equal(new object[] { "성별", "2", "키", "181" }, new[] { ws.GetCellData(0, 0), ws.GetCellData(2, 0), ws.GetCellData(0, 1), ws.GetCellData(3, 1) });
                 Assert.Equal(new object[] { "1:남자/2:여자", "학생 성별", "연속형", "키" }, new[] { vs.GetCellData(0, 1), vs.GetCellData(0, 2), vs.GetCellData(0, 4), vs.GetCellData(1, 0) });
+                Assert.Equal(new object[] { "170,5", null }, new[] { ws.GetCellData(4, 1), vs.GetCellData(1, 1) });
                 Assert.Equal("키는 cm 단위", TestUtil.Get<Editor>(main, "Edt_Dcument").BodyHtml);
             }
         }
@@ -171,13 +173,17 @@ namespace Tongrami.Tests
             using (var main = new frm_Main())
             {
                 PutSurvey(main);
+                var analysed = TestUtil.Get<System.Collections.Generic.List<string>>(main, "Anallist");
+                analysed.Add("V2");
                 Action newFile = () => TestUtil.Call(main, "toolStripNewFile_Click", null, EventArgs.Empty);
                 TestUtil.Answering(newFile);
                 Assert.Equal("성별", main.rgc_Data.CurrentWorksheet.GetCellData(0, 0));
+                Assert.Equal(new[] { "V2" }, analysed);
 
                 TestUtil.Answering(newFile, f => ((frm_ComMessage)f).btnOk.PerformClick());
                 Assert.Null(main.rgc_Data.CurrentWorksheet.GetCellData(0, 0));
                 Assert.Null(main.rgc_Variable.CurrentWorksheet.GetCellData(0, 1));
+                Assert.Empty(analysed);
                 Assert.Equal("V30", main.rgc_Data.CurrentWorksheet.ColumnHeaders[29].Text);
             }
         }
@@ -266,6 +272,8 @@ namespace Tongrami.Tests
                 Fill(random, "txtValName", "x");
                 Assert.Equal(new[] { "행 범위를 입력해 주세요." }, TestUtil.Answering(ok));
                 Fill(random, "txtRowStart", "1", "txtRowEnd", "3");
+                Assert.Equal(new[] { "데이터 범위를 입력해 주세요." }, TestUtil.Answering(ok));
+                Fill(random, "txtDataStart", "6", "txtDataEnd", "1");
                 Assert.Equal(new[] { "데이터 범위를 입력해 주세요." }, TestUtil.Answering(ok));
                 TestUtil.Call(random, "pic_NormalDis_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "행 개수를 입력 하셔야 합니다." }, TestUtil.Answering(ok));
