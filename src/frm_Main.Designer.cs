@@ -63,23 +63,23 @@ namespace Tongrami
         private System.Windows.Forms.ToolStripButton tsbHistogramGraph;
         private System.Windows.Forms.ToolStripButton tsbBoxGraph;
         private System.Windows.Forms.ToolStripButton tsbLineGraph;
-        private System.Windows.Forms.ToolStripButton toolStripButton15;
         private System.Windows.Forms.ToolStripButton tsbScatterGraph;
-        private System.Windows.Forms.ToolStripButton toolStripButton13;
+        private System.Windows.Forms.ToolStripButton tsbBubbleGraph;
+        private System.Windows.Forms.ToolStripButton tsbBubble;
         private System.Windows.Forms.ToolStripButton tsbSimul;
         private System.Windows.Forms.ToolStripButton tsbBasic_Statistics;
         private System.Windows.Forms.ToolStripButton tsbFrequency_Distribution;
         private System.Windows.Forms.ToolStripButton tsbCross_Table;
-        private System.Windows.Forms.ToolStripButton toolStripButton9;
-        private System.Windows.Forms.ToolStripButton toolStripButton1;
-        private System.Windows.Forms.ToolStripButton toolStripButton12;
-        private System.Windows.Forms.ToolStripButton toolStripButton11;
-        private System.Windows.Forms.ToolStripButton toolStripButton4;
-        private System.Windows.Forms.ToolStripButton toolStripButton14;
-        private System.Windows.Forms.ToolStripButton toolStripButton7;
-        private System.Windows.Forms.ToolStripButton toolStripButton16;
-        private System.Windows.Forms.ToolStripButton toolStripButton10;
-        private System.Windows.Forms.ToolStripButton toolStripButton8;
+        private System.Windows.Forms.ToolStripButton tsbSampleExtraction;
+        private System.Windows.Forms.ToolStripButton tsbSampleAvgDistribution;
+        private System.Windows.Forms.ToolStripButton tsbBinomialDistribution;
+        private System.Windows.Forms.ToolStripButton tsbBinomialDistributionNormalityAsymptotic;
+        private System.Windows.Forms.ToolStripButton tsbSampleAvgEstimation;
+        private System.Windows.Forms.ToolStripButton tsbPopulationProportionEstimation;
+        private System.Windows.Forms.ToolStripButton tsbStatisticalHypothesisTesting;
+        private System.Windows.Forms.ToolStripButton tsbPopulationProportionTesting;
+        private System.Windows.Forms.ToolStripButton tsbIndependentSampleTtest;
+        private System.Windows.Forms.ToolStripButton tsbMatchingSampleTtest;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
@@ -168,26 +168,26 @@ namespace Tongrami
             this.tsbHistogramGraph = new System.Windows.Forms.ToolStripButton();
             this.tsbBoxGraph = new System.Windows.Forms.ToolStripButton();
             this.tsbLineGraph = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton15 = new System.Windows.Forms.ToolStripButton();
             this.tsbScatterGraph = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton13 = new System.Windows.Forms.ToolStripButton();
+            this.tsbBubbleGraph = new System.Windows.Forms.ToolStripButton();
+            this.tsbBubble = new System.Windows.Forms.ToolStripButton();
             this.tsbSimul = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.tsbBasic_Statistics = new System.Windows.Forms.ToolStripButton();
             this.tsbFrequency_Distribution = new System.Windows.Forms.ToolStripButton();
             this.tsbCross_Table = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripButton9 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton1 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton12 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton11 = new System.Windows.Forms.ToolStripButton();
+            this.tsbSampleExtraction = new System.Windows.Forms.ToolStripButton();
+            this.tsbSampleAvgDistribution = new System.Windows.Forms.ToolStripButton();
+            this.tsbBinomialDistribution = new System.Windows.Forms.ToolStripButton();
+            this.tsbBinomialDistributionNormalityAsymptotic = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripButton4 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton14 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton7 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton16 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton10 = new System.Windows.Forms.ToolStripButton();
-            this.toolStripButton8 = new System.Windows.Forms.ToolStripButton();
+            this.tsbSampleAvgEstimation = new System.Windows.Forms.ToolStripButton();
+            this.tsbPopulationProportionEstimation = new System.Windows.Forms.ToolStripButton();
+            this.tsbStatisticalHypothesisTesting = new System.Windows.Forms.ToolStripButton();
+            this.tsbPopulationProportionTesting = new System.Windows.Forms.ToolStripButton();
+            this.tsbIndependentSampleTtest = new System.Windows.Forms.ToolStripButton();
+            this.tsbMatchingSampleTtest = new System.Windows.Forms.ToolStripButton();
             this.TlpSideMenu = new System.Windows.Forms.TableLayoutPanel();
             this.TlpFile = new System.Windows.Forms.TableLayoutPanel();
             this.lbFile = new System.Windows.Forms.Label();
@@ -301,26 +301,26 @@ namespace Tongrami
             this.tsbHistogramGraph,
             this.tsbBoxGraph,
             this.tsbLineGraph,
-            this.toolStripButton15,
             this.tsbScatterGraph,
-            this.toolStripButton13,
+            this.tsbBubbleGraph,
+            this.tsbBubble,
             this.tsbSimul,
             this.toolStripSeparator2,
             this.tsbBasic_Statistics,
             this.tsbFrequency_Distribution,
             this.tsbCross_Table,
             this.toolStripSeparator3,
-            this.toolStripButton9,
-            this.toolStripButton1,
-            this.toolStripButton12,
-            this.toolStripButton11,
+            this.tsbSampleExtraction,
+            this.tsbSampleAvgDistribution,
+            this.tsbBinomialDistribution,
+            this.tsbBinomialDistributionNormalityAsymptotic,
             this.toolStripSeparator4,
-            this.toolStripButton4,
-            this.toolStripButton14,
-            this.toolStripButton7,
-            this.toolStripButton16,
-            this.toolStripButton10,
-            this.toolStripButton8});
+            this.tsbSampleAvgEstimation,
+            this.tsbPopulationProportionEstimation,
+            this.tsbStatisticalHypothesisTesting,
+            this.tsbPopulationProportionTesting,
+            this.tsbIndependentSampleTtest,
+            this.tsbMatchingSampleTtest});
             this.toolStrip1.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.TabIndex = 0;
@@ -409,26 +409,26 @@ namespace Tongrami
             this.tsbLineGraph.Text = "꺾은선";
             this.tsbLineGraph.Click += new System.EventHandler(this.tsbLineGraph_Click);
             // 
-            // toolStripButton15
-            // 
-            this.toolStripButton15.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton15.Name = "toolStripButton15";
-            this.toolStripButton15.Text = "산점도";
-            this.toolStripButton15.Click += new System.EventHandler(this.toolStripButton9_Click_1);
-            // 
             // tsbScatterGraph
             // 
             this.tsbScatterGraph.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.tsbScatterGraph.Name = "tsbScatterGraph";
-            this.tsbScatterGraph.Text = "버블";
+            this.tsbScatterGraph.Text = "산점도";
             this.tsbScatterGraph.Click += new System.EventHandler(this.tsbScatterGraph_Click);
             // 
-            // toolStripButton13
+            // tsbBubbleGraph
             // 
-            this.toolStripButton13.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton13.Name = "toolStripButton13";
-            this.toolStripButton13.Text = "버블";
-            this.toolStripButton13.Click += new System.EventHandler(this.toolStripButton1_Click_1);
+            this.tsbBubbleGraph.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbBubbleGraph.Name = "tsbBubbleGraph";
+            this.tsbBubbleGraph.Text = "버블";
+            this.tsbBubbleGraph.Click += new System.EventHandler(this.tsbBubbleGraph_Click);
+            // 
+            // tsbBubble
+            // 
+            this.tsbBubble.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbBubble.Name = "tsbBubble";
+            this.tsbBubble.Text = "버블";
+            this.tsbBubble.Click += new System.EventHandler(this.tsbBubble_Click);
             // 
             // tsbSimul
             // 
@@ -458,75 +458,75 @@ namespace Tongrami
             this.tsbCross_Table.Text = "교차표";
             this.tsbCross_Table.Click += new System.EventHandler(this.tsbCross_Table_Click);
             // 
-            // toolStripButton9
+            // tsbSampleExtraction
             // 
-            this.toolStripButton9.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton9.Name = "toolStripButton9";
-            this.toolStripButton9.Text = "복원/비복원추출";
-            this.toolStripButton9.Click += new System.EventHandler(this.toolStripButton9_Click);
+            this.tsbSampleExtraction.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbSampleExtraction.Name = "tsbSampleExtraction";
+            this.tsbSampleExtraction.Text = "복원/비복원추출";
+            this.tsbSampleExtraction.Click += new System.EventHandler(this.tsbSampleExtraction_Click);
             // 
-            // toolStripButton1
+            // tsbSampleAvgDistribution
             // 
-            this.toolStripButton1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton1.Name = "toolStripButton1";
-            this.toolStripButton1.Text = "표본평균의 분포";
-            this.toolStripButton1.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.tsbSampleAvgDistribution.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbSampleAvgDistribution.Name = "tsbSampleAvgDistribution";
+            this.tsbSampleAvgDistribution.Text = "표본평균의 분포";
+            this.tsbSampleAvgDistribution.Click += new System.EventHandler(this.tsbSampleAvgDistribution_Click);
             // 
-            // toolStripButton12
+            // tsbBinomialDistribution
             // 
-            this.toolStripButton12.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton12.Name = "toolStripButton12";
-            this.toolStripButton12.Text = "이항분포";
-            this.toolStripButton12.Click += new System.EventHandler(this.toolStripButton12_Click);
+            this.tsbBinomialDistribution.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbBinomialDistribution.Name = "tsbBinomialDistribution";
+            this.tsbBinomialDistribution.Text = "이항분포";
+            this.tsbBinomialDistribution.Click += new System.EventHandler(this.tsbBinomialDistribution_Click);
             // 
-            // toolStripButton11
+            // tsbBinomialDistributionNormalityAsymptotic
             // 
-            this.toolStripButton11.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton11.Name = "toolStripButton11";
-            this.toolStripButton11.Text = "이항분포 정규근사";
-            this.toolStripButton11.Click += new System.EventHandler(this.toolStripButton11_Click);
+            this.tsbBinomialDistributionNormalityAsymptotic.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbBinomialDistributionNormalityAsymptotic.Name = "tsbBinomialDistributionNormalityAsymptotic";
+            this.tsbBinomialDistributionNormalityAsymptotic.Text = "이항분포 정규근사";
+            this.tsbBinomialDistributionNormalityAsymptotic.Click += new System.EventHandler(this.tsbBinomialDistributionNormalityAsymptotic_Click);
             // 
-            // toolStripButton4
+            // tsbSampleAvgEstimation
             // 
-            this.toolStripButton4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton4.Name = "toolStripButton4";
-            this.toolStripButton4.Text = "모평균의 추정";
-            this.toolStripButton4.Click += new System.EventHandler(this.toolStripButton4_Click);
+            this.tsbSampleAvgEstimation.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbSampleAvgEstimation.Name = "tsbSampleAvgEstimation";
+            this.tsbSampleAvgEstimation.Text = "모평균의 추정";
+            this.tsbSampleAvgEstimation.Click += new System.EventHandler(this.tsbSampleAvgEstimation_Click);
             // 
-            // toolStripButton14
+            // tsbPopulationProportionEstimation
             // 
-            this.toolStripButton14.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton14.Name = "toolStripButton14";
-            this.toolStripButton14.Text = "모비율의 추정";
-            this.toolStripButton14.Click += new System.EventHandler(this.toolStripButton14_Click);
+            this.tsbPopulationProportionEstimation.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbPopulationProportionEstimation.Name = "tsbPopulationProportionEstimation";
+            this.tsbPopulationProportionEstimation.Text = "모비율의 추정";
+            this.tsbPopulationProportionEstimation.Click += new System.EventHandler(this.tsbPopulationProportionEstimation_Click);
             // 
-            // toolStripButton7
+            // tsbStatisticalHypothesisTesting
             // 
-            this.toolStripButton7.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton7.Name = "toolStripButton7";
-            this.toolStripButton7.Text = "모평균 Z검정";
-            this.toolStripButton7.Click += new System.EventHandler(this.toolStripButton7_Click);
+            this.tsbStatisticalHypothesisTesting.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbStatisticalHypothesisTesting.Name = "tsbStatisticalHypothesisTesting";
+            this.tsbStatisticalHypothesisTesting.Text = "모평균 Z검정";
+            this.tsbStatisticalHypothesisTesting.Click += new System.EventHandler(this.tsbStatisticalHypothesisTesting_Click);
             // 
-            // toolStripButton16
+            // tsbPopulationProportionTesting
             // 
-            this.toolStripButton16.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton16.Name = "toolStripButton16";
-            this.toolStripButton16.Text = "모비율 가설검정";
-            this.toolStripButton16.Click += new System.EventHandler(this.toolStripButton1_Click_2);
+            this.tsbPopulationProportionTesting.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbPopulationProportionTesting.Name = "tsbPopulationProportionTesting";
+            this.tsbPopulationProportionTesting.Text = "모비율 가설검정";
+            this.tsbPopulationProportionTesting.Click += new System.EventHandler(this.tsbPopulationProportionTesting_Click);
             // 
-            // toolStripButton10
+            // tsbIndependentSampleTtest
             // 
-            this.toolStripButton10.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton10.Name = "toolStripButton10";
-            this.toolStripButton10.Text = "독립표본 T검정";
-            this.toolStripButton10.Click += new System.EventHandler(this.toolStripButton10_Click);
+            this.tsbIndependentSampleTtest.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbIndependentSampleTtest.Name = "tsbIndependentSampleTtest";
+            this.tsbIndependentSampleTtest.Text = "독립표본 T검정";
+            this.tsbIndependentSampleTtest.Click += new System.EventHandler(this.tsbIndependentSampleTtest_Click);
             // 
-            // toolStripButton8
+            // tsbMatchingSampleTtest
             // 
-            this.toolStripButton8.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripButton8.Name = "toolStripButton8";
-            this.toolStripButton8.Text = "대응표본 T검정";
-            this.toolStripButton8.Click += new System.EventHandler(this.toolStripButton8_Click);
+            this.tsbMatchingSampleTtest.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.tsbMatchingSampleTtest.Name = "tsbMatchingSampleTtest";
+            this.tsbMatchingSampleTtest.Text = "대응표본 T검정";
+            this.tsbMatchingSampleTtest.Click += new System.EventHandler(this.tsbMatchingSampleTtest_Click);
             // 
             // TlpSideMenu
             // 

@@ -211,7 +211,7 @@ namespace Tongrami.Tests
         {
             WithMain(main =>
             {
-                var w = Draw(main, "toolStripButton9_Click_1", Put("lstRowVal", "V2:키", "lstColVal", "V4:몸무게"));
+                var w = Draw(main, "tsbScatterGraph_Click", Put("lstRowVal", "V2:키", "lstColVal", "V4:몸무게"));
                 var pts = Pts(Pane(w).CurveList.Single()).Select(p => p.X + "," + p.Y).ToList();
                 Assert.Equal(8, pts.Count);
                 Assert.Equal("173,63", pts[7]);
@@ -224,12 +224,12 @@ namespace Tongrami.Tests
         {
             WithMain(main =>
             {
-                var w = Draw(main, "tsbScatterGraph_Click", Put("lstAnaVal", "V1:성별", "lstGroupVal", "V3:반"));
+                var w = Draw(main, "tsbBubbleGraph_Click", Put("lstAnaVal", "V1:성별", "lstGroupVal", "V3:반"));
                 var bubbles = Pane(w).CurveList.Select(c => c.Points[0]).Select(p => p.X + "," + p.Y + ":" + p.Z);
                 Assert.Equal(new[] { "1,1:2", "1,2:3", "2,1:2", "2,2:1" }, bubbles);
                 var sizes = Pane(w).CurveList.Cast<LineItem>().Select(c => c.Symbol.Size).ToList();
                 Assert.True(sizes[1] > sizes[0] && sizes[0] > sizes[3]);
-                Assert.NotNull(Draw(main, "toolStripButton1_Click_1", Put("lstAnaVal", "V1:성별", "lstGroupVal", "V3:반")));
+                Assert.NotNull(Draw(main, "tsbBubble_Click", Put("lstAnaVal", "V1:성별", "lstGroupVal", "V3:반")));
             });
         }
 
@@ -271,7 +271,7 @@ namespace Tongrami.Tests
                 var messages = new List<string>();
                 Assert.Null(Draw(main, "tsbBarGraph_Click", f => { }, messages));
                 Assert.Null(Draw(main, "tsbBoxGraph_Click", Put("lstAnaVal", "V3:반"), messages));
-                Assert.Null(Draw(main, "toolStripButton9_Click_1", Put("lstRowVal", "V2:키"), messages));
+                Assert.Null(Draw(main, "tsbScatterGraph_Click", Put("lstRowVal", "V2:키"), messages));
                 Assert.Null(Draw(main, "tsbHistogramGraph_Click", f =>
                 {
                     Put("lstAnaVal", "V2:키")(f);

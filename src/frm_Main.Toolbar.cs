@@ -386,7 +386,7 @@ namespace Tongrami
         #endregion
 
         #region 버블그래프
-        private void tsbScatterGraph_Click(object sender, EventArgs e)
+        private void tsbBubbleGraph_Click(object sender, EventArgs e)
         {
             DataCheckfail = false;
             DataCheck();
@@ -988,7 +988,7 @@ namespace Tongrami
         #endregion
 
         #region 복원/비복원추출
-        private void toolStripButton9_Click(object sender, EventArgs e)
+        private void tsbSampleExtraction_Click(object sender, EventArgs e)
         {
             SampleExtraction();
         }
@@ -1026,7 +1026,7 @@ namespace Tongrami
         #endregion
 
         #region 표본평균분포
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void tsbSampleAvgDistribution_Click(object sender, EventArgs e)
         {
             SampleAvgDistribution();
         }
@@ -1091,7 +1091,7 @@ namespace Tongrami
         #endregion
 
         #region 모평균의 추정 Click
-        private void toolStripButton4_Click(object sender, EventArgs e)
+        private void tsbSampleAvgEstimation_Click(object sender, EventArgs e)
         {
             SampleAvgEstimation();
         }
@@ -1129,7 +1129,7 @@ namespace Tongrami
         #endregion
 
         #region 통계적가설검정 Click
-        private void toolStripButton7_Click(object sender, EventArgs e)
+        private void tsbStatisticalHypothesisTesting_Click(object sender, EventArgs e)
         {
             StatisticalHypothesisTesting();
         }
@@ -1194,7 +1194,7 @@ namespace Tongrami
         #endregion
 
         #region 모비율의 추정 Click
-        private void toolStripButton14_Click(object sender, EventArgs e)
+        private void tsbPopulationProportionEstimation_Click(object sender, EventArgs e)
         {
             PopulationProportionEstimation();
         }
@@ -1241,7 +1241,7 @@ namespace Tongrami
         #endregion
 
         #region 독립표본 t 검정 Click
-        private void toolStripButton10_Click(object sender, EventArgs e)
+        private void tsbIndependentSampleTtest_Click(object sender, EventArgs e)
         {
             IndependentSampleTtest();
         }
@@ -1249,7 +1249,7 @@ namespace Tongrami
 
 
         #region 대응표본 t 검정 Click
-        private void toolStripButton8_Click(object sender, EventArgs e)
+        private void tsbMatchingSampleTtest_Click(object sender, EventArgs e)
         {
             MatchingSampleTtest();
         }

@@ -60,7 +60,7 @@ namespace Tongrami
             sa = null;
         }
 
-        private void toolStripButton12_Click(object sender, EventArgs e)
+        private void tsbBinomialDistribution_Click(object sender, EventArgs e)
         {
             BinomialDistributionTest();
         }
@@ -72,7 +72,7 @@ namespace Tongrami
             sa = null;
         }
 
-        private void toolStripButton11_Click(object sender, EventArgs e)
+        private void tsbBinomialDistributionNormalityAsymptotic_Click(object sender, EventArgs e)
         {
             BinomialDistributionNormalityAsymptoticTest();
         }
@@ -360,7 +360,7 @@ namespace Tongrami
             else MessageBoxShow("줄기와 잎그림", "데이터가 없습니다.");
         }
 
-        private void toolStripButton1_Click_1(object sender, EventArgs e)
+        private void tsbBubble_Click(object sender, EventArgs e)
         {
             DataCheckfail = false;
             DataCheck();
@@ -376,7 +376,7 @@ namespace Tongrami
             else MessageBoxShow("버블 그래프", "데이터가 없습니다.");
         }
 
-        private void toolStripButton9_Click_1(object sender, EventArgs e)
+        private void tsbScatterGraph_Click(object sender, EventArgs e)
         {
             DataCheckScatter();
 
@@ -390,7 +390,7 @@ namespace Tongrami
             else MessageBoxShow("산점도 그래프", "데이터가 없습니다.");
         }
 
-        private void toolStripButton1_Click_2(object sender, EventArgs e)
+        private void tsbPopulationProportionTesting_Click(object sender, EventArgs e)
         {
             PopulationProportionTesting();
         }
