@@ -51,7 +51,7 @@ namespace Tongrami.Conversion
         /// <summary>
         /// Key for "^", which is evaluated before "/" and "*".
         /// </summary>
-        private System.Windows.Forms.Button btn;
+        private System.Windows.Forms.Button btnCaret;
         private System.Windows.Forms.Button btnABS;
         private System.Windows.Forms.Button btnSQRT;
         private System.Windows.Forms.Button btnEXP;
@@ -1775,7 +1775,7 @@ namespace Tongrami.Conversion
             this.btnMul = new System.Windows.Forms.Button();
             this.btnNum0 = new System.Windows.Forms.Button();
             this.btnDecimalPoint = new System.Windows.Forms.Button();
-            this.btn = new System.Windows.Forms.Button();
+            this.btnCaret = new System.Windows.Forms.Button();
             this.btnDiv = new System.Windows.Forms.Button();
             this.btnABS = new System.Windows.Forms.Button();
             this.btnSQRT = new System.Windows.Forms.Button();
@@ -2060,21 +2060,21 @@ namespace Tongrami.Conversion
             this.btnDecimalPoint.UseVisualStyleBackColor = false;
             this.btnDecimalPoint.MouseClick += new System.Windows.Forms.MouseEventHandler(this.btn_Click);
             // 
-            // btn
+            // btnCaret
             // 
-            this.btn.BackColor = System.Drawing.Color.Transparent;
-            this.btn.BackgroundImage = global::Tongrami.Properties.Resources._4;
-            this.btn.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.btn.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btn.Font = new System.Drawing.Font("나눔고딕", 8.999999F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.btn.ForeColor = System.Drawing.Color.Transparent;
-            this.btn.Location = new System.Drawing.Point(415, 300);
-            this.btn.Name = "btn";
-            this.btn.Size = new System.Drawing.Size(64, 34);
-            this.btn.TabIndex = 0;
-            this.btn.Tag = "^";
-            this.btn.UseVisualStyleBackColor = false;
-            this.btn.MouseClick += new System.Windows.Forms.MouseEventHandler(this.btn_Click);
+            this.btnCaret.BackColor = System.Drawing.Color.Transparent;
+            this.btnCaret.BackgroundImage = global::Tongrami.Properties.Resources._4;
+            this.btnCaret.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
+            this.btnCaret.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnCaret.Font = new System.Drawing.Font("나눔고딕", 8.999999F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.btnCaret.ForeColor = System.Drawing.Color.Transparent;
+            this.btnCaret.Location = new System.Drawing.Point(415, 300);
+            this.btnCaret.Name = "btnCaret";
+            this.btnCaret.Size = new System.Drawing.Size(64, 34);
+            this.btnCaret.TabIndex = 0;
+            this.btnCaret.Tag = "^";
+            this.btnCaret.UseVisualStyleBackColor = false;
+            this.btnCaret.MouseClick += new System.Windows.Forms.MouseEventHandler(this.btn_Click);
             // 
             // btnDiv
             // 
@@ -2322,7 +2322,7 @@ namespace Tongrami.Conversion
             this.ClientSize = new System.Drawing.Size(572, 396);
             this.ControlBox = false;
             this.Controls.Add(this.btnDiv);
-            this.Controls.Add(this.btn);
+            this.Controls.Add(this.btnCaret);
             this.Controls.Add(this.btnDecimalPoint);
             this.Controls.Add(this.btnNum0);
             this.Controls.Add(this.btnMul);
