@@ -71,7 +71,7 @@ namespace Tongrami.Conversion
         /// <summary>
         /// Holds the last Tag appended by btn_Click.
         /// </summary>
-        private string strArray = string.Empty;
+        private string strLastTag = string.Empty;
 
         #endregion ******* 변수 선언부 *******
        
@@ -149,10 +149,10 @@ namespace Tongrami.Conversion
             // Wired to MouseClick in the designer, so activating a button from the keyboard
             // appends nothing. Each Tag is appended verbatim. Function keys add only the name, so
             // "(" must be pressed separately.
-            Button ca = (Button)sender;
-            strArray = ca.Tag.ToString();
+            Button btnKey = (Button)sender;
+            strLastTag = btnKey.Tag.ToString();
 
-            txtCal.Text += strArray;
+            txtCal.Text += strLastTag;
         }
       
         //정보주입
