@@ -273,19 +273,19 @@ namespace Tongrami.Conversion
             nNewValCol -= 1;
 
             //row만큼 loop
-            int nRowLen = 0;
+            int nColRefCnt = 0;
             for (int i = 0; i < ListExpVal.Count; i++)
             {
                 if (ListExpVal[i].Trim() == "")
                     continue;
-                nRowLen++;
+                nColRefCnt++;
             }
             int nSheetRowCnt = sheet.RowCount;
             // Constant-only formula: no column limits the rows, so the row count comes from the
             // first named column with data below the header. If that column's last filled row is
             // 20, rows 1 to 20 are written. If no named column has such data, every sheet row is
             // visited.
-            if (nRowLen == 0)
+            if (nColRefCnt == 0)
             {
                 for (int i = 0; i < sheet.ColumnCount; i++)
                 {
