@@ -1401,7 +1401,7 @@ namespace Tongrami.Conversion
 
             // Position of "(" for the three-letter names, and for log10 and round.
             int nAbsExpLog = 3;
-            int nRoundPow = 5;
+            int nLog10Round = 5;
 
             sItm = (string)altCalTree[0];
             // A plain parenthesised group keeps only its value.
@@ -1434,7 +1434,7 @@ namespace Tongrami.Conversion
             {
                 altCalTree[0] = sItm.Substring(0, 5) + (string)altCalTree[1] + ")";
             }
-            else if (sItm.IndexOf("(") == nRoundPow && (sItm.IndexOf("log10(") != -1 || sItm.IndexOf("round(") != -1))
+            else if (sItm.IndexOf("(") == nLog10Round && (sItm.IndexOf("log10(") != -1 || sItm.IndexOf("round(") != -1))
             {
                 if (altCalTree.Count > 2)
                 {
