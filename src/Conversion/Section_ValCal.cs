@@ -500,7 +500,7 @@ namespace Tongrami.Conversion
             string sItm = "";
             // True right after an operator. A second operator is then accepted only as the sign of
             // a number.
-            bool m_buBlkTail = false;
+            bool buAfterOp = false;
 
             //계산을 실행하는 트리
             List<object> altCalTree = new List<object>();
@@ -512,7 +512,7 @@ namespace Tongrami.Conversion
 
                 if (sOp == "+" || sOp == "-" || sOp == "/" || sOp == "*" || sOp == "^")
                 {
-                    if (m_buBlkTail)
+                    if (buAfterOp)
                     {
                         if ((astrArithmeticExpression.Length) > i + 1 && (sOp == "+" || sOp == "-"))//계산식이 1자리 이상
                         {
@@ -540,7 +540,7 @@ namespace Tongrami.Conversion
                         }
                         altCalTree.Add(sOp);
                     }
-                    m_buBlkTail = true;
+                    buAfterOp = true;
                 }
                 else if (sOp == "(")
                 {
@@ -596,19 +596,19 @@ namespace Tongrami.Conversion
                     }
 
                     sItm = "";
-                    m_buBlkTail = false;
+                    buAfterOp = false;
                 }
                 else
                 {
                     if (sOp == " ")
                     {
                         i++;
-                        m_buBlkTail = false;
+                        buAfterOp = false;
                         continue;
                     }
                     else if (sOp == ",")
                     {
-                        if (m_buBlkTail)
+                        if (buAfterOp)
                         {
                             return strRtn;
                         }
@@ -620,11 +620,11 @@ namespace Tongrami.Conversion
                         // The comma starts the next token, so "2,3" becomes "2" and ",3". pow and
                         // round later rebuild the text and split on the comma.
                         sItm = sOp;
-                        m_buBlkTail = false;
+                        buAfterOp = false;
                     }
                     else
                     {
-                        if (m_buBlkTail)
+                        if (buAfterOp)
                         {
                             // A leading sign is folded into the first number: "-5+2" becomes -5,
                             // +, 2.
@@ -645,7 +645,7 @@ namespace Tongrami.Conversion
                             }
                         }
                         sItm += sOp;
-                        m_buBlkTail = false;
+                        buAfterOp = false;
                     }
                     // Names are recognised as letters accumulate, so "log" fires inside "log10".
                     // Everything up to the next "(" is then appended: for "log10(5)" that is
@@ -1029,7 +1029,7 @@ namespace Tongrami.Conversion
             // already holds the group text. Nested groups recurse into their own sub-lists.
             string sOp = "";
             string sItm = "";
-            bool m_buBlkTail = false;
+            bool buAfterOp = false;
 
             //계산식을 계산식트리에 담기
             for (int i = 0; i < astrArithmeticExpression.Length; )
@@ -1038,7 +1038,7 @@ namespace Tongrami.Conversion
 
                 if (sOp == "+" || sOp == "-" || sOp == "/" || sOp == "*" || sOp == "^")
                 {
-                    if (m_buBlkTail)
+                    if (buAfterOp)
                     {
                         if ((astrArithmeticExpression.Length) > i + 1 && (sOp == "+" || sOp == "-"))//계산식 다음 자릿수가 컬럼숫자이고 -,+일때 부호처리 
                         {
@@ -1066,7 +1066,7 @@ namespace Tongrami.Conversion
                         }
                         altCalTree.Add(sOp);
                     }
-                    m_buBlkTail = true;
+                    buAfterOp = true;
                 }
                 else if (sOp == "(")
                 {
@@ -1115,19 +1115,19 @@ namespace Tongrami.Conversion
                     CapProc(ref altCal, sItm);
 
                     sItm = "";
-                    m_buBlkTail = false;
+                    buAfterOp = false;
                 }
                 else
                 {
                     if (sOp == " ")
                     {
                         i++;
-                        m_buBlkTail = false;
+                        buAfterOp = false;
                         continue;
                     }
                     else if (sOp == ",")
                     {
-                        if (m_buBlkTail)
+                        if (buAfterOp)
                         {
                             return false;
                         }
@@ -1137,11 +1137,11 @@ namespace Tongrami.Conversion
                             sItm = "";
                         }
                         sItm = sOp;
-                        m_buBlkTail = false;
+                        buAfterOp = false;
                     }
                     else
                     {
-                        if (m_buBlkTail)
+                        if (buAfterOp)
                         {
                             if (altCalTree.Count == 2)
                             {
@@ -1161,7 +1161,7 @@ namespace Tongrami.Conversion
                             }
                         }
                         sItm += sOp;
-                        m_buBlkTail = false;
+                        buAfterOp = false;
                     }
                     if (sItm == "abs" || sItm == "exp" || sItm == "log" || sItm == "pow" || sItm == "sin" || sItm == "cos" || sItm == "tan" || sItm == "sqrt" || sItm == "log10" || sItm == "round")
                     {
