@@ -774,14 +774,14 @@ namespace Tongrami.Conversion
                     {
                         string strType = sItm.Substring(0, 3).ToUpper();
                         sItm = sItm.Substring(4, sItm.Length - 5);
-                        string[] astrM = sItm.Split(new char[] { ',' });
+                        string[] astrArgs = sItm.Split(new char[] { ',' });
 
                         // pow and round need both comma-separated parts.
-                        if (astrM.Length < 2)
+                        if (astrArgs.Length < 2)
                         {
                             return strRtn;
                         }
-                        altCalTree[i] = CalcMath(strType, astrM[0].Trim(), astrM[1].Trim());
+                        altCalTree[i] = CalcMath(strType, astrArgs[0].Trim(), astrArgs[1].Trim());
                         if ((string)altCalTree[i] == "ERROR")
                         {
                             return strRtn;
@@ -791,13 +791,13 @@ namespace Tongrami.Conversion
                     {
                         string strType = sItm.Substring(0, 5).ToUpper();
                         sItm = sItm.Substring(6, sItm.Length - 7);
-                        string[] astrM = sItm.Split(new char[] { ',' });
+                        string[] astrArgs = sItm.Split(new char[] { ',' });
 
-                        if (astrM.Length < 2)
+                        if (astrArgs.Length < 2)
                         {
                             return strRtn;
                         }
-                        altCalTree[i] = CalcMath(strType, astrM[0].Trim(), astrM[1].Trim());
+                        altCalTree[i] = CalcMath(strType, astrArgs[0].Trim(), astrArgs[1].Trim());
                         if ((string)altCalTree[i] == "ERROR")
                         {
                             return strRtn;
@@ -1299,12 +1299,12 @@ namespace Tongrami.Conversion
                     {
                         string strType = sItm.Substring(0, 3).ToUpper();
                         sItm = sItm.Substring(4, sItm.Length - 5);
-                        string[] astrM = sItm.Split(new char[] { ',' });
-                        if (astrM.Length < 2)
+                        string[] astrArgs = sItm.Split(new char[] { ',' });
+                        if (astrArgs.Length < 2)
                         {
                             return false;
                         }
-                        altCalTree[i] = CalcMath(strType, astrM[0].Trim(), astrM[1].Trim());
+                        altCalTree[i] = CalcMath(strType, astrArgs[0].Trim(), astrArgs[1].Trim());
                         if ((string)altCalTree[i] == "ERROR")
                         {
                             return false;
@@ -1314,12 +1314,12 @@ namespace Tongrami.Conversion
                     {
                         string strType = sItm.Substring(0, 5).ToUpper();
                         sItm = sItm.Substring(6, sItm.Length - 7);
-                        string[] astrM = sItm.Split(new char[] { ',' });
-                        if (astrM.Length < 2)
+                        string[] astrArgs = sItm.Split(new char[] { ',' });
+                        if (astrArgs.Length < 2)
                         {
                             return false;
                         }
-                        altCalTree[i] = CalcMath(strType, astrM[0].Trim(), astrM[1].Trim());
+                        altCalTree[i] = CalcMath(strType, astrArgs[0].Trim(), astrArgs[1].Trim());
                         if ((string)altCalTree[i] == "ERROR")
                         {
                             return false;
