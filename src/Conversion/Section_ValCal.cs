@@ -652,13 +652,13 @@ namespace Tongrami.Conversion
                     // "10(", giving "log10(".
                     if (sItm == "abs" || sItm == "exp" || sItm == "log" || sItm == "pow" || sItm == "sin" || sItm == "cos" || sItm == "tan" || sItm == "sqrt" || sItm == "log10" || sItm == "round")
                     {
-                        int nR = i;
+                        int nNameEnd = i;
                         i = astrArithmeticExpression.IndexOf("(", i);
                         if (i == -1)
                         {
                             return strRtn;
                         }
-                        sOp = astrArithmeticExpression.Substring(nR + 1, i - nR);
+                        sOp = astrArithmeticExpression.Substring(nNameEnd + 1, i - nNameEnd);
                         sItm += sOp.Replace(" ", "");
 
                         if ((i + 1) >= astrArithmeticExpression.Length)
@@ -1165,13 +1165,13 @@ namespace Tongrami.Conversion
                     }
                     if (sItm == "abs" || sItm == "exp" || sItm == "log" || sItm == "pow" || sItm == "sin" || sItm == "cos" || sItm == "tan" || sItm == "sqrt" || sItm == "log10" || sItm == "round")
                     {
-                        int nR = i;
+                        int nNameEnd = i;
                         i = astrArithmeticExpression.IndexOf("(", i);
                         if (i == -1)
                         {
                             return false;
                         }
-                        sOp = astrArithmeticExpression.Substring(nR + 1, i - nR);
+                        sOp = astrArithmeticExpression.Substring(nNameEnd + 1, i - nNameEnd);
                         sItm += sOp.Replace(" ", "");
 
                         if ((i + 1) >= astrArithmeticExpression.Length)
