@@ -918,9 +918,9 @@ namespace Tongrami.Conversion
             if (astCalcType == "")
                 return false;
 
-            string[] ast_CalcType  = astCalcType.Split(new char[] { ',' });
+            string[] astrOps  = astCalcType.Split(new char[] { ',' });
 
-            for (int i = 0; i < ast_CalcType.Count(); i++)
+            for (int i = 0; i < astrOps.Count(); i++)
             {
                 while (altCalTree.Count > 1)
                 {
@@ -930,7 +930,7 @@ namespace Tongrami.Conversion
                     {
                         strItem = (string)altCalTree[j];
                         strItem = strItem.Trim();
-                        if (ast_CalcType.Contains(strItem))
+                        if (astrOps.Contains(strItem))
                         {
                             //계산식 트리에서 수학 연산자의 앞,뒤에 - (음수) 표현 처리시 제외
                             if (j == aStartPos || j == altCalTree.Count - 1)
@@ -964,7 +964,7 @@ namespace Tongrami.Conversion
                         }
                     }
                     //수학 연산자를 찾지 못하면 빠져 나감
-                    if (!ast_CalcType.Contains(strItem))
+                    if (!astrOps.Contains(strItem))
                         break;//현재 리프노드만 계산하고 내려감
                 }
             }
