@@ -201,18 +201,6 @@ namespace Tongrami.Conversion
             }
 
             string[] sAry = strTxtCal.Split(new char[] { 'V' });
-            List<string> ListCalcultaVal = new List<string>(sAry.Count());
-
-            //계산식에 포함된 변수(콘텐츠) List 담기
-            for (int i = 0; i < sAry.Count(); i++)
-            {
-                if (sAry[i] == "")
-                {
-                    ListCalcultaVal.Add("");
-                    continue;
-                }
-                ListCalcultaVal.Add(sAry[i].Substring(1));
-            }
             string str = string.Empty;
             List<string> ListExpVal = new List<string>(sAry.Count());
 
@@ -250,22 +238,6 @@ namespace Tongrami.Conversion
                 }
             }
 
-            int nRowCnt = 0;
-            //계산식에 포함된 컬럼의 row 개수(null 제외)(콘텐츠 길이)
-            for (int i = 0; i < ListExpVal.Count(); i++)
-            {
-                nRowCnt = 0;
-                for (int j = 0; j < sheet.RowCount; j++)
-                {
-                    if (ListExpVal[i] == "")
-                        continue;
-                    else
-                    {
-                        if (sheet.Cells[j, i].Data != null)
-                            nRowCnt++;
-                    }
-                }
-            }
             int nNewValCol = 0;
             string[] argsNewVal = cboNewVal.Text.Split(':');
             // "V7:V7" gives 7, which becomes the 0-based column index 6.
