@@ -31,11 +31,11 @@ namespace Tongrami
         private void rgc_Variable_MouseClick(object sender, MouseEventArgs e)
         {
             Valiable_Setting frm = new Valiable_Setting(this);
-            Worksheet data = rgc_Variable.CurrentWorksheet;
+            Worksheet variable = rgc_Variable.CurrentWorksheet;
             // i is the focused row, the same as cp.Row, used both to pick the data column and as
             // the colour offset.
-            int i = data.FocusPos.Row;
-            CellPosition cp = data.FocusPos; //현재 클릭한 셀 값 반환(셀위치)
+            int i = variable.FocusPos.Row;
+            CellPosition cp = variable.FocusPos; //현재 클릭한 셀 값 반환(셀위치)
             Worksheet sheet = frm.ReoValueName.CurrentWorksheet;
             unvell.ReoGrid.RowHeader GridRowHeader = sheet.RowHeaders[0];
 
@@ -54,30 +54,30 @@ namespace Tongrami
 
 
 
-            string dataHeader = data.RowHeaders[cp.Row].Text;
+            string dataHeader = variable.RowHeaders[cp.Row].Text;
             frm.iSelRow = cp.Row;
 
             string MeasureTxt = "";
             // Columns 0, 2, 3 and 4 of the variable row feed the dialog fields; null cells become
             // "" so that ToString never runs on null.
-            if (data.GetCellData(cp.Row, 0) != null)
+            if (variable.GetCellData(cp.Row, 0) != null)
             {
-                MeasureTxt = data.GetCellData(cp.Row, 0).ToString();
+                MeasureTxt = variable.GetCellData(cp.Row, 0).ToString();
             }
             string ValueNameTxt = "";
-            if (data.GetCellData(cp.Row, 2) != null)
+            if (variable.GetCellData(cp.Row, 2) != null)
             {
-                ValueNameTxt = data.GetCellData(cp.Row, 2).ToString();
+                ValueNameTxt = variable.GetCellData(cp.Row, 2).ToString();
             }
             string DataMinimumTxt = "";
-            if (data.GetCellData(cp.Row, 3) != null)
+            if (variable.GetCellData(cp.Row, 3) != null)
             {
-                DataMinimumTxt = data.GetCellData(cp.Row, 3).ToString();
+                DataMinimumTxt = variable.GetCellData(cp.Row, 3).ToString();
             }
             string DataMaximumTxt = "";
-            if (data.GetCellData(cp.Row, 4) != null)
+            if (variable.GetCellData(cp.Row, 4) != null)
             {
-                DataMaximumTxt = data.GetCellData(cp.Row, 4).ToString();
+                DataMaximumTxt = variable.GetCellData(cp.Row, 4).ToString();
             }
 
 
@@ -94,14 +94,14 @@ namespace Tongrami
 
 
 
-            Worksheet data1 = rgc_Data.CurrentWorksheet;
+            Worksheet data = rgc_Data.CurrentWorksheet;
 
             int countData = 0;
-            for (int a = 0; a < data1.RowCount; a++)
+            for (int a = 0; a < data.RowCount; a++)
             {
                 // Counts the non-empty cells in column i of the data grid, skipping blanks; row 0
                 // is the variable name, so countData - 1 is the number of values.
-                if ((data1.Cells[a, i].Data != null) && (!(data1.Cells[a, i].Data.Equals(""))))
+                if ((data.Cells[a, i].Data != null) && (!(data.Cells[a, i].Data.Equals(""))))
                 {
                     countData++;
                 }
@@ -118,15 +118,15 @@ namespace Tongrami
             // Values come from column cp.Row of the data grid, because a row of the variable grid
             // describes the data column of the same index; the check on cell 0 means a column with
             // no variable name gives an empty list.
-            if (data1.Cells[0, cp.Row].Data != null)
+            if (data.Cells[0, cp.Row].Data != null)
             {
                 // Starts at 1 to skip the variable-name row, and like the count above it skips
                 // blanks.
-                for (int b = 1; b < data1.RowCount; b++)
+                for (int b = 1; b < data.RowCount; b++)
                 {
-                    if ((data1.Cells[b, cp.Row].Data != null) && (!(data1.Cells[b, cp.Row].Data.Equals(""))))
+                    if ((data.Cells[b, cp.Row].Data != null) && (!(data.Cells[b, cp.Row].Data.Equals(""))))
                     {
-                        dataset.Add(data1.Cells[b, cp.Row].Data.ToString());
+                        dataset.Add(data.Cells[b, cp.Row].Data.ToString());
                     }
                 }
             }
@@ -178,9 +178,9 @@ namespace Tongrami
             // Column 1 of the variable row holds saved labels as "value:name" pairs joined by '/',
             // e.g. "1:Male/2:Female"; a matching value gets its name in column 2 of the dialog
             // grid.
-            if ((data.Cells[i, 1].Data != null) && (!(data.Cells[i, 1].Data.Equals(""))))
+            if ((variable.Cells[i, 1].Data != null) && (!(variable.Cells[i, 1].Data.Equals(""))))
             {
-                string text = data.Cells[i, 1].Data.ToString();
+                string text = variable.Cells[i, 1].Data.ToString();
                 // colon is reassigned on every pair, so the array created here only matters if
                 // slash is empty.
                 string[] slash = text.Split('/');
