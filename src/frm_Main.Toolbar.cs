@@ -57,35 +57,35 @@ namespace Tongrami
             string dataHeader = variable.RowHeaders[cp.Row].Text;
             frm.iSelRow = cp.Row;
 
-            string MeasureTxt = "";
+            string NameTxt = "";
             // Columns 0, 2, 3 and 4 of the variable row feed the dialog fields; null cells become
             // "" so that ToString never runs on null.
             if (variable.GetCellData(cp.Row, 0) != null)
             {
-                MeasureTxt = variable.GetCellData(cp.Row, 0).ToString();
+                NameTxt = variable.GetCellData(cp.Row, 0).ToString();
             }
-            string ValueNameTxt = "";
+            string DescriptionTxt = "";
             if (variable.GetCellData(cp.Row, 2) != null)
             {
-                ValueNameTxt = variable.GetCellData(cp.Row, 2).ToString();
+                DescriptionTxt = variable.GetCellData(cp.Row, 2).ToString();
             }
-            string DataMinimumTxt = "";
+            string MeasureLevelTxt = "";
             if (variable.GetCellData(cp.Row, 3) != null)
             {
-                DataMinimumTxt = variable.GetCellData(cp.Row, 3).ToString();
+                MeasureLevelTxt = variable.GetCellData(cp.Row, 3).ToString();
             }
-            string DataMaximumTxt = "";
+            string TypeTxt = "";
             if (variable.GetCellData(cp.Row, 4) != null)
             {
-                DataMaximumTxt = variable.GetCellData(cp.Row, 4).ToString();
+                TypeTxt = variable.GetCellData(cp.Row, 4).ToString();
             }
 
 
             frm.textBox2.Text = dataHeader;
-            frm.textBox1.Text = MeasureTxt;
-            frm.textBox3.Text = ValueNameTxt;
-            frm.textBox4.Text = DataMinimumTxt;
-            frm.comboBox1.Text = DataMaximumTxt;
+            frm.textBox1.Text = NameTxt;
+            frm.textBox3.Text = DescriptionTxt;
+            frm.textBox4.Text = MeasureLevelTxt;
+            frm.comboBox1.Text = TypeTxt;
             // The dialog gets this form's label and colour lists, not copies of them, so its edits
             // are visible here.
             frm.lstValueName = this.lstValueName;
@@ -595,44 +595,44 @@ namespace Tongrami
                 // rgc_Variable_MouseClick, since data column c matches variable row c.
                 frm.iSelRow = p2.Col;
 
-                string MeasureTxt = "";
+                string NameTxt = "";
                 // Every name field is filled only when the data column has a header in row 0; they
                 // are read from variable row p2.Col.
                 if (data.GetCellData(0, p2.Col) != null)
                 {
-                    MeasureTxt = data.GetCellData(0, c).ToString();
+                    NameTxt = data.GetCellData(0, c).ToString();
                 }
-                string ValueNameTxt = "";
+                string DescriptionTxt = "";
                 if (data.GetCellData(0, p2.Col) != null)
                 {
                     if (variable.GetCellData(p2.Col, 2) != null)
                     {
-                        ValueNameTxt = variable.GetCellData(p2.Col, 2).ToString();
+                        DescriptionTxt = variable.GetCellData(p2.Col, 2).ToString();
                     }
                 }
-                string DataMinimumTxt = "";
+                string MeasureLevelTxt = "";
                 if (data.GetCellData(0, p2.Col) != null)
                 {
                     if (variable.GetCellData(p2.Col, 3) != null)
                     {
-                        DataMinimumTxt = variable.GetCellData(p2.Col, 3).ToString();
+                        MeasureLevelTxt = variable.GetCellData(p2.Col, 3).ToString();
                     }
                 }
-                string DataMaximumTxt = "";
+                string TypeTxt = "";
                 if (data.GetCellData(0, p2.Col) != null)
                 {
                     if (variable.GetCellData(p2.Col, 4) != null)
                     {
-                        DataMaximumTxt = variable.GetCellData(p2.Col, 4).ToString();
+                        TypeTxt = variable.GetCellData(p2.Col, 4).ToString();
                     }
                 }
 
 
                 frm.textBox2.Text = dataHeader;
-                frm.textBox1.Text = MeasureTxt;
-                frm.textBox3.Text = ValueNameTxt;
-                frm.textBox4.Text = DataMinimumTxt;
-                frm.comboBox1.Text = DataMaximumTxt;
+                frm.textBox1.Text = NameTxt;
+                frm.textBox3.Text = DescriptionTxt;
+                frm.textBox4.Text = MeasureLevelTxt;
+                frm.comboBox1.Text = TypeTxt;
                 frm.lstValueName = this.lstValueName;
                 frm.lstValueColor = this.lstValueColor;
 
