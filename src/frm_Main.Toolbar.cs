@@ -150,24 +150,24 @@ namespace Tongrami
 
             // Keeps the first occurrence of each distinct string in sorted order; "1" and "1.0"
             // stay separate entries because the comparison is by text.
-            List<string> IsValue = new List<string>();
+            List<string> distinctValues = new List<string>();
 
             for (int a = 0; a < dataset.Count; a++)
             {
-                if (!IsValue.Contains(dataset[a].ToString()))
+                if (!distinctValues.Contains(dataset[a].ToString()))
                 {
-                    IsValue.Add(dataset[a].ToString());
+                    distinctValues.Add(dataset[a].ToString());
                 }
             }
 
-            sheet.RowCount = IsValue.Count();
+            sheet.RowCount = distinctValues.Count();
 
             // Twelve colours cycled by index; the start is offset by the variable index i, so
             // neighbouring variables begin on different colours.
             string[] DefaultColor = { "#F79646", "#4F81BD", "#C0504D", "#9BBB59", "#8064A2", "#4BACC6", "#CC7B38", "#40699C", "#9E413E", "#7F9A48", "#695185", "#3C8DA3" };
-            for (int a = 1; a <= IsValue.Count(); a++)
+            for (int a = 1; a <= distinctValues.Count(); a++)
             {
-                sheet.Cells[a - 1, 0].Data = IsValue[a - 1];
+                sheet.Cells[a - 1, 0].Data = distinctValues[a - 1];
                 sheet.Cells[a - 1, 0].Style.BackColor = SolidColor.FromArgb(224, 224, 224);
                 sheet.Cells[a - 1, 0].Style.HAlign = ReoGridHorAlign.Center;
                 // With i = 2 and a = 1 this uses DefaultColor[2]; with i = 11 and a = 3 it uses
@@ -684,13 +684,13 @@ namespace Tongrami
                     }
                 }
 
-                List<string> IsValue = new List<string>();
+                List<string> distinctValues = new List<string>();
 
                 for (int a = 0; a < dataset.Count; a++)
                 {
-                    if (!IsValue.Contains(dataset[a].ToString()))
+                    if (!distinctValues.Contains(dataset[a].ToString()))
                     {
-                        IsValue.Add(dataset[a].ToString());
+                        distinctValues.Add(dataset[a].ToString());
                     }
                 }
 
@@ -698,19 +698,19 @@ namespace Tongrami
                 string[] DefaultColor = { "#F79646", "#4F81BD", "#C0504D", "#9BBB59", "#8064A2", "#4BACC6", "#CC7B38", "#40699C", "#9E413E", "#7F9A48", "#695185", "#3C8DA3" };
 
                 // The cells are written before RowCount is set to the distinct count, so the sheet
-                // must already have at least IsValue.Count rows from the earlier sizing.
-                for (int a = 0; a < IsValue.Count(); a++)
+                // must already have at least distinctValues.Count rows from the earlier sizing.
+                for (int a = 0; a < distinctValues.Count(); a++)
                 {
 
 
-                    sheet.Cells[a, 0].Data = IsValue[a];
+                    sheet.Cells[a, 0].Data = distinctValues[a];
                     sheet.Cells[a, 0].Style.BackColor = SolidColor.FromArgb(224, 224, 224);
                     sheet.Cells[a, 0].Style.HAlign = ReoGridHorAlign.Center;
                     // Colour index is (c + a) % 12: for column 3, value 0 gets DefaultColor[3].
                     sheet.Cells[a, 1].Style.BackColor = SolidColor.FromArgb(ColorTranslator.FromHtml(DefaultColor[(c + a) % 12]).R, ColorTranslator.FromHtml(DefaultColor[(c + a) % 12]).G, ColorTranslator.FromHtml(DefaultColor[(c + a) % 12]).B);
                 }
 
-                sheet.RowCount = IsValue.Count();
+                sheet.RowCount = distinctValues.Count();
 
 
 
