@@ -943,13 +943,13 @@ namespace Tongrami
         {
             int LastRow = 0;
             bool bStop = false;
-            Worksheet wsV = rgc_Data.CurrentWorksheet;
+            Worksheet wsData = rgc_Data.CurrentWorksheet;
 
-            for (int i = wsV.RowCount; i > 0; i--)
+            for (int i = wsData.RowCount; i > 0; i--)
             {
-                for (int j = 0; j < wsV.ColumnCount; j++)
+                for (int j = 0; j < wsData.ColumnCount; j++)
                 {
-                    if (wsV.Cells[i - 1, j].Data != null)
+                    if (wsData.Cells[i - 1, j].Data != null)
                     {
                         LastRow = i;
                         bStop = true;
@@ -974,12 +974,12 @@ namespace Tongrami
             int LastRow = MaxRow();
             bool bStop = false;
 
-            Worksheet wsV = rgc_Data.CurrentWorksheet;
-            for (int i = wsV.ColumnCount; i > 0; i--)
+            Worksheet wsData = rgc_Data.CurrentWorksheet;
+            for (int i = wsData.ColumnCount; i > 0; i--)
             {
                 for (int j = 0; j < LastRow; j++)
                 {
-                    if (wsV.Cells[j, i - 1].Data != null)
+                    if (wsData.Cells[j, i - 1].Data != null)
                     {
 
                         LastColumn = i;
