@@ -38,7 +38,7 @@ namespace Tongrami
             {
                 StreamReader sr = new StreamReader(filename);
                 string strLine = ""; //행별 배열
-                string strFormat = ""; //1열데이터
+                string strPrevVarIndex = ""; //1열데이터
                 string strDataformat = ""; //2열데이터
                 string strVarformat = ""; //3열데이터
                 string strColor = ""; //5열데이터
@@ -141,28 +141,28 @@ namespace Tongrami
 
                             strVarformatList = Regex.Split(strLine, ",");
 
-                            string strCurv = string.Empty;
-                            string strValueName = string.Empty;
+                            string strLabel = string.Empty;
+                            string strVarIndex = string.Empty;
 
                             if (!strLine.Equals(""))
                             {
                                 // The label is the field before the colour, the last one. A value
                                 // holding commas (such a value never has a label) adds fields, but
                                 // its empty label is still found here.
-                                strCurv = strVarformatList[strVarformatList.Length - 2];
-                                strValueName = strVarformatList[0];
+                                strLabel = strVarformatList[strVarformatList.Length - 2];
+                                strVarIndex = strVarformatList[0];
                             }
 
                             // Only lines with a label are applied. A label spelled "null" counts
                             // as none. Empty lines written by SaveFile case 4 end up here and are
                             // skipped.
-                            if (!strCurv.Equals("null") && !strCurv.Equals(""))
+                            if (!strLabel.Equals("null") && !strLabel.Equals(""))
                             {
-                                // strFormat holds the previous line's variable index. When it
+                                // strPrevVarIndex holds the previous line's variable index. When it
                                 // changes, the joined label text starts over for the new variable.
                                 // It is also updated for unlabelled lines, so a skipped line of
                                 // the same variable does not restart the text.
-                                if (!strFormat.Equals(strValueName))
+                                if (!strPrevVarIndex.Equals(strVarIndex))
                                 {
                                     strValueformat = "";
                                     iVarValue = 0;
@@ -196,7 +196,7 @@ namespace Tongrami
                                 wsValue.AutoFitColumnWidth(1, false);
                             }
 
-                            strFormat = strValueName;
+                            strPrevVarIndex = strVarIndex;
 
                             break;
 
