@@ -142,14 +142,14 @@ namespace Tongrami
 
         private void LoadExcel(string _filename)
         {
-            string[] RemSSD = _filename.ToLower().Split('.');
+            string[] pathParts = _filename.ToLower().Split('.');
             string _connString = "", _ExtendValue = "";
             string[] _arrSheetName = null;
 
 
             try
             {
-                if (RemSSD[RemSSD.Length - 1].Equals("xlsx"))
+                if (pathParts[pathParts.Length - 1].Equals("xlsx"))
                 {
                     this.rgc_Data.Load(_filename, unvell.ReoGrid.IO.FileFormat.Excel2007);
                     // The grid is resized to a fixed size whatever the file holds:
@@ -215,7 +215,7 @@ namespace Tongrami
                     wd.FreezeToCell(1, 0);
                     wd.DeleteRows(1, 1);
                 }
-                else if (RemSSD[RemSSD.Length - 1].Equals("xls"))
+                else if (pathParts[pathParts.Length - 1].Equals("xls"))
                 {
                     // With HDR=YES the first sheet row becomes the DataTable column names. Those
                     // names go into grid row 0, so data rows are written from grid row 1 (r + 1).
@@ -269,7 +269,7 @@ namespace Tongrami
 
                 // The variable list is rebuilt only after an xlsx or xls load. Other extensions
                 // change nothing.
-                if (RemSSD[RemSSD.Length - 1].Equals("xlsx") || RemSSD[RemSSD.Length - 1].Equals("xls"))
+                if (pathParts[pathParts.Length - 1].Equals("xlsx") || pathParts[pathParts.Length - 1].Equals("xls"))
                 {
                     AddVarList();
                 }

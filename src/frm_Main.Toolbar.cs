@@ -921,9 +921,9 @@ namespace Tongrami
             }
 
             // The extension is taken as the text after the last '.', in lower case.
-            string[] Filename = loadPath.ToLower().Split('.');
+            string[] pathParts = loadPath.ToLower().Split('.');
 
-            if (Filename[Filename.Length - 1].Equals("xlsx") || Filename[Filename.Length - 1].Equals("xls"))
+            if (pathParts[pathParts.Length - 1].Equals("xlsx") || pathParts[pathParts.Length - 1].Equals("xls"))
             {
                 LoadExcel(loadPath);
             }
@@ -959,9 +959,9 @@ namespace Tongrami
 
                 //txt 파일 load
                 String FileName = loadPath.Substring(loadPath.LastIndexOf("\\") + 1);
-                String[] slash = FileName.Split('.');
+                String[] nameParts = FileName.Split('.');
                 // SendFilePath is Temp plus the name up to its first dot.
-                SendFilePath = Path + slash[0];
+                SendFilePath = Path + nameParts[0];
 
                 LoadFile(Path + "\\data.txt", 0);
                 LoadFile(Path + "\\param.txt", 1);
