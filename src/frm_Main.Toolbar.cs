@@ -932,20 +932,20 @@ namespace Tongrami
                 // A .tong file is a zip archive: the Temp folder is emptied, the archive unpacked
                 // into it, then each known file loaded by its type code 0 to 4.
                 String fileName = loadPath.Substring(loadPath.LastIndexOf("\\") + 1);
-                String Path = Application.StartupPath + "\\Temp\\";
+                String tempPath = Application.StartupPath + "\\Temp\\";
 
-                CallFilePath = Path + fileName;
+                CallFilePath = tempPath + fileName;
 
                 #region 파일삭제
                 // IsAccessAble runs on the known files before anything is deleted; every file in
                 // Temp is then cleared of read-only and removed, so leftovers from an earlier file
                 // are never loaded.
-                IsAccessAble(Path + "data.txt");
-                IsAccessAble(Path + "param.txt");
-                IsAccessAble(Path + "paramsetting.txt");
-                IsAccessAble(Path + "document.xml");
-                IsAccessAble(Path + "graph.xml");
-                System.IO.DirectoryInfo folders = new DirectoryInfo(Path);
+                IsAccessAble(tempPath + "data.txt");
+                IsAccessAble(tempPath + "param.txt");
+                IsAccessAble(tempPath + "paramsetting.txt");
+                IsAccessAble(tempPath + "document.xml");
+                IsAccessAble(tempPath + "graph.xml");
+                System.IO.DirectoryInfo folders = new DirectoryInfo(tempPath);
                 foreach (System.IO.FileInfo file in folders.GetFiles())
                 {
                     file.IsReadOnly = false;
@@ -955,19 +955,19 @@ namespace Tongrami
                 #endregion
 
                 //.tong File Unzip
-                ZipManager.UnZipFiles(loadPath, Path, null, false);
+                ZipManager.UnZipFiles(loadPath, tempPath, null, false);
 
                 //txt 파일 load
                 String FileName = loadPath.Substring(loadPath.LastIndexOf("\\") + 1);
                 String[] nameParts = FileName.Split('.');
                 // SendFilePath is Temp plus the name up to its first dot.
-                SendFilePath = Path + nameParts[0];
+                SendFilePath = tempPath + nameParts[0];
 
-                LoadFile(Path + "\\data.txt", 0);
-                LoadFile(Path + "\\param.txt", 1);
-                LoadFile(Path + "\\paramsetting.txt", 2);
-                LoadFile(Path + "\\document.xml", 3);
-                LoadFile(Path + "\\graph.xml", 4);
+                LoadFile(tempPath + "\\data.txt", 0);
+                LoadFile(tempPath + "\\param.txt", 1);
+                LoadFile(tempPath + "\\paramsetting.txt", 2);
+                LoadFile(tempPath + "\\document.xml", 3);
+                LoadFile(tempPath + "\\graph.xml", 4);
             }
         }
         #endregion
