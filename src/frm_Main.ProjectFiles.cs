@@ -485,10 +485,10 @@ namespace Tongrami
                             string TONG = save_Save.sPath + @"\" + save_Save.sFile + ".tong";
 
 
-                            string[] strmidform;
+                            string[] pathParts;
                             if (TONG != null)
                             {
-                                strmidform = TONG.Split('\\');
+                                pathParts = TONG.Split('\\');
                             }
                             else
                             {
@@ -496,9 +496,9 @@ namespace Tongrami
                             }
 
                             // A path with a folder named exactly 예제파일 at any depth is refused.
-                            for (int i = 0; i < strmidform.Count(); i++)
+                            for (int i = 0; i < pathParts.Count(); i++)
                             {
-                                if (strmidform[i].Equals("예제파일"))
+                                if (pathParts[i].Equals("예제파일"))
                                 {
                                     MessageBox.Show("예제파일 폴더에는 저장할 수 없습니다.");
                                     return;
@@ -533,17 +533,17 @@ namespace Tongrami
                          
 
                             DirectoryInfo dirInfo = new DirectoryInfo(FullPath);
-                            FileInfo[] files_Notice_Info = dirInfo.GetFiles();
-                            files = new string[files_Notice_Info.Length];
-                            for (int i = 0; i < files_Notice_Info.Length; i++)
+                            FileInfo[] tempFiles = dirInfo.GetFiles();
+                            files = new string[tempFiles.Length];
+                            for (int i = 0; i < tempFiles.Length; i++)
                             {
-                                files[i] = files_Notice_Info[i].FullName;
+                                files[i] = tempFiles[i].FullName;
                             }
 
                             //실제로 압축하는 모습
                             Byte[] encodedBytes = null; //바이너리로 받아주는 변수
 
-                            string strMsg = null;
+                            string entryPath = null;
 
 
                             using (var zip = new ZipFile())
@@ -554,9 +554,9 @@ namespace Tongrami
                                     // IBM437, the zip's default name encoding. The stored name
                                     // bytes are therefore the ANSI bytes unchanged.
                                     encodedBytes = System.Text.Encoding.Default.GetBytes(file); //바이너리로 file 파일을 decodedBytes 형식으로 변환해서 decodedBytes 형식으로 전달.
-                                    strMsg = System.Text.Encoding.GetEncoding("IBM437").GetString(encodedBytes); // decodedBytes 형식으로 file 파일을 "IBM" 타입으로 변환해서 저장.
+                                    entryPath = System.Text.Encoding.GetEncoding("IBM437").GetString(encodedBytes); // decodedBytes 형식으로 file 파일을 "IBM" 타입으로 변환해서 저장.
 
-                                    zip.AddEntry(Path.GetFileName(strMsg), File.ReadAllBytes(file));
+                                    zip.AddEntry(Path.GetFileName(entryPath), File.ReadAllBytes(file));
                                 }
                                 zip.Save(TONG);
                             }
