@@ -181,10 +181,6 @@ namespace Tongrami
                     DeepColor = new System.Drawing.Color();
                     DeepColor = System.Drawing.Color.FromArgb(240, 248, 255);
 
-                    System.Drawing.Color Colors;
-                    Colors = new System.Drawing.Color();
-                    Colors = System.Drawing.Color.FromArgb(208, 215, 229);
-
                     // A row is inserted at index 1 and removed again at the end. _rNo is bumped
                     // below so the header loop also covers the extra row.
                     wd.InsertRows(1, 1);

@@ -40,12 +40,9 @@ namespace Tongrami
                 string strLine = ""; //행별 배열
                 string strPrevVarIndex = ""; //1열데이터
                 string strDataformat = ""; //2열데이터
-                string strVarformat = ""; //3열데이터
-                string strColor = ""; //5열데이터
 
                 string[] strDataformatList = null; //Data 분리한 문자열 배열
                 string[] strVarformatList = null; //Variable값 파일 분리한 문자열 배열
-                string[] strDocformatList = null;
                 int iColumn; //Column 행 번호
                 int iRow; //Row 행 번호
                 string strValueformat = "";
@@ -55,8 +52,6 @@ namespace Tongrami
                 iVarValue = 0;
                 lstValueName.Clear();
                 lstValueColor.Clear();
-
-                string[,] strVarName = new string[0, 0];
 
                 while ((strLine = sr.ReadLine()) != null)
                 {
@@ -295,7 +290,6 @@ namespace Tongrami
                         Doc.XmlResolver = null;
                         Doc.Load(filename);
                         
-                        XmlElement root = Doc.DocumentElement;
                         XmlNodeList nodes = Doc.SelectNodes("/GRAPHLIST/GRAPH");
 
 
@@ -506,7 +500,6 @@ namespace Tongrami
                             }
                             string fileName = TONG.Substring(TONG.LastIndexOf(@"\") + 1);
                             String FullPath = Application.StartupPath + @"\Temp\";
-                            string[] fileNamesplit = fileName.Split('.');
 
                             //파일이 사용중인지단하여 접근가능하면 기존파일을 삭제시키는 작업수행
                             IsAccessAble(FullPath + "data.txt");
@@ -595,7 +588,6 @@ namespace Tongrami
                 case 1: //Data 값
                     using (StreamWriter wstrData = File.CreateText(filename))
                     {
-                        string bstrData = string.Empty;
                         Worksheet wsDate = rgc_Data.CurrentWorksheet;
 
                         int LastRow = MaxRow();
@@ -635,7 +627,6 @@ namespace Tongrami
 
                     using (StreamWriter wstrVariable = File.CreateText(filename))
                     {
-                        string bstrVariable = string.Empty;
                         Worksheet wsV = rgc_Variable.CurrentWorksheet;
                         int LastRow = 0;
                         bool bStop = false;
@@ -739,7 +730,6 @@ namespace Tongrami
                         // There are LastRow slots, one per sheet row. Row 0, the header, is left
                         // out of the values.
                         string[] columndata = new string[LastRow];
-                        List<int> list_delete = new List<int>();
                         Worksheet wsdate = rgc_Data.CurrentWorksheet;
                         Worksheet wsV = rgc_Variable.CurrentWorksheet;
                         string[] arrColor = new string[]{"#F79646", "#4F81BD", "#C0504D", "#9BBB59", "#8064A2", "#4BACC6", "#CC7B38", "#40699C", "#9E413E", "#7F9A48", "#695185", "#3C8DA3"};

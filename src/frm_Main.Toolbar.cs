@@ -560,8 +560,6 @@ namespace Tongrami
 
             Worksheet data = rgc_Data.CurrentWorksheet;
 
-            int i = variable.SelectionRange.Col;
-
 
             int r = data.SelectionRange.Row;
             int c = data.FocusPos.Col;
@@ -570,7 +568,6 @@ namespace Tongrami
             {
                 Valiable_Setting frm = new Valiable_Setting(this);
 
-                CellPosition cp = variable.FocusPos; //현재 클릭한 셀 값 반환(셀위치)
                 CellPosition p2 = data.FocusPos;
 
                 frm.ReoValueName.SheetTabContextMenuStrip = null;
@@ -829,9 +826,6 @@ namespace Tongrami
             Columnindex = 0;
             RowIndex = 0;
             Worksheet ws = rgc_Data.CurrentWorksheet;
-            bool[] isCheck = new bool[ws.RowCount];
-
-            bool[,] test = new bool[ws.RowCount, ws.ColumnCount];
 
             for (int i = 0; i < ws.ColumnCount; i++)
             {
