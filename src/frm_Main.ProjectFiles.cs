@@ -38,14 +38,11 @@ namespace Tongrami
             {
                 StreamReader sr = new StreamReader(filename);
                 string strLine = ""; //행별 배열
-                string strFormat = ""; //1열데이터
+                string strPrevVarIndex = ""; //1열데이터
                 string strDataformat = ""; //2열데이터
-                string strVarformat = ""; //3열데이터
-                string strColor = ""; //5열데이터
 
                 string[] strDataformatList = null; //Data 분리한 문자열 배열
                 string[] strVarformatList = null; //Variable값 파일 분리한 문자열 배열
-                string[] strDocformatList = null;
                 int iColumn; //Column 행 번호
                 int iRow; //Row 행 번호
                 string strValueformat = "";
@@ -55,8 +52,6 @@ namespace Tongrami
                 iVarValue = 0;
                 lstValueName.Clear();
                 lstValueColor.Clear();
-
-                string[,] strVarName = new string[0, 0];
 
                 while ((strLine = sr.ReadLine()) != null)
                 {
@@ -141,28 +136,28 @@ namespace Tongrami
 
                             strVarformatList = Regex.Split(strLine, ",");
 
-                            string strCurv = string.Empty;
-                            string strValueName = string.Empty;
+                            string strLabel = string.Empty;
+                            string strVarIndex = string.Empty;
 
                             if (!strLine.Equals(""))
                             {
                                 // The label is the field before the colour, the last one. A value
                                 // holding commas (such a value never has a label) adds fields, but
                                 // its empty label is still found here.
-                                strCurv = strVarformatList[strVarformatList.Length - 2];
-                                strValueName = strVarformatList[0];
+                                strLabel = strVarformatList[strVarformatList.Length - 2];
+                                strVarIndex = strVarformatList[0];
                             }
 
                             // Only lines with a label are applied. A label spelled "null" counts
                             // as none. Empty lines written by SaveFile case 4 end up here and are
                             // skipped.
-                            if (!strCurv.Equals("null") && !strCurv.Equals(""))
+                            if (!strLabel.Equals("null") && !strLabel.Equals(""))
                             {
-                                // strFormat holds the previous line's variable index. When it
+                                // strPrevVarIndex holds the previous line's variable index. When it
                                 // changes, the joined label text starts over for the new variable.
                                 // It is also updated for unlabelled lines, so a skipped line of
                                 // the same variable does not restart the text.
-                                if (!strFormat.Equals(strValueName))
+                                if (!strPrevVarIndex.Equals(strVarIndex))
                                 {
                                     strValueformat = "";
                                     iVarValue = 0;
@@ -196,7 +191,7 @@ namespace Tongrami
                                 wsValue.AutoFitColumnWidth(1, false);
                             }
 
-                            strFormat = strValueName;
+                            strPrevVarIndex = strVarIndex;
 
                             break;
 
@@ -295,7 +290,6 @@ namespace Tongrami
                         Doc.XmlResolver = null;
                         Doc.Load(filename);
                         
-                        XmlElement root = Doc.DocumentElement;
                         XmlNodeList nodes = Doc.SelectNodes("/GRAPHLIST/GRAPH");
 
 
@@ -485,10 +479,10 @@ namespace Tongrami
                             string TONG = save_Save.sPath + @"\" + save_Save.sFile + ".tong";
 
 
-                            string[] strmidform;
+                            string[] pathParts;
                             if (TONG != null)
                             {
-                                strmidform = TONG.Split('\\');
+                                pathParts = TONG.Split('\\');
                             }
                             else
                             {
@@ -496,9 +490,9 @@ namespace Tongrami
                             }
 
                             // A path with a folder named exactly 예제파일 at any depth is refused.
-                            for (int i = 0; i < strmidform.Count(); i++)
+                            for (int i = 0; i < pathParts.Count(); i++)
                             {
-                                if (strmidform[i].Equals("예제파일"))
+                                if (pathParts[i].Equals("예제파일"))
                                 {
                                     MessageBox.Show("예제파일 폴더에는 저장할 수 없습니다.");
                                     return;
@@ -506,7 +500,6 @@ namespace Tongrami
                             }
                             string fileName = TONG.Substring(TONG.LastIndexOf(@"\") + 1);
                             String FullPath = Application.StartupPath + @"\Temp\";
-                            string[] fileNamesplit = fileName.Split('.');
 
                             //파일이 사용중인지단하여 접근가능하면 기존파일을 삭제시키는 작업수행
                             IsAccessAble(FullPath + "data.txt");
@@ -533,17 +526,17 @@ namespace Tongrami
                          
 
                             DirectoryInfo dirInfo = new DirectoryInfo(FullPath);
-                            FileInfo[] files_Notice_Info = dirInfo.GetFiles();
-                            files = new string[files_Notice_Info.Length];
-                            for (int i = 0; i < files_Notice_Info.Length; i++)
+                            FileInfo[] tempFiles = dirInfo.GetFiles();
+                            files = new string[tempFiles.Length];
+                            for (int i = 0; i < tempFiles.Length; i++)
                             {
-                                files[i] = files_Notice_Info[i].FullName;
+                                files[i] = tempFiles[i].FullName;
                             }
 
                             //실제로 압축하는 모습
                             Byte[] encodedBytes = null; //바이너리로 받아주는 변수
 
-                            string strMsg = null;
+                            string entryPath = null;
 
 
                             using (var zip = new ZipFile())
@@ -554,9 +547,9 @@ namespace Tongrami
                                     // IBM437, the zip's default name encoding. The stored name
                                     // bytes are therefore the ANSI bytes unchanged.
                                     encodedBytes = System.Text.Encoding.Default.GetBytes(file); //바이너리로 file 파일을 decodedBytes 형식으로 변환해서 decodedBytes 형식으로 전달.
-                                    strMsg = System.Text.Encoding.GetEncoding("IBM437").GetString(encodedBytes); // decodedBytes 형식으로 file 파일을 "IBM" 타입으로 변환해서 저장.
+                                    entryPath = System.Text.Encoding.GetEncoding("IBM437").GetString(encodedBytes); // decodedBytes 형식으로 file 파일을 "IBM" 타입으로 변환해서 저장.
 
-                                    zip.AddEntry(Path.GetFileName(strMsg), File.ReadAllBytes(file));
+                                    zip.AddEntry(Path.GetFileName(entryPath), File.ReadAllBytes(file));
                                 }
                                 zip.Save(TONG);
                             }
@@ -595,7 +588,6 @@ namespace Tongrami
                 case 1: //Data 값
                     using (StreamWriter wstrData = File.CreateText(filename))
                     {
-                        string bstrData = string.Empty;
                         Worksheet wsDate = rgc_Data.CurrentWorksheet;
 
                         int LastRow = MaxRow();
@@ -635,7 +627,6 @@ namespace Tongrami
 
                     using (StreamWriter wstrVariable = File.CreateText(filename))
                     {
-                        string bstrVariable = string.Empty;
                         Worksheet wsV = rgc_Variable.CurrentWorksheet;
                         int LastRow = 0;
                         bool bStop = false;
@@ -739,7 +730,6 @@ namespace Tongrami
                         // There are LastRow slots, one per sheet row. Row 0, the header, is left
                         // out of the values.
                         string[] columndata = new string[LastRow];
-                        List<int> list_delete = new List<int>();
                         Worksheet wsdate = rgc_Data.CurrentWorksheet;
                         Worksheet wsV = rgc_Variable.CurrentWorksheet;
                         string[] arrColor = new string[]{"#F79646", "#4F81BD", "#C0504D", "#9BBB59", "#8064A2", "#4BACC6", "#CC7B38", "#40699C", "#9E413E", "#7F9A48", "#695185", "#3C8DA3"};
@@ -943,13 +933,13 @@ namespace Tongrami
         {
             int LastRow = 0;
             bool bStop = false;
-            Worksheet wsV = rgc_Data.CurrentWorksheet;
+            Worksheet wsData = rgc_Data.CurrentWorksheet;
 
-            for (int i = wsV.RowCount; i > 0; i--)
+            for (int i = wsData.RowCount; i > 0; i--)
             {
-                for (int j = 0; j < wsV.ColumnCount; j++)
+                for (int j = 0; j < wsData.ColumnCount; j++)
                 {
-                    if (wsV.Cells[i - 1, j].Data != null)
+                    if (wsData.Cells[i - 1, j].Data != null)
                     {
                         LastRow = i;
                         bStop = true;
@@ -974,12 +964,12 @@ namespace Tongrami
             int LastRow = MaxRow();
             bool bStop = false;
 
-            Worksheet wsV = rgc_Data.CurrentWorksheet;
-            for (int i = wsV.ColumnCount; i > 0; i--)
+            Worksheet wsData = rgc_Data.CurrentWorksheet;
+            for (int i = wsData.ColumnCount; i > 0; i--)
             {
                 for (int j = 0; j < LastRow; j++)
                 {
-                    if (wsV.Cells[j, i - 1].Data != null)
+                    if (wsData.Cells[j, i - 1].Data != null)
                     {
 
                         LastColumn = i;

@@ -31,11 +31,11 @@ namespace Tongrami
         private void rgc_Variable_MouseClick(object sender, MouseEventArgs e)
         {
             Valiable_Setting frm = new Valiable_Setting(this);
-            Worksheet data = rgc_Variable.CurrentWorksheet;
+            Worksheet variable = rgc_Variable.CurrentWorksheet;
             // i is the focused row, the same as cp.Row, used both to pick the data column and as
             // the colour offset.
-            int i = data.FocusPos.Row;
-            CellPosition cp = data.FocusPos; //현재 클릭한 셀 값 반환(셀위치)
+            int i = variable.FocusPos.Row;
+            CellPosition cp = variable.FocusPos; //현재 클릭한 셀 값 반환(셀위치)
             Worksheet sheet = frm.ReoValueName.CurrentWorksheet;
             unvell.ReoGrid.RowHeader GridRowHeader = sheet.RowHeaders[0];
 
@@ -54,38 +54,38 @@ namespace Tongrami
 
 
 
-            string dataHeader = data.RowHeaders[cp.Row].Text;
+            string dataHeader = variable.RowHeaders[cp.Row].Text;
             frm.iSelRow = cp.Row;
 
-            string MeasureTxt = "";
+            string NameTxt = "";
             // Columns 0, 2, 3 and 4 of the variable row feed the dialog fields; null cells become
             // "" so that ToString never runs on null.
-            if (data.GetCellData(cp.Row, 0) != null)
+            if (variable.GetCellData(cp.Row, 0) != null)
             {
-                MeasureTxt = data.GetCellData(cp.Row, 0).ToString();
+                NameTxt = variable.GetCellData(cp.Row, 0).ToString();
             }
-            string ValueNameTxt = "";
-            if (data.GetCellData(cp.Row, 2) != null)
+            string DescriptionTxt = "";
+            if (variable.GetCellData(cp.Row, 2) != null)
             {
-                ValueNameTxt = data.GetCellData(cp.Row, 2).ToString();
+                DescriptionTxt = variable.GetCellData(cp.Row, 2).ToString();
             }
-            string DataMinimumTxt = "";
-            if (data.GetCellData(cp.Row, 3) != null)
+            string MeasureLevelTxt = "";
+            if (variable.GetCellData(cp.Row, 3) != null)
             {
-                DataMinimumTxt = data.GetCellData(cp.Row, 3).ToString();
+                MeasureLevelTxt = variable.GetCellData(cp.Row, 3).ToString();
             }
-            string DataMaximumTxt = "";
-            if (data.GetCellData(cp.Row, 4) != null)
+            string TypeTxt = "";
+            if (variable.GetCellData(cp.Row, 4) != null)
             {
-                DataMaximumTxt = data.GetCellData(cp.Row, 4).ToString();
+                TypeTxt = variable.GetCellData(cp.Row, 4).ToString();
             }
 
 
             frm.textBox2.Text = dataHeader;
-            frm.textBox1.Text = MeasureTxt;
-            frm.textBox3.Text = ValueNameTxt;
-            frm.textBox4.Text = DataMinimumTxt;
-            frm.comboBox1.Text = DataMaximumTxt;
+            frm.textBox1.Text = NameTxt;
+            frm.textBox3.Text = DescriptionTxt;
+            frm.textBox4.Text = MeasureLevelTxt;
+            frm.comboBox1.Text = TypeTxt;
             // The dialog gets this form's label and colour lists, not copies of them, so its edits
             // are visible here.
             frm.lstValueName = this.lstValueName;
@@ -94,14 +94,14 @@ namespace Tongrami
 
 
 
-            Worksheet data1 = rgc_Data.CurrentWorksheet;
+            Worksheet data = rgc_Data.CurrentWorksheet;
 
             int countData = 0;
-            for (int a = 0; a < data1.RowCount; a++)
+            for (int a = 0; a < data.RowCount; a++)
             {
                 // Counts the non-empty cells in column i of the data grid, skipping blanks; row 0
                 // is the variable name, so countData - 1 is the number of values.
-                if ((data1.Cells[a, i].Data != null) && (!(data1.Cells[a, i].Data.Equals(""))))
+                if ((data.Cells[a, i].Data != null) && (!(data.Cells[a, i].Data.Equals(""))))
                 {
                     countData++;
                 }
@@ -118,15 +118,15 @@ namespace Tongrami
             // Values come from column cp.Row of the data grid, because a row of the variable grid
             // describes the data column of the same index; the check on cell 0 means a column with
             // no variable name gives an empty list.
-            if (data1.Cells[0, cp.Row].Data != null)
+            if (data.Cells[0, cp.Row].Data != null)
             {
                 // Starts at 1 to skip the variable-name row, and like the count above it skips
                 // blanks.
-                for (int b = 1; b < data1.RowCount; b++)
+                for (int b = 1; b < data.RowCount; b++)
                 {
-                    if ((data1.Cells[b, cp.Row].Data != null) && (!(data1.Cells[b, cp.Row].Data.Equals(""))))
+                    if ((data.Cells[b, cp.Row].Data != null) && (!(data.Cells[b, cp.Row].Data.Equals(""))))
                     {
-                        dataset.Add(data1.Cells[b, cp.Row].Data.ToString());
+                        dataset.Add(data.Cells[b, cp.Row].Data.ToString());
                     }
                 }
             }
@@ -150,24 +150,24 @@ namespace Tongrami
 
             // Keeps the first occurrence of each distinct string in sorted order; "1" and "1.0"
             // stay separate entries because the comparison is by text.
-            List<string> IsValue = new List<string>();
+            List<string> distinctValues = new List<string>();
 
             for (int a = 0; a < dataset.Count; a++)
             {
-                if (!IsValue.Contains(dataset[a].ToString()))
+                if (!distinctValues.Contains(dataset[a].ToString()))
                 {
-                    IsValue.Add(dataset[a].ToString());
+                    distinctValues.Add(dataset[a].ToString());
                 }
             }
 
-            sheet.RowCount = IsValue.Count();
+            sheet.RowCount = distinctValues.Count();
 
             // Twelve colours cycled by index; the start is offset by the variable index i, so
             // neighbouring variables begin on different colours.
             string[] DefaultColor = { "#F79646", "#4F81BD", "#C0504D", "#9BBB59", "#8064A2", "#4BACC6", "#CC7B38", "#40699C", "#9E413E", "#7F9A48", "#695185", "#3C8DA3" };
-            for (int a = 1; a <= IsValue.Count(); a++)
+            for (int a = 1; a <= distinctValues.Count(); a++)
             {
-                sheet.Cells[a - 1, 0].Data = IsValue[a - 1];
+                sheet.Cells[a - 1, 0].Data = distinctValues[a - 1];
                 sheet.Cells[a - 1, 0].Style.BackColor = SolidColor.FromArgb(224, 224, 224);
                 sheet.Cells[a - 1, 0].Style.HAlign = ReoGridHorAlign.Center;
                 // With i = 2 and a = 1 this uses DefaultColor[2]; with i = 11 and a = 3 it uses
@@ -178,9 +178,9 @@ namespace Tongrami
             // Column 1 of the variable row holds saved labels as "value:name" pairs joined by '/',
             // e.g. "1:Male/2:Female"; a matching value gets its name in column 2 of the dialog
             // grid.
-            if ((data.Cells[i, 1].Data != null) && (!(data.Cells[i, 1].Data.Equals(""))))
+            if ((variable.Cells[i, 1].Data != null) && (!(variable.Cells[i, 1].Data.Equals(""))))
             {
-                string text = data.Cells[i, 1].Data.ToString();
+                string text = variable.Cells[i, 1].Data.ToString();
                 // colon is reassigned on every pair, so the array created here only matters if
                 // slash is empty.
                 string[] slash = text.Split('/');
@@ -560,8 +560,6 @@ namespace Tongrami
 
             Worksheet data = rgc_Data.CurrentWorksheet;
 
-            int i = variable.SelectionRange.Col;
-
 
             int r = data.SelectionRange.Row;
             int c = data.FocusPos.Col;
@@ -570,7 +568,6 @@ namespace Tongrami
             {
                 Valiable_Setting frm = new Valiable_Setting(this);
 
-                CellPosition cp = variable.FocusPos; //현재 클릭한 셀 값 반환(셀위치)
                 CellPosition p2 = data.FocusPos;
 
                 frm.ReoValueName.SheetTabContextMenuStrip = null;
@@ -595,44 +592,44 @@ namespace Tongrami
                 // rgc_Variable_MouseClick, since data column c matches variable row c.
                 frm.iSelRow = p2.Col;
 
-                string MeasureTxt = "";
+                string NameTxt = "";
                 // Every name field is filled only when the data column has a header in row 0; they
                 // are read from variable row p2.Col.
                 if (data.GetCellData(0, p2.Col) != null)
                 {
-                    MeasureTxt = data.GetCellData(0, c).ToString();
+                    NameTxt = data.GetCellData(0, c).ToString();
                 }
-                string ValueNameTxt = "";
+                string DescriptionTxt = "";
                 if (data.GetCellData(0, p2.Col) != null)
                 {
                     if (variable.GetCellData(p2.Col, 2) != null)
                     {
-                        ValueNameTxt = variable.GetCellData(p2.Col, 2).ToString();
+                        DescriptionTxt = variable.GetCellData(p2.Col, 2).ToString();
                     }
                 }
-                string DataMinimumTxt = "";
+                string MeasureLevelTxt = "";
                 if (data.GetCellData(0, p2.Col) != null)
                 {
                     if (variable.GetCellData(p2.Col, 3) != null)
                     {
-                        DataMinimumTxt = variable.GetCellData(p2.Col, 3).ToString();
+                        MeasureLevelTxt = variable.GetCellData(p2.Col, 3).ToString();
                     }
                 }
-                string DataMaximumTxt = "";
+                string TypeTxt = "";
                 if (data.GetCellData(0, p2.Col) != null)
                 {
                     if (variable.GetCellData(p2.Col, 4) != null)
                     {
-                        DataMaximumTxt = variable.GetCellData(p2.Col, 4).ToString();
+                        TypeTxt = variable.GetCellData(p2.Col, 4).ToString();
                     }
                 }
 
 
                 frm.textBox2.Text = dataHeader;
-                frm.textBox1.Text = MeasureTxt;
-                frm.textBox3.Text = ValueNameTxt;
-                frm.textBox4.Text = DataMinimumTxt;
-                frm.comboBox1.Text = DataMaximumTxt;
+                frm.textBox1.Text = NameTxt;
+                frm.textBox3.Text = DescriptionTxt;
+                frm.textBox4.Text = MeasureLevelTxt;
+                frm.comboBox1.Text = TypeTxt;
                 frm.lstValueName = this.lstValueName;
                 frm.lstValueColor = this.lstValueColor;
 
@@ -684,13 +681,13 @@ namespace Tongrami
                     }
                 }
 
-                List<string> IsValue = new List<string>();
+                List<string> distinctValues = new List<string>();
 
                 for (int a = 0; a < dataset.Count; a++)
                 {
-                    if (!IsValue.Contains(dataset[a].ToString()))
+                    if (!distinctValues.Contains(dataset[a].ToString()))
                     {
-                        IsValue.Add(dataset[a].ToString());
+                        distinctValues.Add(dataset[a].ToString());
                     }
                 }
 
@@ -698,19 +695,19 @@ namespace Tongrami
                 string[] DefaultColor = { "#F79646", "#4F81BD", "#C0504D", "#9BBB59", "#8064A2", "#4BACC6", "#CC7B38", "#40699C", "#9E413E", "#7F9A48", "#695185", "#3C8DA3" };
 
                 // The cells are written before RowCount is set to the distinct count, so the sheet
-                // must already have at least IsValue.Count rows from the earlier sizing.
-                for (int a = 0; a < IsValue.Count(); a++)
+                // must already have at least distinctValues.Count rows from the earlier sizing.
+                for (int a = 0; a < distinctValues.Count(); a++)
                 {
 
 
-                    sheet.Cells[a, 0].Data = IsValue[a];
+                    sheet.Cells[a, 0].Data = distinctValues[a];
                     sheet.Cells[a, 0].Style.BackColor = SolidColor.FromArgb(224, 224, 224);
                     sheet.Cells[a, 0].Style.HAlign = ReoGridHorAlign.Center;
                     // Colour index is (c + a) % 12: for column 3, value 0 gets DefaultColor[3].
                     sheet.Cells[a, 1].Style.BackColor = SolidColor.FromArgb(ColorTranslator.FromHtml(DefaultColor[(c + a) % 12]).R, ColorTranslator.FromHtml(DefaultColor[(c + a) % 12]).G, ColorTranslator.FromHtml(DefaultColor[(c + a) % 12]).B);
                 }
 
-                sheet.RowCount = IsValue.Count();
+                sheet.RowCount = distinctValues.Count();
 
 
 
@@ -829,9 +826,6 @@ namespace Tongrami
             Columnindex = 0;
             RowIndex = 0;
             Worksheet ws = rgc_Data.CurrentWorksheet;
-            bool[] isCheck = new bool[ws.RowCount];
-
-            bool[,] test = new bool[ws.RowCount, ws.ColumnCount];
 
             for (int i = 0; i < ws.ColumnCount; i++)
             {
@@ -921,9 +915,9 @@ namespace Tongrami
             }
 
             // The extension is taken as the text after the last '.', in lower case.
-            string[] Filename = loadPath.ToLower().Split('.');
+            string[] pathParts = loadPath.ToLower().Split('.');
 
-            if (Filename[Filename.Length - 1].Equals("xlsx") || Filename[Filename.Length - 1].Equals("xls"))
+            if (pathParts[pathParts.Length - 1].Equals("xlsx") || pathParts[pathParts.Length - 1].Equals("xls"))
             {
                 LoadExcel(loadPath);
             }
@@ -932,20 +926,20 @@ namespace Tongrami
                 // A .tong file is a zip archive: the Temp folder is emptied, the archive unpacked
                 // into it, then each known file loaded by its type code 0 to 4.
                 String fileName = loadPath.Substring(loadPath.LastIndexOf("\\") + 1);
-                String Path = Application.StartupPath + "\\Temp\\";
+                String tempPath = Application.StartupPath + "\\Temp\\";
 
-                CallFilePath = Path + fileName;
+                CallFilePath = tempPath + fileName;
 
                 #region 파일삭제
                 // IsAccessAble runs on the known files before anything is deleted; every file in
                 // Temp is then cleared of read-only and removed, so leftovers from an earlier file
                 // are never loaded.
-                IsAccessAble(Path + "data.txt");
-                IsAccessAble(Path + "param.txt");
-                IsAccessAble(Path + "paramsetting.txt");
-                IsAccessAble(Path + "document.xml");
-                IsAccessAble(Path + "graph.xml");
-                System.IO.DirectoryInfo folders = new DirectoryInfo(Path);
+                IsAccessAble(tempPath + "data.txt");
+                IsAccessAble(tempPath + "param.txt");
+                IsAccessAble(tempPath + "paramsetting.txt");
+                IsAccessAble(tempPath + "document.xml");
+                IsAccessAble(tempPath + "graph.xml");
+                System.IO.DirectoryInfo folders = new DirectoryInfo(tempPath);
                 foreach (System.IO.FileInfo file in folders.GetFiles())
                 {
                     file.IsReadOnly = false;
@@ -955,19 +949,19 @@ namespace Tongrami
                 #endregion
 
                 //.tong File Unzip
-                ZipManager.UnZipFiles(loadPath, Path, null, false);
+                ZipManager.UnZipFiles(loadPath, tempPath, null, false);
 
                 //txt 파일 load
                 String FileName = loadPath.Substring(loadPath.LastIndexOf("\\") + 1);
-                String[] slash = FileName.Split('.');
+                String[] nameParts = FileName.Split('.');
                 // SendFilePath is Temp plus the name up to its first dot.
-                SendFilePath = Path + slash[0];
+                SendFilePath = tempPath + nameParts[0];
 
-                LoadFile(Path + "\\data.txt", 0);
-                LoadFile(Path + "\\param.txt", 1);
-                LoadFile(Path + "\\paramsetting.txt", 2);
-                LoadFile(Path + "\\document.xml", 3);
-                LoadFile(Path + "\\graph.xml", 4);
+                LoadFile(tempPath + "\\data.txt", 0);
+                LoadFile(tempPath + "\\param.txt", 1);
+                LoadFile(tempPath + "\\paramsetting.txt", 2);
+                LoadFile(tempPath + "\\document.xml", 3);
+                LoadFile(tempPath + "\\graph.xml", 4);
             }
         }
         #endregion
