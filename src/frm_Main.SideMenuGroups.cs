@@ -253,12 +253,12 @@ namespace Tongrami
         {
             Valiable_Setting frm = new Valiable_Setting(this);
 
-            Worksheet wsData = rgc_Variable.CurrentWorksheet;
+            Worksheet wsVar = rgc_Variable.CurrentWorksheet;
 
             // A row in the variable sheet stands for a column in the data sheet. So the focused
             // row, here and as cellCurrent.Row further down, is the column index into rgc_Data.
-            int iSelCol = wsData.FocusPos.Row;
-            CellPosition cellCurrent = wsData.FocusPos;
+            int iSelCol = wsVar.FocusPos.Row;
+            CellPosition cellCurrent = wsVar.FocusPos;
 
             Worksheet wsValueName = frm.ReoValueName.CurrentWorksheet;
             RowHeader wsRowHeaders = wsValueName.RowHeaders[0];
@@ -275,34 +275,34 @@ namespace Tongrami
             wsValueName.ColumnHeaders[2].Width = 130;
 
             // The variable name comes from the row header of the variable sheet, not from a cell.
-            string sName = wsData.RowHeaders[cellCurrent.Row].Text;
+            string sName = wsVar.RowHeaders[cellCurrent.Row].Text;
 
             frm.iSelRow = cellCurrent.Row;
 
             // Columns 0, 2, 3 and 4 of the variable row are read here. An empty cell gives an
             // empty string rather than null.
             string sValUse = "";
-            if (wsData.GetCellData(cellCurrent.Row, 0) != null)
+            if (wsVar.GetCellData(cellCurrent.Row, 0) != null)
             {
-                sValUse = wsData.GetCellData(cellCurrent.Row, 0).ToString();
+                sValUse = wsVar.GetCellData(cellCurrent.Row, 0).ToString();
             }
 
             string sValueName = "";
-            if (wsData.GetCellData(cellCurrent.Row, 2) != null)
+            if (wsVar.GetCellData(cellCurrent.Row, 2) != null)
             {
-                sValueName = wsData.GetCellData(cellCurrent.Row, 2).ToString();
+                sValueName = wsVar.GetCellData(cellCurrent.Row, 2).ToString();
             }
 
             string sScaleLevel = "";
-            if (wsData.GetCellData(cellCurrent.Row, 3) != null)
+            if (wsVar.GetCellData(cellCurrent.Row, 3) != null)
             {
-                sScaleLevel = wsData.GetCellData(cellCurrent.Row, 3).ToString();
+                sScaleLevel = wsVar.GetCellData(cellCurrent.Row, 3).ToString();
             }
 
             string sRole = "";
-            if (wsData.GetCellData(cellCurrent.Row, 4) != null)
+            if (wsVar.GetCellData(cellCurrent.Row, 4) != null)
             {
-                sRole = wsData.GetCellData(cellCurrent.Row, 4).ToString();
+                sRole = wsVar.GetCellData(cellCurrent.Row, 4).ToString();
             }
 
             // Variable name
@@ -321,16 +321,16 @@ namespace Tongrami
             // The dialog receives the form's own lstValueName and lstValueColor lists.
             frm.lstValueColor = lstValueColor;
 
-            Worksheet wsTemp = rgc_Data.CurrentWorksheet;
+            Worksheet wsData = rgc_Data.CurrentWorksheet;
 
             ///////////////////
             // 데이터 개수 세기
             int iColCount = 0;
 
             // Counts the filled cells of the column, skipping null or empty cells.
-            for (int i = 0; i < wsTemp.RowCount; i++)
+            for (int i = 0; i < wsData.RowCount; i++)
             {
-                if (wsTemp.Cells[i, iSelCol].Data != null && wsTemp.Cells[i, iSelCol].Data != "")
+                if (wsData.Cells[i, iSelCol].Data != null && wsData.Cells[i, iSelCol].Data != "")
                 {
                     iColCount++;
                 }
@@ -347,37 +347,37 @@ namespace Tongrami
             }
 
             //데이터 담을 공간
-            List<string> sValueNameList = new List<string>();
+            List<string> sColumnValues = new List<string>();
 
             ///////////////////
             // 데이터 순자 확인
-            if (wsTemp.Cells[0, cellCurrent.Row].Data != null)
+            if (wsData.Cells[0, cellCurrent.Row].Data != null)
             {
                 // Starts at row 1, so the cell in row 0 is left out of the values. Like the count
                 // above, this loop skips empty cells.
-                for (int i = 1; i < wsTemp.RowCount; i++)
+                for (int i = 1; i < wsData.RowCount; i++)
                 {
-                    if (wsTemp.Cells[i, cellCurrent.Row].Data != null && wsTemp.Cells[i, cellCurrent.Row].Data != "")
+                    if (wsData.Cells[i, cellCurrent.Row].Data != null && wsData.Cells[i, cellCurrent.Row].Data != "")
                     {
-                        sValueNameList.Add(wsTemp.Cells[i, cellCurrent.Row].Data.ToString());
+                        sColumnValues.Add(wsData.Cells[i, cellCurrent.Row].Data.ToString());
                     }
                 }
             }
 
             // The string sort is followed by a numeric bubble sort. After both, "10" comes after
             // "9" and not after "1".
-            sValueNameList.Sort();
+            sColumnValues.Sort();
 
             //버블정렬
-            for (int i = 0; i < sValueNameList.Count(); i++)
+            for (int i = 0; i < sColumnValues.Count(); i++)
             {
-                for (int j = 0; j < sValueNameList.Count() - 1; j++)
+                for (int j = 0; j < sColumnValues.Count() - 1; j++)
                 {
-                    if (double.TryParse(sValueNameList[j], out double x1) && double.TryParse(sValueNameList[j + 1], out double x2) && x1 > x2)
+                    if (double.TryParse(sColumnValues[j], out double x1) && double.TryParse(sColumnValues[j + 1], out double x2) && x1 > x2)
                     {
-                        string temp = sValueNameList[j];
-                        sValueNameList[j] = sValueNameList[j + 1];
-                        sValueNameList[j + 1] = temp;
+                        string temp = sColumnValues[j];
+                        sColumnValues[j] = sColumnValues[j + 1];
+                        sColumnValues[j + 1] = temp;
                     }
                 }
             }
@@ -387,14 +387,14 @@ namespace Tongrami
             List<string> sValue = new List<string>();
             // Keeps the first copy of each value. The comparison is on the string, so "1" and
             // "1.0" both stay even though they are equal as numbers.
-            for (int i = 0 ; i < sValueNameList.Count; i++)
+            for (int i = 0 ; i < sColumnValues.Count; i++)
             {
-                if (sValue.Contains(sValueNameList[i].ToString()))
+                if (sValue.Contains(sColumnValues[i].ToString()))
                 {
                     continue;
                 }
                 else
-                    sValue.Add(sValueNameList[i].ToString());                
+                    sValue.Add(sColumnValues[i].ToString());                
             }            
 
             // Total Count
@@ -418,12 +418,12 @@ namespace Tongrami
             ///////////////////
             // 변숫값
             ///////////////////
-            if (wsData.Cells[iSelCol, 1].Data != null && wsData.Cells[iSelCol, 1].Data != "")
+            if (wsVar.Cells[iSelCol, 1].Data != null && wsVar.Cells[iSelCol, 1].Data != "")
             {
-                string sTemp = wsData.Cells[iSelCol, 1].Data.ToString();
-                string[] sTempList = sTemp.Split('/');
+                string sValueLabels = wsVar.Cells[iSelCol, 1].Data.ToString();
+                string[] sValueLabelPairs = sValueLabels.Split('/');
 
-                string[] sTempList2 = new string[sTempList.Count()];
+                string[] sTempList2 = new string[sValueLabelPairs.Count()];
 
                 string[] conColor2 = new string[12] {"#F79646", "#4F81BD", "#C0504D", "#9BBB59", "#8064A2",
                                                 "#4BACC6","#CC7B38","#40699C","#9E413E","#7F9A48","#695185","#3C8DA3"};
@@ -438,20 +438,20 @@ namespace Tongrami
                     }
                     string sData = wsValueName.Cells[i, 0].Data.ToString();
 
-                    for (int j = 0; j < sTempList.Length; j++)
+                    for (int j = 0; j < sValueLabelPairs.Length; j++)
                     {
-                        string[] sTempList3 = sTempList[j].Split(':');
+                        string[] sPair = sValueLabelPairs[j].Split(':');
 
                         // The value has to match the part before ':' exactly, with no trimming.
                         // Only the label after ':' is trimmed.
-                        if (sData == sTempList3[0])
+                        if (sData == sPair[0])
                         {
-                            string value = sTempList3[1].Trim();
+                            string sLabel = sPair[1].Trim();
 
                             wsValueName.Cells[i, 0].Style.BackColor = Color.FromArgb(224, 224, 224);
                             wsValueName.Cells[i, 0].Style.HAlign = ReoGridHorAlign.Center;
 
-                            wsValueName.Cells[i, 2].Data = value;
+                            wsValueName.Cells[i, 2].Data = sLabel;
 
                             // Both branches give the same index as (iSelCol + i) % 12. For
                             // example, iSelCol 10 and i 3 give 13 % 12 = 1, and iSelCol 2 and i 3
