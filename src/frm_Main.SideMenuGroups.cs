@@ -179,7 +179,7 @@ namespace Tongrami
                     //edit - 변수설정
                     lbEditSet.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
                     lbEditSet.Location = new System.Drawing.Point(43, 6);
-                    lbEditSet.Name = "lbNewFile";
+                    lbEditSet.Name = "lbEditSet";
                     lbEditSet.Size = new System.Drawing.Size(144, 27);
                     lbEditSet.TabIndex = 0;
                     lbEditSet.Text = "▶ 변수설정";
@@ -199,7 +199,7 @@ namespace Tongrami
                     TlpEditNew.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
                     TlpEditNew.Controls.Add(this.lbEditSet, 1, 0);
                     TlpEditNew.Location = new System.Drawing.Point(3, 318);
-                    TlpEditNew.Name = "TlpFileNew";
+                    TlpEditNew.Name = "TlpEditNew";
                     TlpEditNew.RowCount = 1;
                     TlpEditNew.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 39F));
                     // One row of 39 pixels.
@@ -528,7 +528,7 @@ namespace Tongrami
                     //edit - 변수설정
                     lbEditSet.Anchor = ((AnchorStyles)((AnchorStyles.Left | AnchorStyles.Right)));
                     lbEditSet.Location = new System.Drawing.Point(43, 84);
-                    lbEditSet.Name = "lbNewFile";
+                    lbEditSet.Name = "lbEditSet";
                     lbEditSet.Size = new System.Drawing.Size(144, 27);
                     lbEditSet.TabIndex = 0;
                     lbEditSet.Text = "▶ 변수설정";
