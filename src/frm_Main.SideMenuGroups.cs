@@ -261,7 +261,6 @@ namespace Tongrami
             CellPosition cellCurrent = wsVar.FocusPos;
 
             Worksheet wsValueName = frm.ReoValueName.CurrentWorksheet;
-            RowHeader wsRowHeaders = wsValueName.RowHeaders[0];
             // Resets the value grid to three columns: value, colour swatch and value label. Column
             // 1 holds no data, only a background colour.
             wsValueName.DeleteColumns(0, 1);
@@ -389,12 +388,12 @@ namespace Tongrami
             // "1.0" both stay even though they are equal as numbers.
             for (int i = 0 ; i < sColumnValues.Count; i++)
             {
-                if (sValue.Contains(sColumnValues[i].ToString()))
+                if (sValue.Contains(sColumnValues[i]))
                 {
                     continue;
                 }
                 else
-                    sValue.Add(sColumnValues[i].ToString());                
+                    sValue.Add(sColumnValues[i]);                
             }            
 
             // Total Count
@@ -422,11 +421,6 @@ namespace Tongrami
             {
                 string sValueLabels = wsVar.Cells[iSelCol, 1].Data.ToString();
                 string[] sValueLabelPairs = sValueLabels.Split('/');
-
-                string[] sTempList2 = new string[sValueLabelPairs.Count()];
-
-                string[] conColor2 = new string[12] {"#F79646", "#4F81BD", "#C0504D", "#9BBB59", "#8064A2",
-                                                "#4BACC6","#CC7B38","#40699C","#9E413E","#7F9A48","#695185","#3C8DA3"};
 
                 for (int i = 0; i < wsValueName.RowCount; i++)
                 {
@@ -456,13 +450,13 @@ namespace Tongrami
                             // Both branches give the same index as (iSelCol + i) % 12. For
                             // example, iSelCol 10 and i 3 give 13 % 12 = 1, and iSelCol 2 and i 3
                             // give 5. The swatch colour matches the one set in the loop above.
-                            if ((conColor2.Length - 1) < (iSelCol + i))
+                            if ((conColor.Length - 1) < (iSelCol + i))
                             {
-                                wsValueName.Cells[i, 1].Style.BackColor = ColorTranslator.FromHtml(conColor2[(iSelCol + i) % 12]);
+                                wsValueName.Cells[i, 1].Style.BackColor = ColorTranslator.FromHtml(conColor[(iSelCol + i) % 12]);
                             }
                             else
                             {
-                                wsValueName.Cells[i, 1].Style.BackColor = ColorTranslator.FromHtml(conColor2[(iSelCol + i)]);
+                                wsValueName.Cells[i, 1].Style.BackColor = ColorTranslator.FromHtml(conColor[(iSelCol + i)]);
                             }
 
                             // Only the first pair that matches a value is used.
