@@ -565,10 +565,10 @@ namespace Tongrami
         {
             if (Job_Stat == true)
             {
-                var currentWorksheet2 = rgc_Variable.CurrentWorksheet;
-                var currentWorksheet = rgc_Data.CurrentWorksheet;
-                currentWorksheet.Reset();
-                currentWorksheet2.Reset();
+                var wsVar = rgc_Variable.CurrentWorksheet;
+                var wsData = rgc_Data.CurrentWorksheet;
+                wsData.Reset();
+                wsVar.Reset();
                 Grid_Config();
                 Edt_Dcument.Html = null;
                 // Open forms are copied to a list first, because closing a form while enumerating
@@ -674,8 +674,8 @@ namespace Tongrami
             }
 
             // The extension is taken as the text after the last dot and compared in lower case.
-            string[] fileName = filename.ToLower().Split('.');
-            if (fileName[fileName.Length - 1].Equals("xlsx"))
+            string[] fileNameParts = filename.ToLower().Split('.');
+            if (fileNameParts[fileNameParts.Length - 1].Equals("xlsx"))
             {
                 // After loading, the sheet is resized to MAX_DATAGRID_ROWS rows and 30 columns
                 // whatever size the workbook had.
@@ -696,8 +696,8 @@ namespace Tongrami
                 cms.Items.Add("엑셀파일로 저장", null, new EventHandler(OnExcelSave));
                 rgc_Data.ContextMenuStrip = cms;
 
-                int count = currentWorksheet.ColumnCount;
-                int count2 = currentWorksheet.RowCount;
+                int columnCount = currentWorksheet.ColumnCount;
+                int rowCount = currentWorksheet.RowCount;
                 Color headerColor;
                 headerColor = Color.FromArgb(240, 248, 255);
                 Color headerBorderColor;
@@ -707,7 +707,7 @@ namespace Tongrami
                 // and it is removed again after freezing. Row 0 stays the read-only header row and
                 // the data then starts at row 1.
                 currentWorksheet.InsertRows(1, 1);
-                for (int i = 0; i < count; i++)
+                for (int i = 0; i < columnCount; i++)
                 {
                     // Column headers read V1, V2, and so on, so column index 0 shows "V1".
                     currentWorksheet.ColumnHeaders[i].Text = "V" + (i + 1);
@@ -722,8 +722,8 @@ namespace Tongrami
                 // The row count was read before the extra row was inserted, so it is increased by
                 // one to number every row. Row 0 gets a blank header and row i is labelled i-1, so
                 // the first data row reads "0".
-                count2++;
-                for (int i = 0; i < count2; i++)
+                rowCount++;
+                for (int i = 0; i < rowCount; i++)
                 {
                     if (i == 0)
                         currentWorksheet.RowHeaders[i].Text = " ";
@@ -741,7 +741,7 @@ namespace Tongrami
                 // The spare row inserted at index 1 is removed here.
                 currentWorksheet.DeleteRows(1, 1);
             }
-            else if (fileName[fileName.Length - 1].Equals("xls"))
+            else if (fileNameParts[fileNameParts.Length - 1].Equals("xls"))
             {
                 // ACE OLEDB with HDR=YES reads the first sheet row as column names, so those names
                 // come back as DataColumn names rather than as data rows.
@@ -803,11 +803,11 @@ namespace Tongrami
                 string TotmpPath = Application.StartupPath + "\\Temp\\";
                 CallFilePath = TotmpPath + strFileName;
                 //파일 임시 폴더 생성
-                DirectoryInfo dic = new DirectoryInfo(TotmpPath);
-                foreach (FileInfo files in dic.GetFiles())
+                DirectoryInfo tempDir = new DirectoryInfo(TotmpPath);
+                foreach (FileInfo file in tempDir.GetFiles())
                 {
-                    files.IsReadOnly = false;
-                    files.Delete();
+                    file.IsReadOnly = false;
+                    file.Delete();
                 }
 
                 //Temp폴더에 압축 해제
@@ -828,7 +828,7 @@ namespace Tongrami
             }
             // Only Excel imports rebuild the variable list here; project archives get their
             // variables from the files loaded above.
-            if (fileName[fileName.Length - 1].Equals("xlsx") || fileName[fileName.Length - 1].Equals("xls"))
+            if (fileNameParts[fileNameParts.Length - 1].Equals("xlsx") || fileNameParts[fileNameParts.Length - 1].Equals("xls"))
             {
                 AddVarList();
             }
