@@ -546,15 +546,13 @@ namespace Tongrami
         }
         private void toolStripNewFile_Click(object sender, EventArgs e)
         {
-            bool Job_Stat = false;
             frm_ComMessage frm = new frm_ComMessage();
             frm.lbl_Title.Text = "초기화";
             frm.lbl_Message.Text = "입력한 데이터를 초기화합니다. 저장하지 않은 데이터는 되돌릴 수 없습니다.";
             frm.btnOk.Visible = true;
             frm.ShowDialog();
             // bJobStat is read after the modal dialog closes, and the reset depends on it.
-            Job_Stat = frm.bJobStat;
-            ScreenInit(Job_Stat);
+            ScreenInit(frm.bJobStat);
         }
 
         /// <summary>
@@ -683,8 +681,6 @@ namespace Tongrami
                 rgc_Data.CurrentWorksheet.RowCount = MAX_DATAGRID_ROWS;
                 rgc_Data.CurrentWorksheet.ColumnCount = 30;
                 var currentWorksheet = rgc_Data.CurrentWorksheet;
-                RowHeader RowHeads = currentWorksheet.RowHeaders[0];
-                unvell.ReoGrid.ColumnHeader ColumnHeads = currentWorksheet.ColumnHeaders[0];
                 currentWorksheet.SelectionForwardDirection = unvell.ReoGrid.SelectionForwardDirection.Down;
 
 
@@ -813,8 +809,6 @@ namespace Tongrami
                 //Temp폴더에 압축 해제
                 TestWeb.ZipManager.UnZipFiles(filename, TotmpPath, null, false);
 
-                string[] buf = filename.Split('\\');
-                string[] bufFileNm = buf[buf.Length - 1].Split('.');
                 SendFilePath = TotmpPath;
 
                 // The second argument picks what each entry is loaded as: 0 data, 1 param, 2
