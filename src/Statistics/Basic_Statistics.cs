@@ -127,8 +127,8 @@ namespace Tongrami.Statistics {
                     // variable. The scroll size below reads it.
                     tpMain = new TableLayoutPanel[strTypeArray.Count];
                     for (int j = 0; j < LGSV.lstAnaVal.Items.Count; j++) {
-                        TabPage tpMain_1 = new TabPage();
-                        tpMain_1.SuspendLayout();
+                        TabPage page = new TabPage();
+                        page.SuspendLayout();
                         for (int k = 0; k < strTypeArray.Count; k++) {
                             List<String> tmpValue = new List<String>();
                             // Values for a table come from myListArray rows whose field 0 matches
@@ -347,33 +347,33 @@ namespace Tongrami.Statistics {
                             // DrowTable returns the table with its layout still suspended. It is
                             // resumed here, once fully built and before it is added to the page.
                             tpMain[k].ResumeLayout(false);
-                            tpMain_1.Controls.Add(tpMain[k]);
+                            page.Controls.Add(tpMain[k]);
 
 
 
                         }
 
-                        tpMain_1.Name = "TabPage" + j.ToString();
-                        tpMain_1.Padding = new Padding(3);
+                        page.Name = "TabPage" + j.ToString();
+                        page.Padding = new Padding(3);
 
-                        tpMain_1.TabIndex = 0;
+                        page.TabIndex = 0;
 
                         // Items are expected as text containing a colon, and the segment after the
                         // first colon is the display name. An item without a colon makes aq[1]
                         // throw IndexOutOfRangeException.
                         String[] aq = LGSV.lstAnaVal.Items[j].ToString().Split(':');
-                        tpMain_1.Text = aq[1];
+                        page.Text = aq[1];
 
-                        tpMain_1.UseVisualStyleBackColor = true;
+                        page.UseVisualStyleBackColor = true;
                         // The scroll height is the number of tables times (table height + 10),
                         // where the 10 is the gap between stacked tables. Example: three
                         // categories with 200-pixel tables need 630 pixels. At least one category
                         // is required, since tpMain[0] is read.
-                        tpMain_1.AutoScrollMinSize = new System.Drawing.Size(700, (tpMain.Count() * tpMain[0].Size.Height) + tpMain.Count() * 10);
-                        tpMain_1.AutoScroll = true;
+                        page.AutoScrollMinSize = new System.Drawing.Size(700, (tpMain.Count() * tpMain[0].Size.Height) + tpMain.Count() * 10);
+                        page.AutoScroll = true;
 
-                        tpMain_1.ResumeLayout(false);
-                        tab_Grid.Controls.Add(tpMain_1);
+                        page.ResumeLayout(false);
+                        tab_Grid.Controls.Add(page);
                         TlpLayOut.Controls.Add(tab_Grid, 0, 0);
                         TlpLayOut.Dock = DockStyle.Fill;
 
@@ -595,28 +595,28 @@ namespace Tongrami.Statistics {
                     // itemName and k go unused because bGroup is false.
                     tpMain[j] = DrowTable(j, 0, "", 0, strDataCount, strMissingCount, strSum, strAverage, CenerData, strMin, strMax, modeResult, strDispersion, strDeviation, strPoomSam, strDispersion_N_1, strDeviation_N_1, ilsa, samsa, strsaRange);
 
-                    TabPage tabPage1 = new TabPage();
-                    tabPage1.SuspendLayout();
-                    tabPage1.Controls.Add(tpMain[j]);
+                    TabPage page = new TabPage();
+                    page.SuspendLayout();
+                    page.Controls.Add(tpMain[j]);
 
                     
-                    tabPage1.Name = "TabPage" + j.ToString();
-                    tabPage1.Padding = new Padding(3);
-                    tabPage1.Size = new System.Drawing.Size(517, 485);
-                    tabPage1.TabIndex = 0;
+                    page.Name = "TabPage" + j.ToString();
+                    page.Padding = new Padding(3);
+                    page.Size = new System.Drawing.Size(517, 485);
+                    page.TabIndex = 0;
 
 
                     String[] aa = LGSV.lstAnaVal.Items[j].ToString().Split(':');
-                    tabPage1.Text = aa[1];
-                    tabPage1.UseVisualStyleBackColor = true;
-                    tabPage1.AutoScroll = true;
+                    page.Text = aa[1];
+                    page.UseVisualStyleBackColor = true;
+                    page.AutoScroll = true;
                     // Each page holds a single table, so a fixed scroll area is used.
-                    tabPage1.AutoScrollMinSize = new System.Drawing.Size(700, 1000);
+                    page.AutoScrollMinSize = new System.Drawing.Size(700, 1000);
 
                     // Resumes the table's suspended layout, as in the grouped branch.
                     tpMain[j].ResumeLayout(false);
-                    tabPage1.ResumeLayout(false);
-                    tab_Grid.Controls.Add(tabPage1);
+                    page.ResumeLayout(false);
+                    tab_Grid.Controls.Add(page);
                     TlpLayOut.Controls.Add(tab_Grid, 0, 0);
                     TlpLayOut.Dock = DockStyle.Fill;
                 }
