@@ -229,12 +229,12 @@ namespace Tongrami.Statistics {
                             // Example: {1, 2, 2, 3, 3} has runs of length 1, 2 and 2, and the mode
                             // is "2".
                             string mode = tmpValue[0].ToString();
-                            string cq = tmpValue[0].ToString();
+                            string runValue = tmpValue[0].ToString();
                             int counter = 1;
                             int mCounter = 0;
 
                             for (int l = 1; l < tmpValue.Count(); l++) {
-                                if (cq == tmpValue[l].ToString()) {
+                                if (runValue == tmpValue[l].ToString()) {
                                     counter++;
                                 }
                                 else {
@@ -242,7 +242,7 @@ namespace Tongrami.Statistics {
                                         mode = tmpValue[l - 1].ToString();
                                         mCounter = counter;
                                     }
-                                    cq = tmpValue[l].ToString();
+                                    runValue = tmpValue[l].ToString();
                                     counter = 1;
                                 }
                             }
@@ -477,35 +477,35 @@ namespace Tongrami.Statistics {
                     // shows "2,3".
                     int maxCount = 0;
                     string[] modeArray = new string[strValue.Count()];
-                    string mode = strValue[0].ToString();
-                    int dodsoat = 0;
-                    int dodsoat_1 = 0;
+                    string runValue = strValue[0].ToString();
+                    int runLength = 0;
+                    int joinedCount = 0;
                     int[] intMode = new int[strValue.Count()];
                     //최빈값 구하기
                     for (int k = 0; k < strValue.Count(); k++) {
                         if (!(strValue[k] == null) && strValue[k] != "") {
-                            if (mode == strValue[k])
+                            if (runValue == strValue[k])
                             {
-                                dodsoat++;
+                                runLength++;
                             }
                             else
                             {
-                                if (dodsoat >= maxCount)
+                                if (runLength >= maxCount)
                                 {
                                     modeArray[k] = strValue[k - 1];
-                                    maxCount = dodsoat;
-                                    intMode[k] = dodsoat;
+                                    maxCount = runLength;
+                                    intMode[k] = runLength;
                                 }
-                                mode = strValue[k];
-                                dodsoat = 1;
+                                runValue = strValue[k];
+                                runLength = 1;
                             }
                         }
                     }
                     // The last run has no following change to close it, so it is checked once
                     // more here and appended after the loop below.
-                    bool bLastRun = dodsoat >= maxCount;
+                    bool bLastRun = runLength >= maxCount;
                     if (bLastRun)
-                        maxCount = dodsoat;
+                        maxCount = runLength;
 
                     for(int k = 0; k < strValue.Count(); k++)
                     {
@@ -513,10 +513,10 @@ namespace Tongrami.Statistics {
                         {
                             // modeArray[0] doubles as the output buffer. The first match
                             // overwrites it, and later matches are appended after a comma.
-                            if(dodsoat_1 == 0) // 원소의 0번째
+                            if(joinedCount == 0) // 원소의 0번째
                             {
                                 modeArray[0] = modeArray[k];
-                                dodsoat_1++;
+                                joinedCount++;
                             }
                             else
                             {
@@ -526,7 +526,7 @@ namespace Tongrami.Statistics {
                     }
 
                     if (bLastRun)
-                        modeArray[0] = dodsoat_1 == 0 ? mode : modeArray[0] + "," + mode;
+                        modeArray[0] = joinedCount == 0 ? runValue : modeArray[0] + "," + runValue;
                     string modeResult = modeArray[0].ToString();
 
                     // Same deviation, range and quartile steps as the grouped branch, with the
