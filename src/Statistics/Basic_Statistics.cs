@@ -279,7 +279,7 @@ namespace Tongrami.Statistics {
                             // so it inherits their rounding. Example with whole numbers: a max of
                             // 2.6 shows "3", a min of 1.4 shows "1", and the range shows 2 rather
                             // than 1.2.
-                            string strPoomSam = DecimalSet(Convert.ToDouble(strMax) - Convert.ToDouble(strMin));
+                            string strRange = DecimalSet(Convert.ToDouble(strMax) - Convert.ToDouble(strMin));
 
                             // The sample versions divide by Count-1. For {2, 4, 6}, 8/2 gives
                             // "4.00" and its square root gives "2.00". With exactly one entry this
@@ -343,7 +343,7 @@ namespace Tongrami.Statistics {
                             // j picks the variable label, k picks the vertical slot, the category
                             // becomes the group label, and i picks the group name from
                             // lstGroupVal.
-                            tpMain[k] = DrowTable(j, k, strTypeArray[k], i, strDataCount, strMissingCount, strSum, strAverage, strCenterData, strMin, strMax, mode, strDispersion, strDeviation, strPoomSam, strDispersion_N_1, strDeviation_N_1, ilsa, samsa, strsaRange);
+                            tpMain[k] = DrowTable(j, k, strTypeArray[k], i, strDataCount, strMissingCount, strSum, strAverage, strCenterData, strMin, strMax, mode, strDispersion, strDeviation, strRange, strDispersion_N_1, strDeviation_N_1, ilsa, samsa, strsaRange);
                             // DrowTable returns the table with its layout still suspended. It is
                             // resumed here, once fully built and before it is added to the page.
                             tpMain[k].ResumeLayout(false);
@@ -545,7 +545,7 @@ namespace Tongrami.Statistics {
                     }
                     string strDeviation = DecimalSet(Math.Sqrt(deviation_1 / strValue.Count()));
 
-                    string strPoomSam = DecimalSet(Convert.ToDouble(strMax) - Convert.ToDouble(strMin));
+                    string strRange = DecimalSet(Convert.ToDouble(strMax) - Convert.ToDouble(strMin));
 
                     string strDispersion_N_1 = DecimalSet(dispersion_1 / (strValue.Count() - 1));
                     string strDeviation_N_1 = DecimalSet(Math.Sqrt(deviation_1 / (strValue.Count() - 1)));
@@ -593,7 +593,7 @@ namespace Tongrami.Statistics {
 
                     // There is no category or group here. m is 0 so the table sits at the top, and
                     // itemName and k go unused because bGroup is false.
-                    tpMain[j] = DrowTable(j, 0, "", 0, strDataCount, strMissingCount, strSum, strAverage, CenerData, strMin, strMax, modeResult, strDispersion, strDeviation, strPoomSam, strDispersion_N_1, strDeviation_N_1, ilsa, samsa, strsaRange);
+                    tpMain[j] = DrowTable(j, 0, "", 0, strDataCount, strMissingCount, strSum, strAverage, CenerData, strMin, strMax, modeResult, strDispersion, strDeviation, strRange, strDispersion_N_1, strDeviation_N_1, ilsa, samsa, strsaRange);
 
                     TabPage page = new TabPage();
                     page.SuspendLayout();
