@@ -1566,8 +1566,7 @@ namespace Tongrami.Statistics {
 
         private Boolean NumConvert(string strValue) {
             double result = 0;
-            Boolean bReturn = double.TryParse(strValue, out result);
-            return bReturn;
+            return double.TryParse(strValue, out result);
         }
 
         protected override void Dispose(bool disposing) {
