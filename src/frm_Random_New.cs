@@ -80,7 +80,6 @@ namespace Tongrami
                 // 0-based column; a header ending in "3" gives idx 2. The parse throws if the rest
                 // is not numeric.
                 int idx = Convert.ToInt32(cbSel.SelectedItem.ToString().Substring(1)) - 1;
-                string ValName = txtValName.Text;
 
                 // One generator serves every cell of this click, so values in the column differ.
                 Random rd = new Random();

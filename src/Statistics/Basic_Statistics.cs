@@ -81,14 +81,9 @@ namespace Tongrami.Statistics {
             // variable, each holding one table per category of that group. Otherwise each analysis
             // variable gets a single table.
             if (LGSV.lstGroupVal.Items.Count > 0) {
-                String aa = String.Empty;
-
                 for (int i = 0; i < LGSV.lstGroupVal.Items.Count; i++) {
 
-                    List<int> arrayNum = new List<int>();
-
                     List<String> strValues = new List<string>();
-                    List<String[]> List_tmpValues = new List<String[]>();
 
                     int igroupCount = 0;
 
@@ -337,8 +332,6 @@ namespace Tongrami.Statistics {
                             // strings, so it carries their rounding.
                             string strsaRange = DecimalSet(Convert.ToDouble(samsa) - Convert.ToDouble(ilsa));
 
-                            string strParam = string.Empty;
-
 
                             // j picks the variable label, k picks the vertical slot, the category
                             // becomes the group label, and i picks the group name from
@@ -401,7 +394,6 @@ namespace Tongrami.Statistics {
                         }
                     }
                     string[] strValue = new string[iCount];
-                    List<int> arrayNum = new List<int>();
 
                     for (int k = 0; k < iCount; k++) {
                         strValue[k] = LGSV.strArray[j, k];
