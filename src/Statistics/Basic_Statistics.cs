@@ -81,14 +81,9 @@ namespace Tongrami.Statistics {
             // variable, each holding one table per category of that group. Otherwise each analysis
             // variable gets a single table.
             if (LGSV.lstGroupVal.Items.Count > 0) {
-                String aa = String.Empty;
-
                 for (int i = 0; i < LGSV.lstGroupVal.Items.Count; i++) {
 
-                    List<int> arrayNum = new List<int>();
-
                     List<String> strValues = new List<string>();
-                    List<String[]> List_tmpValues = new List<String[]>();
 
                     int igroupCount = 0;
 
@@ -127,8 +122,8 @@ namespace Tongrami.Statistics {
                     // variable. The scroll size below reads it.
                     tpMain = new TableLayoutPanel[strTypeArray.Count];
                     for (int j = 0; j < LGSV.lstAnaVal.Items.Count; j++) {
-                        TabPage tpMain_1 = new TabPage();
-                        tpMain_1.SuspendLayout();
+                        TabPage page = new TabPage();
+                        page.SuspendLayout();
                         for (int k = 0; k < strTypeArray.Count; k++) {
                             List<String> tmpValue = new List<String>();
                             // Values for a table come from myListArray rows whose field 0 matches
@@ -229,12 +224,12 @@ namespace Tongrami.Statistics {
                             // Example: {1, 2, 2, 3, 3} has runs of length 1, 2 and 2, and the mode
                             // is "2".
                             string mode = tmpValue[0].ToString();
-                            string cq = tmpValue[0].ToString();
+                            string runValue = tmpValue[0].ToString();
                             int counter = 1;
                             int mCounter = 0;
 
                             for (int l = 1; l < tmpValue.Count(); l++) {
-                                if (cq == tmpValue[l].ToString()) {
+                                if (runValue == tmpValue[l].ToString()) {
                                     counter++;
                                 }
                                 else {
@@ -242,7 +237,7 @@ namespace Tongrami.Statistics {
                                         mode = tmpValue[l - 1].ToString();
                                         mCounter = counter;
                                     }
-                                    cq = tmpValue[l].ToString();
+                                    runValue = tmpValue[l].ToString();
                                     counter = 1;
                                 }
                             }
@@ -279,7 +274,7 @@ namespace Tongrami.Statistics {
                             // so it inherits their rounding. Example with whole numbers: a max of
                             // 2.6 shows "3", a min of 1.4 shows "1", and the range shows 2 rather
                             // than 1.2.
-                            string strPoomSam = DecimalSet(Convert.ToDouble(strMax) - Convert.ToDouble(strMin));
+                            string strRange = DecimalSet(Convert.ToDouble(strMax) - Convert.ToDouble(strMin));
 
                             // The sample versions divide by Count-1. For {2, 4, 6}, 8/2 gives
                             // "4.00" and its square root gives "2.00". With exactly one entry this
@@ -337,43 +332,41 @@ namespace Tongrami.Statistics {
                             // strings, so it carries their rounding.
                             string strsaRange = DecimalSet(Convert.ToDouble(samsa) - Convert.ToDouble(ilsa));
 
-                            string strParam = string.Empty;
-
 
                             // j picks the variable label, k picks the vertical slot, the category
                             // becomes the group label, and i picks the group name from
                             // lstGroupVal.
-                            tpMain[k] = DrowTable(j, k, strTypeArray[k], i, strDataCount, strMissingCount, strSum, strAverage, strCenterData, strMin, strMax, mode, strDispersion, strDeviation, strPoomSam, strDispersion_N_1, strDeviation_N_1, ilsa, samsa, strsaRange);
+                            tpMain[k] = DrowTable(j, k, strTypeArray[k], i, strDataCount, strMissingCount, strSum, strAverage, strCenterData, strMin, strMax, mode, strDispersion, strDeviation, strRange, strDispersion_N_1, strDeviation_N_1, ilsa, samsa, strsaRange);
                             // DrowTable returns the table with its layout still suspended. It is
                             // resumed here, once fully built and before it is added to the page.
                             tpMain[k].ResumeLayout(false);
-                            tpMain_1.Controls.Add(tpMain[k]);
+                            page.Controls.Add(tpMain[k]);
 
 
 
                         }
 
-                        tpMain_1.Name = "TabPage" + j.ToString();
-                        tpMain_1.Padding = new Padding(3);
+                        page.Name = "TabPage" + j.ToString();
+                        page.Padding = new Padding(3);
 
-                        tpMain_1.TabIndex = 0;
+                        page.TabIndex = 0;
 
                         // Items are expected as text containing a colon, and the segment after the
                         // first colon is the display name. An item without a colon makes aq[1]
                         // throw IndexOutOfRangeException.
                         String[] aq = LGSV.lstAnaVal.Items[j].ToString().Split(':');
-                        tpMain_1.Text = aq[1];
+                        page.Text = aq[1];
 
-                        tpMain_1.UseVisualStyleBackColor = true;
+                        page.UseVisualStyleBackColor = true;
                         // The scroll height is the number of tables times (table height + 10),
                         // where the 10 is the gap between stacked tables. Example: three
                         // categories with 200-pixel tables need 630 pixels. At least one category
                         // is required, since tpMain[0] is read.
-                        tpMain_1.AutoScrollMinSize = new System.Drawing.Size(700, (tpMain.Count() * tpMain[0].Size.Height) + tpMain.Count() * 10);
-                        tpMain_1.AutoScroll = true;
+                        page.AutoScrollMinSize = new System.Drawing.Size(700, (tpMain.Count() * tpMain[0].Size.Height) + tpMain.Count() * 10);
+                        page.AutoScroll = true;
 
-                        tpMain_1.ResumeLayout(false);
-                        tab_Grid.Controls.Add(tpMain_1);
+                        page.ResumeLayout(false);
+                        tab_Grid.Controls.Add(page);
                         TlpLayOut.Controls.Add(tab_Grid, 0, 0);
                         TlpLayOut.Dock = DockStyle.Fill;
 
@@ -401,7 +394,6 @@ namespace Tongrami.Statistics {
                         }
                     }
                     string[] strValue = new string[iCount];
-                    List<int> arrayNum = new List<int>();
 
                     for (int k = 0; k < iCount; k++) {
                         strValue[k] = LGSV.strArray[j, k];
@@ -477,35 +469,35 @@ namespace Tongrami.Statistics {
                     // shows "2,3".
                     int maxCount = 0;
                     string[] modeArray = new string[strValue.Count()];
-                    string mode = strValue[0].ToString();
-                    int dodsoat = 0;
-                    int dodsoat_1 = 0;
+                    string runValue = strValue[0].ToString();
+                    int runLength = 0;
+                    int joinedCount = 0;
                     int[] intMode = new int[strValue.Count()];
                     //최빈값 구하기
                     for (int k = 0; k < strValue.Count(); k++) {
                         if (!(strValue[k] == null) && strValue[k] != "") {
-                            if (mode == strValue[k])
+                            if (runValue == strValue[k])
                             {
-                                dodsoat++;
+                                runLength++;
                             }
                             else
                             {
-                                if (dodsoat >= maxCount)
+                                if (runLength >= maxCount)
                                 {
                                     modeArray[k] = strValue[k - 1];
-                                    maxCount = dodsoat;
-                                    intMode[k] = dodsoat;
+                                    maxCount = runLength;
+                                    intMode[k] = runLength;
                                 }
-                                mode = strValue[k];
-                                dodsoat = 1;
+                                runValue = strValue[k];
+                                runLength = 1;
                             }
                         }
                     }
                     // The last run has no following change to close it, so it is checked once
                     // more here and appended after the loop below.
-                    bool bLastRun = dodsoat >= maxCount;
+                    bool bLastRun = runLength >= maxCount;
                     if (bLastRun)
-                        maxCount = dodsoat;
+                        maxCount = runLength;
 
                     for(int k = 0; k < strValue.Count(); k++)
                     {
@@ -513,10 +505,10 @@ namespace Tongrami.Statistics {
                         {
                             // modeArray[0] doubles as the output buffer. The first match
                             // overwrites it, and later matches are appended after a comma.
-                            if(dodsoat_1 == 0) // 원소의 0번째
+                            if(joinedCount == 0) // 원소의 0번째
                             {
                                 modeArray[0] = modeArray[k];
-                                dodsoat_1++;
+                                joinedCount++;
                             }
                             else
                             {
@@ -526,7 +518,7 @@ namespace Tongrami.Statistics {
                     }
 
                     if (bLastRun)
-                        modeArray[0] = dodsoat_1 == 0 ? mode : modeArray[0] + "," + mode;
+                        modeArray[0] = joinedCount == 0 ? runValue : modeArray[0] + "," + runValue;
                     string modeResult = modeArray[0].ToString();
 
                     // Same deviation, range and quartile steps as the grouped branch, with the
@@ -545,7 +537,7 @@ namespace Tongrami.Statistics {
                     }
                     string strDeviation = DecimalSet(Math.Sqrt(deviation_1 / strValue.Count()));
 
-                    string strPoomSam = DecimalSet(Convert.ToDouble(strMax) - Convert.ToDouble(strMin));
+                    string strRange = DecimalSet(Convert.ToDouble(strMax) - Convert.ToDouble(strMin));
 
                     string strDispersion_N_1 = DecimalSet(dispersion_1 / (strValue.Count() - 1));
                     string strDeviation_N_1 = DecimalSet(Math.Sqrt(deviation_1 / (strValue.Count() - 1)));
@@ -593,30 +585,30 @@ namespace Tongrami.Statistics {
 
                     // There is no category or group here. m is 0 so the table sits at the top, and
                     // itemName and k go unused because bGroup is false.
-                    tpMain[j] = DrowTable(j, 0, "", 0, strDataCount, strMissingCount, strSum, strAverage, CenerData, strMin, strMax, modeResult, strDispersion, strDeviation, strPoomSam, strDispersion_N_1, strDeviation_N_1, ilsa, samsa, strsaRange);
+                    tpMain[j] = DrowTable(j, 0, "", 0, strDataCount, strMissingCount, strSum, strAverage, CenerData, strMin, strMax, modeResult, strDispersion, strDeviation, strRange, strDispersion_N_1, strDeviation_N_1, ilsa, samsa, strsaRange);
 
-                    TabPage tabPage1 = new TabPage();
-                    tabPage1.SuspendLayout();
-                    tabPage1.Controls.Add(tpMain[j]);
+                    TabPage page = new TabPage();
+                    page.SuspendLayout();
+                    page.Controls.Add(tpMain[j]);
 
                     
-                    tabPage1.Name = "TabPage" + j.ToString();
-                    tabPage1.Padding = new Padding(3);
-                    tabPage1.Size = new System.Drawing.Size(517, 485);
-                    tabPage1.TabIndex = 0;
+                    page.Name = "TabPage" + j.ToString();
+                    page.Padding = new Padding(3);
+                    page.Size = new System.Drawing.Size(517, 485);
+                    page.TabIndex = 0;
 
 
                     String[] aa = LGSV.lstAnaVal.Items[j].ToString().Split(':');
-                    tabPage1.Text = aa[1];
-                    tabPage1.UseVisualStyleBackColor = true;
-                    tabPage1.AutoScroll = true;
+                    page.Text = aa[1];
+                    page.UseVisualStyleBackColor = true;
+                    page.AutoScroll = true;
                     // Each page holds a single table, so a fixed scroll area is used.
-                    tabPage1.AutoScrollMinSize = new System.Drawing.Size(700, 1000);
+                    page.AutoScrollMinSize = new System.Drawing.Size(700, 1000);
 
                     // Resumes the table's suspended layout, as in the grouped branch.
                     tpMain[j].ResumeLayout(false);
-                    tabPage1.ResumeLayout(false);
-                    tab_Grid.Controls.Add(tabPage1);
+                    page.ResumeLayout(false);
+                    tab_Grid.Controls.Add(page);
                     TlpLayOut.Controls.Add(tab_Grid, 0, 0);
                     TlpLayOut.Dock = DockStyle.Fill;
                 }
@@ -1566,8 +1558,7 @@ namespace Tongrami.Statistics {
 
         private Boolean NumConvert(string strValue) {
             double result = 0;
-            Boolean bReturn = double.TryParse(strValue, out result);
-            return bReturn;
+            return double.TryParse(strValue, out result);
         }
 
         protected override void Dispose(bool disposing) {
