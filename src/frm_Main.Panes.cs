@@ -22,7 +22,7 @@ namespace Tongrami
     {
         #region 바탕화면 화면 구현소스
         /// <summary>
-        /// Hides the variable panel. Which layout results depends on which of the three panel flags
+        /// Shows the closed variable panel again. Which layout results depends on which of the three panel flags
         /// are still set. TlpMainPanel column 0 is the material/document area and column 1 is the
         /// variable area. No branch matches when bVariable is already false.
         /// </summary>
@@ -82,7 +82,7 @@ namespace Tongrami
             }
         }
         /// <summary>
-        /// Hides the document panel by layout percentages. The branch is chosen from the current
+        /// Shows the closed document panel again by layout percentages. The branch is chosen from the current
         /// flag combination, and nothing changes if bDocument is false.
         /// </summary>
         private void lbDocument_MouseClick(object sender, MouseEventArgs e)
@@ -139,7 +139,7 @@ namespace Tongrami
             }
         }
         /// <summary>
-        /// Hides the material panel. Row 0 holds material and row 1 holds document. The branch is
+        /// Shows the closed material panel again. Row 0 holds material and row 1 holds document. The branch is
         /// chosen from the current flag combination, and nothing changes if bMaterial is false.
         /// </summary>
         private void lbMaterial_Click(object sender, EventArgs e)
