@@ -30,8 +30,8 @@ namespace Tongrami
         private bool bSideStatisticsCreate = false;
         private bool DataCheckfail = false;
 
-        private int Columnindex = 0; // DataCheck : 변수명이 있는 열 수
-        private int RowIndex = 0; // DataCheck : 데이터가 있는 셀 수
+        private int NamedColumnCount = 0; // DataCheck : 변수명이 있는 열 수
+        private int DataCellCount = 0; // DataCheck : 데이터가 있는 셀 수
         private int iVarValue = 0; // 값라벨 순서
 
         /// <summary>
@@ -119,7 +119,7 @@ namespace Tongrami
         private System.Windows.Forms.Label lbHistogram;
         private System.Windows.Forms.Label lbBox;
         private System.Windows.Forms.Label lbLine;
-        private System.Windows.Forms.Label lbPreemption;
+        private System.Windows.Forms.Label lbScatter;
         private System.Windows.Forms.Label lbSimulation;
         private System.Windows.Forms.Label lbfundamental;
         private System.Windows.Forms.Label lbFrequency;
@@ -242,7 +242,7 @@ namespace Tongrami
             this.lbHistogram = new System.Windows.Forms.Label();
             this.lbBox = new System.Windows.Forms.Label();
             this.lbLine = new System.Windows.Forms.Label();
-            this.lbPreemption = new System.Windows.Forms.Label();
+            this.lbScatter = new System.Windows.Forms.Label();
             this.lbSimulation = new System.Windows.Forms.Label();
             this.lbfundamental = new System.Windows.Forms.Label();
             this.lbFrequency = new System.Windows.Forms.Label();

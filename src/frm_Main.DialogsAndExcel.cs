@@ -25,17 +25,17 @@ namespace Tongrami
 
             // The checks run from most to least basic: no names at all, then fewer than the two
             // columns a paired test needs, then no data rows.
-            if (Columnindex == 0)
+            if (NamedColumnCount == 0)
             {
                 MessageBoxShow("대응표본 T검정", "열에 변수명이 없습니다.");
                 return;
             }
-            if (Columnindex < 2)
+            if (NamedColumnCount < 2)
             {
                 MessageBoxShow("대응표본 T검정", "대응표본 T검정은 최소한 2개 열에 변수명이 있어야 합니다.");
                 return;
             }
-            if (RowIndex == 0)
+            if (DataCellCount == 0)
             {
                 MessageBoxShow("대응표본 T검정", "열에 데이터가 없습니다.");
                 return;
@@ -346,13 +346,13 @@ namespace Tongrami
 
             // A dialog opens only when there is at least one named column and one data row.
             // Otherwise the message says which of the two is missing.
-            if (Columnindex > 0 && RowIndex > 0)
+            if (NamedColumnCount > 0 && DataCellCount > 0)
             {
                 StrmAndLeaf_Sel_Val ss = new StrmAndLeaf_Sel_Val(this);
                 ss.StartPosition = FormStartPosition.CenterScreen;
                 ss.ShowDialog();
             }
-            else if (Columnindex == 0) MessageBoxShow("줄기와 잎그림", "변수명이 없습니다.");
+            else if (NamedColumnCount == 0) MessageBoxShow("줄기와 잎그림", "변수명이 없습니다.");
             else MessageBoxShow("줄기와 잎그림", "데이터가 없습니다.");
         }
 
@@ -362,13 +362,13 @@ namespace Tongrami
             DataCheck();
             if (DataCheckfail == true) return;
 
-            if (Columnindex > 0 && RowIndex > 0)
+            if (NamedColumnCount > 0 && DataCellCount > 0)
             {
                 Bubble_Graph_Sel_Val ss = new Bubble_Graph_Sel_Val(this);
                 ss.StartPosition = FormStartPosition.CenterScreen;
                 ss.ShowDialog();
             }
-            else if (Columnindex == 0) MessageBoxShow("버블 그래프", "변수명이 없습니다.");
+            else if (NamedColumnCount == 0) MessageBoxShow("버블 그래프", "변수명이 없습니다.");
             else MessageBoxShow("버블 그래프", "데이터가 없습니다.");
         }
 
@@ -376,13 +376,13 @@ namespace Tongrami
         {
             DataCheckScatter();
 
-            if (Columnindex > 0 && RowIndex > 0)
+            if (NamedColumnCount > 0 && DataCellCount > 0)
             {
                 Scatter_Graph_Sel_Val ss = new Scatter_Graph_Sel_Val(this);
                 ss.StartPosition = FormStartPosition.CenterScreen;
                 ss.ShowDialog();
             }
-            else if (Columnindex == 0) MessageBoxShow("산점도 그래프", "변수명이 없습니다.");
+            else if (NamedColumnCount == 0) MessageBoxShow("산점도 그래프", "변수명이 없습니다.");
             else MessageBoxShow("산점도 그래프", "데이터가 없습니다.");
         }
 

@@ -462,9 +462,9 @@ namespace Tongrami
             if (DataCheckfail == true) { }
             else
             {
-                if (Columnindex == 0)//저장할 변수명이 없습니다.
+                if (NamedColumnCount == 0)//저장할 변수명이 없습니다.
                     MessageBoxShow("저장하기", "저장할 변수명이 없습니다.");
-                else if (RowIndex == 0)//저장할 데이터가 없습니다.
+                else if (DataCellCount == 0)//저장할 데이터가 없습니다.
                     MessageBoxShow("저장하기", "저장할 데이터가 없습니다.");
                 else
                 {

@@ -606,11 +606,11 @@ namespace Tongrami
                 if (!bSideGraphCreate)
                 {
                     SideSubMenu(TlpGraphNew,
-                        new Label[] { lbBar, lbcircle, lbPoint, lbstem, lbHistogram, lbBox, lbLine, lbPreemption, lbSimulation },
+                        new Label[] { lbBar, lbcircle, lbPoint, lbstem, lbHistogram, lbBox, lbLine, lbScatter, lbSimulation },
                         new string[] { "▶ 막대그래프", "▶ 원,띠,레이더 그래프", "▶ 점그래프", "▶ 줄기와 잎그림", "▶ 히스토그램", "▶ 상자그래프", "▶ 꺾은선그래프", "▶ 산점도", "▶ 시뮬레이션" },
                         new EventHandler[] { tsbBarGraph_Click, tsbCircleGraph_Click, tsbPointGraph_Click, lbstem_Click, tsbHistogramGraph_Click, tsbBoxGraph_Click, tsbLineGraph_Click, tsbScatterGraph_Click, tsbSimul_Click },
-                        new MouseEventHandler[] { lbBar_MouseMove, lbcircle_MouseMove, lbPoint_MouseMove, lbstem_MouseMove, lbHistogram_MouseMove, lbBox_MouseMove, lbLine_MouseMove, lbPreemption_MouseMove, lbSimulation_MouseMove },
-                        new EventHandler[] { lbBar_MouseLeave, lbcircle_MouseLeave, lbPoint_MouseLeave, lbstem_MouseLeave, lbHistogram_MouseLeave, lbBox_MouseLeave, lbLine_MouseLeave, lbPreemption_MouseLeave, lbSimulation_MouseLeave });
+                        new MouseEventHandler[] { lbBar_MouseMove, lbcircle_MouseMove, lbPoint_MouseMove, lbstem_MouseMove, lbHistogram_MouseMove, lbBox_MouseMove, lbLine_MouseMove, lbScatter_MouseMove, lbSimulation_MouseMove },
+                        new EventHandler[] { lbBar_MouseLeave, lbcircle_MouseLeave, lbPoint_MouseLeave, lbstem_MouseLeave, lbHistogram_MouseLeave, lbBox_MouseLeave, lbLine_MouseLeave, lbScatter_MouseLeave, lbSimulation_MouseLeave });
                     bSideGraphCreate = true;
                 }
 

@@ -254,13 +254,13 @@ namespace Tongrami
             {
                 return;
             }
-            else if ((Columnindex > 0) && (RowIndex > 0))
+            else if ((NamedColumnCount > 0) && (DataCellCount > 0))
             {
                 Bar_Graph_Sel_Val frm = new Bar_Graph_Sel_Val(this);
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.ShowDialog();
             }
-            else if (Columnindex == 0)
+            else if (NamedColumnCount == 0)
             {
                 MessageBoxShow("막대 그래프", "변수명이 없습니다.");
                 return;
@@ -282,13 +282,13 @@ namespace Tongrami
             {
                 return;
             }
-            else if ((Columnindex > 0) && (RowIndex > 0))
+            else if ((NamedColumnCount > 0) && (DataCellCount > 0))
             {
                 Circle_Graph_Sel_val frm = new Circle_Graph_Sel_val(this);
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.ShowDialog();
             }
-            else if(Columnindex == 0)
+            else if(NamedColumnCount == 0)
             {
                 MessageBoxShow("원,띠,레이더 그래프", "변수명이 없습니다.");
                 return;
@@ -310,13 +310,13 @@ namespace Tongrami
             {
                 return;
             }
-            else if ((Columnindex > 0) && (RowIndex > 0))
+            else if ((NamedColumnCount > 0) && (DataCellCount > 0))
             {
                 Point_Graph_Sel_Val frm = new Point_Graph_Sel_Val(this);
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.ShowDialog();
             }
-            else if (Columnindex == 0)
+            else if (NamedColumnCount == 0)
             {
                 MessageBoxShow("점 그래프", "변수명이 없습니다.");
                 return;
@@ -338,13 +338,13 @@ namespace Tongrami
             {
                 return;
             }
-            else if ((Columnindex > 0) && (RowIndex > 0))
+            else if ((NamedColumnCount > 0) && (DataCellCount > 0))
             {
                 Box_Graph_Sel_Val frm = new Box_Graph_Sel_Val(this);
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.ShowDialog();
             }
-            else if (Columnindex == 0)
+            else if (NamedColumnCount == 0)
             {
                 MessageBoxShow("상자 그래프", "변수명이 없습니다.");
                 return;
@@ -366,13 +366,13 @@ namespace Tongrami
             {
                 return;
             }
-            else if ((Columnindex > 0) && (RowIndex > 0))
+            else if ((NamedColumnCount > 0) && (DataCellCount > 0))
             {
                 Line_Graph_Sel_Val frm = new Line_Graph_Sel_Val(this);
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.ShowDialog();
             }
-            else if (Columnindex == 0)
+            else if (NamedColumnCount == 0)
             {
                 MessageBoxShow("꺾은선 그래프", "변수명이 없습니다.");
                 return;
@@ -394,13 +394,13 @@ namespace Tongrami
             {
                 return;
             }
-            else if ((Columnindex > 0) && (RowIndex > 0))
+            else if ((NamedColumnCount > 0) && (DataCellCount > 0))
             {
                 Bubble_Graph_Sel_Val frm = new Bubble_Graph_Sel_Val(this);
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.ShowDialog();
             }
-            else if (Columnindex == 0)
+            else if (NamedColumnCount == 0)
             {
                 MessageBoxShow("버블 그래프", "변수명이 없습니다.");
                 return;
@@ -418,13 +418,13 @@ namespace Tongrami
         {
             // This handler neither resets nor tests DataCheckfail, unlike the other chart buttons.
             DataCheck();
-            if ((Columnindex > 0) && (RowIndex > 0))
+            if ((NamedColumnCount > 0) && (DataCellCount > 0))
             {
                 Histogram_Graph_Sel_Val frm = new Histogram_Graph_Sel_Val(this);
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.ShowDialog();
             }
-            else if(Columnindex == 0)
+            else if(NamedColumnCount == 0)
             {
                 MessageBoxShow("히스토그램", "변수명이 없습니다.");
                 return;
@@ -446,13 +446,13 @@ namespace Tongrami
             {
                 return;
             }
-            else if ((Columnindex > 0) && (RowIndex > 0))
+            else if ((NamedColumnCount > 0) && (DataCellCount > 0))
             {
                 StrmAndLeaf_Sel_Val frm = new StrmAndLeaf_Sel_Val(this);
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.ShowDialog();
             }
-            else if (Columnindex == 0)
+            else if (NamedColumnCount == 0)
             {
                 MessageBoxShow("줄기와 잎그림", "변수명이 없습니다.");
                 return;
@@ -474,13 +474,13 @@ namespace Tongrami
             {
                 return;
             }
-            else if ((Columnindex > 0) && (RowIndex > 0))
+            else if ((NamedColumnCount > 0) && (DataCellCount > 0))
             {
                 Basic_Statistics_Sel_Val frm = new Basic_Statistics_Sel_Val(this);
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.ShowDialog();
             }
-            else if(Columnindex == 0)
+            else if(NamedColumnCount == 0)
             {
                 MessageBoxShow("기초 통계량", "변수명이 없습니다.");
                 return;
@@ -502,13 +502,13 @@ namespace Tongrami
             {
                 return;
             }
-            else if ((Columnindex > 0) && (RowIndex > 0))
+            else if ((NamedColumnCount > 0) && (DataCellCount > 0))
             {
                 Frequency_Distribution_Sel_Val frm = new Frequency_Distribution_Sel_Val(this);
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.ShowDialog();
             }
-            else if(Columnindex == 0)
+            else if(NamedColumnCount == 0)
             {
                 MessageBoxShow("도수분포표", "변수명이 없습니다.");
                 return;
@@ -530,13 +530,13 @@ namespace Tongrami
             {
                 return;
             }
-            else if ((Columnindex > 0) && (RowIndex > 0))
+            else if ((NamedColumnCount > 0) && (DataCellCount > 0))
             {
                 Cross_Table_Sel_Val frm = new Cross_Table_Sel_Val(this);
                 frm.StartPosition = FormStartPosition.CenterScreen;
                 frm.ShowDialog();
             }
-            else if (Columnindex == 0)
+            else if (NamedColumnCount == 0)
             {
                 MessageBoxShow("교차표", "변수명이 없습니다.");
                 return;
@@ -778,14 +778,14 @@ namespace Tongrami
 
         #region 데이터 체크
         /// <summary>
-        /// Sets Columnindex to the number of non-empty cells in header row 0, and RowIndex to the
+        /// Sets NamedColumnCount to the number of non-empty cells in header row 0, and DataCellCount to the
         /// total number of non-empty data cells (rows 1 and up) over all columns. The two counts
         /// are independent, so one named column with data in a different column still passes.
         /// </summary>
         private void DataCheck()
         {
-            Columnindex = 0;
-            RowIndex = 0;
+            NamedColumnCount = 0;
+            DataCellCount = 0;
             Worksheet ws = rgc_Data.CurrentWorksheet;
             // isCheck is filled but never read afterwards; r - 1 keeps the write in range when r
             // reaches RowCount - 1.
@@ -795,7 +795,7 @@ namespace Tongrami
             {
                 if ((ws.Cells[0, i].Data != null) && (!(ws.Cells[0, i].Data.Equals(""))))
                 {
-                    Columnindex++;
+                    NamedColumnCount++;
                 }
             }
 
@@ -809,7 +809,7 @@ namespace Tongrami
                     {
                         isCheck[r - 1] = true;
 
-                        RowIndex++;
+                        DataCellCount++;
                     }
                 }
             }
@@ -818,20 +818,20 @@ namespace Tongrami
 
         #region 데이터 체크 스캐터
         /// <summary>
-        /// Counts named headers as in DataCheck, but RowIndex here is simply (RowCount - 1) ×
+        /// Counts named headers as in DataCheck, but DataCellCount here is simply (RowCount - 1) ×
         /// ColumnCount, whether or not the cells hold data.
         /// </summary>
         private void DataCheckScatter()
         {
-            Columnindex = 0;
-            RowIndex = 0;
+            NamedColumnCount = 0;
+            DataCellCount = 0;
             Worksheet ws = rgc_Data.CurrentWorksheet;
 
             for (int i = 0; i < ws.ColumnCount; i++)
             {
                 if ((ws.Cells[0, i].Data != null) && (!(ws.Cells[0, i].Data.Equals(""))))
                 {
-                    Columnindex++;
+                    NamedColumnCount++;
                 }
             }
 
@@ -839,7 +839,7 @@ namespace Tongrami
             {
                 for (int r = 1; r < ws.RowCount; r++)
                 {
-                    RowIndex++;
+                    DataCellCount++;
 
                 }
             }
@@ -851,22 +851,22 @@ namespace Tongrami
         #region 데이터 체크 columnCheck
         /// <summary>
         /// Returns the number of non-empty cells below the header in column aCol, and also leaves
-        /// that count in RowIndex, overwriting any total from DataCheck.
+        /// that count in DataCellCount, overwriting any total from DataCheck.
         /// </summary>
         public int DataCheckForColumn(int aCol)
         {
-            RowIndex = 0;
+            DataCellCount = 0;
             Worksheet ws = rgc_Data.CurrentWorksheet;
 
             for (int r = 1; r < ws.RowCount; r++)
             {
                 if ((ws.Cells[r, aCol].Data != null) && (!(ws.Cells[r, aCol].Data.Equals(""))))
                 {
-                    RowIndex++;
+                    DataCellCount++;
                 }
             }
 
-            return RowIndex;
+            return DataCellCount;
         }
         #endregion
 
@@ -999,12 +999,12 @@ namespace Tongrami
             {
                 // Unlike the chart buttons, this reports a missing name and missing data as
                 // separate messages, checking the name first.
-                if (Columnindex == 0)
+                if (NamedColumnCount == 0)
                 {
                     MessageBoxShow("복원/비복원추출", "열에 변수명이 없습니다.");
                     return;
                 }
-                else if (RowIndex == 0)
+                else if (DataCellCount == 0)
                 {
                     MessageBoxShow("복원/비복원추출", "열에 데이터가 없습니다.");
                     return;
@@ -1038,11 +1038,11 @@ namespace Tongrami
             }
             else
             {
-                if (Columnindex == 0)
+                if (NamedColumnCount == 0)
                 {
                     blDataOk = false;
                 }
-                if (RowIndex == 0)
+                if (DataCellCount == 0)
                 {
                     blDataOk = false;
                 }
@@ -1068,11 +1068,11 @@ namespace Tongrami
             }
             else
             {
-                if (Columnindex == 0)
+                if (NamedColumnCount == 0)
                 {
                     blDataOk = false;
                 }
-                if (RowIndex == 0)
+                if (DataCellCount == 0)
                 {
                     blDataOk = false;
                 }
@@ -1106,11 +1106,11 @@ namespace Tongrami
             }
             else
             {
-                if (Columnindex == 0)
+                if (NamedColumnCount == 0)
                 {
                     blDataOk = false;
                 }
-                if (RowIndex == 0)
+                if (DataCellCount == 0)
                 {
                     blDataOk = false;
                 }
@@ -1142,11 +1142,11 @@ namespace Tongrami
             }
             else
             {
-                if (Columnindex == 0)
+                if (NamedColumnCount == 0)
                 {
                     blDataOk = false;
                 }
-                if (RowIndex == 0)
+                if (DataCellCount == 0)
                 {
                     blDataOk = false;
                 }
@@ -1170,12 +1170,12 @@ namespace Tongrami
             }
             else
             {
-                if (Columnindex == 0)
+                if (NamedColumnCount == 0)
                 {
                     MessageBoxShow("모비율의 추정", "열에 변수명이 없습니다.");
                     return;
                 }
-                if (RowIndex == 0)
+                if (DataCellCount == 0)
                 {
                     MessageBoxShow("모비율의 추정", "열에 데이터가 없습니다.");
                     return;
@@ -1208,7 +1208,7 @@ namespace Tongrami
             }
             else
             {
-                if (Columnindex == 0)
+                if (NamedColumnCount == 0)
                 {
                     MessageBoxShow("독립표본 T검정", "열에 변수명이 없습니다.");
                     return;
@@ -1216,13 +1216,13 @@ namespace Tongrami
 
                 // An independent-samples t test compares two groups, so at least two named columns
                 // are needed; this check comes after the one for zero names.
-                if (Columnindex < 2)
+                if (NamedColumnCount < 2)
                 {
                     MessageBoxShow("독립표본 T검정", "독립표본 T검정은 최소한 2개 열에 변수명이 있어야 합니다.");
                     return;
                 }
 
-                if (RowIndex == 0)
+                if (DataCellCount == 0)
                 {
                     MessageBoxShow("독립표본 T검정", "열에 데이터가 없습니다.");
                     return;

@@ -486,7 +486,7 @@ namespace Tongrami
         private void lbBox_MouseLeave(object sender, EventArgs e)
         {
             // The resting color here is (69,90,100), not the (68,90,100) used by most submenu
-            // entries. The same value appears for lbLine, lbPreemption and lbSimulation.
+            // entries. The same value appears for lbLine, lbScatter and lbSimulation.
             lbBox.BackColor = Color.FromArgb(69, 90, 100);
         }
 
@@ -500,14 +500,14 @@ namespace Tongrami
             lbLine.BackColor = Color.FromArgb(69, 90, 100);
         }
 
-        private void lbPreemption_MouseMove(object sender, MouseEventArgs e)
+        private void lbScatter_MouseMove(object sender, MouseEventArgs e)
         {
-            lbPreemption.BackColor = Color.FromArgb(80, 164, 214);
+            lbScatter.BackColor = Color.FromArgb(80, 164, 214);
         }
 
-        private void lbPreemption_MouseLeave(object sender, EventArgs e)
+        private void lbScatter_MouseLeave(object sender, EventArgs e)
         {
-            lbPreemption.BackColor = Color.FromArgb(69, 90, 100);
+            lbScatter.BackColor = Color.FromArgb(69, 90, 100);
         }
 
         private void lbSimulation_MouseMove(object sender, MouseEventArgs e)

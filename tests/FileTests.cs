@@ -162,8 +162,8 @@ namespace Tongrami.Tests
                 string example = Directory.GetFiles(Path.Combine(Path.GetDirectoryName(typeof(frm_Main).Assembly.Location), "예제파일"), "*.tong").First();
                 TestUtil.Answering(() => TestUtil.Call(main, "TsbExFileOpen_Click", null, EventArgs.Empty), f => OpenFile(f, example));
                 TestUtil.Call(main, "DataCheck");
-                Assert.True(TestUtil.Get<int>(main, "Columnindex") > 0);
-                Assert.True(TestUtil.Get<int>(main, "RowIndex") > 0);
+                Assert.True(TestUtil.Get<int>(main, "NamedColumnCount") > 0);
+                Assert.True(TestUtil.Get<int>(main, "DataCellCount") > 0);
             }
         }
 

@@ -11,8 +11,8 @@ namespace Tongrami.Tests
             using (var main = new frm_Main())
             {
                 TestUtil.Call(main, "DataCheck");
-                Assert.Equal(0, TestUtil.Get<int>(main, "Columnindex"));
-                Assert.Equal(0, TestUtil.Get<int>(main, "RowIndex"));
+                Assert.Equal(0, TestUtil.Get<int>(main, "NamedColumnCount"));
+                Assert.Equal(0, TestUtil.Get<int>(main, "DataCellCount"));
 
                 Worksheet ws = main.rgc_Data.CurrentWorksheet;
                 ws[0, 0] = "키";
@@ -21,8 +21,8 @@ namespace Tongrami.Tests
                 ws[2, 0] = "165";
                 ws[1, 2] = "60";
                 TestUtil.Call(main, "DataCheck");
-                Assert.Equal(2, TestUtil.Get<int>(main, "Columnindex"));
-                Assert.Equal(3, TestUtil.Get<int>(main, "RowIndex"));
+                Assert.Equal(2, TestUtil.Get<int>(main, "NamedColumnCount"));
+                Assert.Equal(3, TestUtil.Get<int>(main, "DataCellCount"));
             }
         }
     }
