@@ -39,7 +39,7 @@ namespace Tongrami.HighSchoolStatistics
             this.label4 = new System.Windows.Forms.Label();
             this.tableLayoutPanel6 = new System.Windows.Forms.TableLayoutPanel();
             this.chkLine = new System.Windows.Forms.CheckBox();
-            this.chkDeviation = new System.Windows.Forms.CheckBox();
+            this.chkColumn = new System.Windows.Forms.CheckBox();
             this.chkAll = new System.Windows.Forms.CheckBox();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.btnProbCalc = new System.Windows.Forms.Button();
@@ -166,7 +166,7 @@ namespace Tongrami.HighSchoolStatistics
             this.tableLayoutPanel6.ColumnCount = 1;
             this.tableLayoutPanel6.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel6.Controls.Add(this.chkLine, 0, 0);
-            this.tableLayoutPanel6.Controls.Add(this.chkDeviation, 0, 1);
+            this.tableLayoutPanel6.Controls.Add(this.chkColumn, 0, 1);
             this.tableLayoutPanel6.Controls.Add(this.chkAll, 0, 2);
             this.tableLayoutPanel6.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel6.Location = new System.Drawing.Point(3, 54);
@@ -193,18 +193,18 @@ namespace Tongrami.HighSchoolStatistics
             this.chkLine.UseVisualStyleBackColor = true;
             this.chkLine.Click += new System.EventHandler(this.chkLine_Click);
             // 
-            // chkDeviation
+            // chkColumn
             // 
-            this.chkDeviation.AutoSize = true;
-            this.chkDeviation.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.chkDeviation.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.chkDeviation.Location = new System.Drawing.Point(3, 38);
-            this.chkDeviation.Name = "chkDeviation";
-            this.chkDeviation.Size = new System.Drawing.Size(1, 29);
-            this.chkDeviation.TabIndex = 3;
-            this.chkDeviation.Text = "열%";
-            this.chkDeviation.UseVisualStyleBackColor = true;
-            this.chkDeviation.Click += new System.EventHandler(this.chkDeviation_Click);
+            this.chkColumn.AutoSize = true;
+            this.chkColumn.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.chkColumn.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
+            this.chkColumn.Location = new System.Drawing.Point(3, 38);
+            this.chkColumn.Name = "chkColumn";
+            this.chkColumn.Size = new System.Drawing.Size(1, 29);
+            this.chkColumn.TabIndex = 3;
+            this.chkColumn.Text = "열%";
+            this.chkColumn.UseVisualStyleBackColor = true;
+            this.chkColumn.Click += new System.EventHandler(this.chkColumn_Click);
             // 
             // chkAll
             // 
@@ -336,7 +336,7 @@ namespace Tongrami.HighSchoolStatistics
         private System.Windows.Forms.CheckBox chkLine;
         private System.Windows.Forms.CheckBox chkAll;
         private System.Windows.Forms.Button btnOption;
-        private System.Windows.Forms.CheckBox chkDeviation;
+        private System.Windows.Forms.CheckBox chkColumn;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
         private System.Windows.Forms.Label label3;

@@ -975,7 +975,7 @@ namespace Tongrami.HighSchoolStatistics
             DrowData();
             // The new grids show what the check boxes say.
             chkLine_Click(chkLine, EventArgs.Empty);
-            chkDeviation_Click(chkDeviation, EventArgs.Empty);
+            chkColumn_Click(chkColumn, EventArgs.Empty);
             chkAll_Click(chkAll, EventArgs.Empty);
         }
         /// <summary>
@@ -1007,7 +1007,7 @@ namespace Tongrami.HighSchoolStatistics
                 for (int u = 0; u < rgc_data.Count(); u++)
                 {
                     Worksheet worksheet12 = rgc_data[u].CurrentWorksheet;
-                    if (!chkLine.Checked && !chkDeviation.Checked && !chkAll.Checked) 
+                    if (!chkLine.Checked && !chkColumn.Checked && !chkAll.Checked) 
                     {
                         worksheet12.ColumnHeaders[1].Width = Convert.ToUInt16(0);
                     }
@@ -1027,9 +1027,9 @@ namespace Tongrami.HighSchoolStatistics
         /// <summary>
         /// Does the same for the column % line (offset 2).
         /// </summary>
-        private void chkDeviation_Click(object sender, EventArgs e)
+        private void chkColumn_Click(object sender, EventArgs e)
         {
-            if (chkDeviation.Checked)
+            if (chkColumn.Checked)
             {
                 for (int u = 0; u < rgc_data.Count(); u++)
                 {
@@ -1050,7 +1050,7 @@ namespace Tongrami.HighSchoolStatistics
                 for (int u = 0; u < rgc_data.Count(); u++)
                 {
                     Worksheet worksheet12 = rgc_data[u].CurrentWorksheet;
-                    if (!chkLine.Checked && !chkDeviation.Checked && !chkAll.Checked)
+                    if (!chkLine.Checked && !chkColumn.Checked && !chkAll.Checked)
                     {
                         worksheet12.ColumnHeaders[1].Width = Convert.ToUInt16(0);
                     }
@@ -1096,7 +1096,7 @@ namespace Tongrami.HighSchoolStatistics
                 for (int u = 0; u < rgc_data.Count(); u++)
                 {
                     Worksheet worksheet12 = rgc_data[u].CurrentWorksheet;
-                    if (!chkLine.Checked && !chkDeviation.Checked && !chkAll.Checked)
+                    if (!chkLine.Checked && !chkColumn.Checked && !chkAll.Checked)
                     {
                         worksheet12.ColumnHeaders[1].Width = Convert.ToUInt16(0);
                     }
@@ -1380,7 +1380,7 @@ namespace Tongrami.HighSchoolStatistics
         {
 
             chkLine.Checked = false;
-            chkDeviation.Checked = false;
+            chkColumn.Checked = false;
             chkAll.Checked = false;
 
             DrowData();

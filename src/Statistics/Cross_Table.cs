@@ -49,7 +49,7 @@ namespace Tongrami.Statistics
             // All three percent kinds start unchecked. This matches the hidden rows and zero-width
             // columns the grids are built with.
             chkLine.Checked = false;
-            chkDeviation.Checked = false;
+            chkColumn.Checked = false;
             chkAll.Checked = false;
 
             DrowData();
@@ -1221,7 +1221,7 @@ namespace Tongrami.Statistics
             DrowData();
             // The new grids show what the check boxes say.
             chkLine_Click(chkLine, EventArgs.Empty);
-            chkDeviation_Click(chkDeviation, EventArgs.Empty);
+            chkColumn_Click(chkColumn, EventArgs.Empty);
             chkAll_Click(chkAll, EventArgs.Empty);
         }
 
@@ -1254,7 +1254,7 @@ namespace Tongrami.Statistics
                     Worksheet sheet = rgc_data[j].CurrentWorksheet;
                     // Column 1 holds the percent labels. It is hidden only when none of the three
                     // percent kinds is shown.
-                    if (chkLine.Checked == false && chkDeviation.Checked == false && chkAll.Checked == false)
+                    if (chkLine.Checked == false && chkColumn.Checked == false && chkAll.Checked == false)
                         sheet.ColumnHeaders[1].Width = 0;
                     for (int i = 0; i < sheet.RowCount - 2; i++)
                     {
@@ -1270,9 +1270,9 @@ namespace Tongrami.Statistics
         /// <summary>
         /// Same pattern as chkLine_Click, for the column-percent row at offset 2 in each block.
         /// </summary>
-        private void chkDeviation_Click(object sender, EventArgs e)
+        private void chkColumn_Click(object sender, EventArgs e)
         {
-            if (chkDeviation.Checked)
+            if (chkColumn.Checked)
             {
                 for (int j = 0; j < rgc_data.Count(); j++)
                 {
@@ -1293,7 +1293,7 @@ namespace Tongrami.Statistics
                 {
                     Worksheet sheet = rgc_data[j].CurrentWorksheet;
                     // Column 1 stays visible while any percent kind is still checked.
-                    if (chkLine.Checked == false && chkDeviation.Checked == false && chkAll.Checked == false)
+                    if (chkLine.Checked == false && chkColumn.Checked == false && chkAll.Checked == false)
                         sheet.ColumnHeaders[1].Width = 0;
                     for (int i = 0; i < sheet.RowCount; i++)
                     {
@@ -1338,7 +1338,7 @@ namespace Tongrami.Statistics
                     Worksheet sheet = rgc_data[j].CurrentWorksheet;
                     // Column 1 is hidden only when all three kinds are off. The last column
                     // belongs to 전체% alone.
-                    if (chkLine.Checked == false && chkDeviation.Checked == false && chkAll.Checked == false)
+                    if (chkLine.Checked == false && chkColumn.Checked == false && chkAll.Checked == false)
                     {
                         sheet.ColumnHeaders[1].Width = 0;
                     }
