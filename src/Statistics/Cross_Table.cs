@@ -227,20 +227,18 @@ namespace Tongrami.Statistics
                         List<string> line = new List<string>();
                         foreach (string[] myarr in LGSV.myList)
                         {
-                            // Here field 2 holds the row value and field 3 the column value. The
-                            // list named column collects field 2, so its distinct values become
-                            // delLin, the table rows.
+                            // Here field 2 holds the row value and field 3 the column value.
                             if (myarr[0].Equals(k.ToString()) && myarr[1].Equals(j.ToString()))
                             {
-                                column.Add(myarr[2].ToString());
-                                line.Add(myarr[3].ToString());
+                                line.Add(myarr[2].ToString());
+                                column.Add(myarr[3].ToString());
                             }
                         }
                         //행변수 계산식
                         List<string> delLin = new List<string>();
                         // delLin gets the distinct values of field 2, sorted. Each one becomes a
                         // block of four rows in the sheet.
-                        foreach (string s in column)
+                        foreach (string s in line)
                         {
                             if (delLin.Contains(s))
                             {
@@ -254,7 +252,7 @@ namespace Tongrami.Statistics
                         List<string> delCol = new List<string>();
                         // delCol gets the distinct values of field 3, sorted. Each one becomes a
                         // value column.
-                        foreach (string s in line)
+                        foreach (string s in column)
                         {
                             if (delCol.Contains(s))
                             {
