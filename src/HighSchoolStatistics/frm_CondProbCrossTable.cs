@@ -287,9 +287,7 @@ namespace Tongrami.HighSchoolStatistics
                     // loop's z++ each pass fills one four-row block.
                     if (Cnt != 0)
                     {
-                        int Cout = Cnt;
-
-                        worksheet1.Cells[z, a + 1].Data = Cout.ToString();
+                        worksheet1.Cells[z, a + 1].Data = Cnt.ToString();
                         worksheet1.Cells[z, a + 1].Style.HAlign = ReoGridHorAlign.Left;
 
                         z = z + 1;

@@ -394,7 +394,7 @@ namespace Tongrami.Statistics
             // start at index 2.
             for (int ii = 1; ii <= ColumnData.Count(); ii++)
             {
-                string b3 = ColumnData[ii - 1];
+                string columnVal = ColumnData[ii - 1];
 
                 // The loop body advances row three more times, so together with the loop's own
                 // step each pass handles one block of four sheet rows: count, row%, column%,
@@ -405,26 +405,24 @@ namespace Tongrami.Statistics
                     // The row value is read back from column 0, so the row labels must be written
                     // before this step. Only the first row of a block is ever read here, because
                     // the body skips the other three.
-                    string b2 = sheet.Cells[row, 0].Data.ToString();
-                    int flag = 0;
+                    string lineVal = sheet.Cells[row, 0].Data.ToString();
+                    int frequency = 0;
 
                     for (int bb = 0; bb < LGSV.myList.Count(); bb++)
                     {
                         // A record matches on its row and column variables (fields 0 and 1), column
                         // value (field 4), row value (field 3) and group value (field 5). The count
                         // is the number of matching records.
-                        if (LGSV.myList[bb][0].Equals(l.ToString()) && LGSV.myList[bb][1].Equals(j.ToString()) && LGSV.myList[bb][4].Equals(b3) && LGSV.myList[bb][3].Equals(b2) && LGSV.myList[bb][5].Equals(GroupData[k]))
+                        if (LGSV.myList[bb][0].Equals(l.ToString()) && LGSV.myList[bb][1].Equals(j.ToString()) && LGSV.myList[bb][4].Equals(columnVal) && LGSV.myList[bb][3].Equals(lineVal) && LGSV.myList[bb][5].Equals(GroupData[k]))
                         {
-                            flag++;
+                            frequency++;
                         }
                     }
 
                     // A zero count is written as "" so the cell shows blank. The sums below treat
                     // "" as nothing to add.
-                    if (flag != 0)
+                    if (frequency != 0)
                     {
-                        int frequency = flag;
-
                         sheet.Cells[row, ii + 1].Data = frequency.ToString();
                         sheet.Cells[row, ii + 1].Style.HAlign = ReoGridHorAlign.Left;
                         row++;
@@ -758,7 +756,7 @@ namespace Tongrami.Statistics
             #region 열 변수/빈도,비율
             for (int col = 1; col <= ColumnData.Count(); col++)
             {
-                string b3 = ColumnData[col - 1];
+                string columnVal = ColumnData[col - 1];
 
                 // As in the grouped version, the body moves row on by three, so each pass fills
                 // one block of four rows and the next block starts at the next multiple of four.
@@ -766,22 +764,21 @@ namespace Tongrami.Statistics
                 {
                     // Matching uses LineData and not column 0, because column 0 may hold a display
                     // label from strLineValSub instead of the raw value.
-                    string b2 = LineData[row / 4].ToString();
-                    int flag = 0;
+                    string lineVal = LineData[row / 4].ToString();
+                    int frequency = 0;
 
                     for (int bb = 0; bb < LGSV.myList.Count(); bb++)
                     {
                         // Fields 0 and 1 must name this row and column variable (j, k), field 3
                         // must equal the column value and field 2 the row value.
-                        if (LGSV.myList[bb][0].Equals(j.ToString()) && LGSV.myList[bb][1].Equals(k.ToString()) && LGSV.myList[bb][3].Equals(b3) && LGSV.myList[bb][2].Equals(b2))
+                        if (LGSV.myList[bb][0].Equals(j.ToString()) && LGSV.myList[bb][1].Equals(k.ToString()) && LGSV.myList[bb][3].Equals(columnVal) && LGSV.myList[bb][2].Equals(lineVal))
                         {
-                            flag++;
+                            frequency++;
                         }
                     }
 
-                    if (flag != 0)
+                    if (frequency != 0)
                     {
-                        int frequency = flag;
                         sheet.Cells[row, col + 1].Data = frequency.ToString();
                         sheet.Cells[row, col + 1].Style.HAlign = ReoGridHorAlign.Left;
                         row++;
