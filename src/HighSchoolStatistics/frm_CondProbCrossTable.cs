@@ -334,16 +334,16 @@ namespace Tongrami.HighSchoolStatistics
                     worksheet1.Cells[i2, worksheet1.ColumnCount - 2].Data = rSum.ToString();
                     worksheet1.Cells[i2, worksheet1.ColumnCount - 2].Style.HAlign = ReoGridHorAlign.Left;
                     worksheet1.Cells[i2, worksheet1.ColumnCount - 2].Style.TextColor = SolidColor.Blue;
-                    double dRatio = 0;
+                    double dCount = 0;
                     for (int j1 = 2; j1 != worksheet1.ColumnCount - 2; j1++)
                     {
                         if( worksheet1.Cells[i2, j1].Data =="")
-                            dRatio = 0;
+                            dCount = 0;
                         else
-                        dRatio = Convert.ToDouble(worksheet1.Cells[i2, j1].Data);
+                        dCount = Convert.ToDouble(worksheet1.Cells[i2, j1].Data);
                         // Row % = count / row total * 100. A count of 3 in a row totalling 8 gives
                         // 37.50.
-                        double Ratio = ((dRatio / Convert.ToDouble(rSum)) * 100);
+                        double Ratio = ((dCount / Convert.ToDouble(rSum)) * 100);
                         worksheet1.Cells[i2 + 1, j1].Data = Ratio.ToString();
 
                         // The value is stored as text and shown with two decimals. For example,
@@ -392,20 +392,20 @@ namespace Tongrami.HighSchoolStatistics
             {
                 for (int s1 = 0; s1 != worksheet1.RowCount - 1; s1++)
                 {
-                    double SumPer = 0;
+                    double dCount = 0;
                     if (s1 % 4 == 0)
                     {
                         if (worksheet1.Cells[s1, s3].Data == "")
                         {
-                            SumPer = 0;
+                            dCount = 0;
                         }
                         else
                         {
-                            SumPer = Convert.ToDouble(worksheet1.Cells[s1, s3].Data);
+                            dCount = Convert.ToDouble(worksheet1.Cells[s1, s3].Data);
                         }
                          // Column % = count / column total * 100. A count of 3 in a column
                          // totalling 5 gives 60.00. This must run after the 열합계 row is filled.
-                         worksheet1.Cells[s1 + 2, s3].Data = ((SumPer / Convert.ToDouble(
+                         worksheet1.Cells[s1 + 2, s3].Data = ((dCount / Convert.ToDouble(
                             worksheet1.Cells[worksheet1.RowCount - 1, s3].Data)) * 100);
 
 
@@ -420,7 +420,7 @@ namespace Tongrami.HighSchoolStatistics
 
                        // 전체 합계       行
 
-                        worksheet1.Cells[s1 + 3, s3].Data = ((SumPer / Convert.ToDouble(
+                        worksheet1.Cells[s1 + 3, s3].Data = ((dCount / Convert.ToDouble(
                            worksheet1.Cells[worksheet1.RowCount - 1, worksheet1.ColumnCount - 2].Data)) * 100);
                          worksheet1.SetRangeDataFormat(s1 + 3, s3, 1, 1, DataFormat.CellDataFormatFlag.Number,
                                           new DataFormat.NumberDataFormatter.NumberFormatArgs { DecimalPlaces = 2 });

@@ -482,21 +482,21 @@ namespace Tongrami.Statistics
                     sheet.Cells[row, sheet.ColumnCount - 2].Style.HAlign = ReoGridHorAlign.Left;
                     sheet.Cells[row, sheet.ColumnCount - 2].Style.TextColor = (SolidColor)Color.Blue;
 
-                    double ratio = 0;
+                    double count = 0;
                     for (int column = 2; column < sheet.ColumnCount - 2; column++)
                     {
                         if (sheet.Cells[row, column].Data == "")
                         {
-                            ratio = 0;
+                            count = 0;
                         }
                         else
                         {
-                            ratio = Convert.ToDouble(sheet.Cells[row, column].Data);
+                            count = Convert.ToDouble(sheet.Cells[row, column].Data);
                         }
 
                         // Row percent = count / row total × 100. For example, counts 3 and 1 give
                         // a row total of 4, so the row percents are 75.00 and 25.00.
-                        double rowRatio = ratio / rowsum * 100;
+                        double rowRatio = count / rowsum * 100;
                         // Equals is used because NaN == NaN is false, while Double.Equals treats
                         // NaN as equal to itself. A row total of 0 gives 0/0 = NaN, which is shown
                         // as 0.
@@ -552,23 +552,23 @@ namespace Tongrami.Statistics
             {
                 for (int row = 0; row < sheet.RowCount - 1; row++)
                 {
-                    double ratio = 0;
+                    double count = 0;
 
                     if (row % 4 == 0)
                     {
                         if (sheet.Cells[row, column].Data == "")
                         {
-                            ratio = 0;
+                            count = 0;
                         }
                         else
                         {
-                            ratio = Convert.ToDouble(sheet.Cells[row, column].Data);
+                            count = Convert.ToDouble(sheet.Cells[row, column].Data);
                         }
 
                         // Column percent = count / column total × 100. Total percent = count /
                         // grand total × 100. For example, count 3, column total 5 and grand total
                         // 10 give 60.00 and 30.00.
-                        double columnRatio = ratio / Convert.ToDouble(sheet.Cells[sheet.RowCount - 1, column].Data) * 100;
+                        double columnRatio = count / Convert.ToDouble(sheet.Cells[sheet.RowCount - 1, column].Data) * 100;
                         if (columnRatio.Equals(Double.NaN))
                         {
                             columnRatio = 0;
@@ -581,7 +581,7 @@ namespace Tongrami.Statistics
 
                         // This reads the grand total written by the column-total step, so that
                         // step must run first.
-                        sheet.Cells[row + 3, column].Data = ratio / Convert.ToDouble(sheet.Cells[sheet.RowCount - 1, sheet.ColumnCount - 2].Data) * 100;
+                        sheet.Cells[row + 3, column].Data = count / Convert.ToDouble(sheet.Cells[sheet.RowCount - 1, sheet.ColumnCount - 2].Data) * 100;
                         sheet.SetRangeDataFormat(row + 3, column, 1, 1, CellDataFormatFlag.Number, new NumberDataFormatter.NumberFormatArgs() { DecimalPlaces = 2 });
                         sheet.Cells[row + 3, column].Style.HAlign = ReoGridHorAlign.Left;
                         sheet.HideRows(row + 3, 1);
@@ -826,19 +826,19 @@ namespace Tongrami.Statistics
                     sheet.Cells[row, sheet.ColumnCount - 2].Style.HAlign = ReoGridHorAlign.Left;
                     sheet.Cells[row, sheet.ColumnCount - 2].Style.TextColor = (SolidColor)Color.Blue;
 
-                    double ratio = 0;
+                    double count = 0;
                     for (int column = 2; column < sheet.ColumnCount - 2; column++)
                     {
                         if (sheet.Cells[row, column].Data == "")
                         {
-                            ratio = 0;
+                            count = 0;
                         }
                         else
                         {
-                            ratio = Convert.ToDouble(sheet.Cells[row, column].Data);
+                            count = Convert.ToDouble(sheet.Cells[row, column].Data);
                         }
 
-                        double rowRatio = ratio / Convert.ToDouble(rowsum) * 100;
+                        double rowRatio = count / Convert.ToDouble(rowsum) * 100;
                         sheet.Cells[row + 1, column].Data = rowRatio.ToString();
                         sheet.SetRangeDataFormat(row + 1, column, 1, 1, CellDataFormatFlag.Number, new NumberDataFormatter.NumberFormatArgs() { DecimalPlaces = 2 });
                         sheet.Cells[row + 1, column].Style.HAlign = ReoGridHorAlign.Left;
@@ -880,28 +880,28 @@ namespace Tongrami.Statistics
             {
                 for (int row = 0; row < sheet.RowCount - 1; row++)
                 {
-                    double ratio = 0;
+                    double count = 0;
 
                     if (row % 4 == 0)
                     {
                         if (sheet.Cells[row, column].Data == "")
                         {
-                            ratio = 0;
+                            count = 0;
                         }
                         else
                         {
-                            ratio = Convert.ToDouble(sheet.Cells[row, column].Data);
+                            count = Convert.ToDouble(sheet.Cells[row, column].Data);
                         }
 
                         // Same rule as the grouped table: count / column total × 100 here and
                         // count / grand total × 100 in the next cell. The column totals must
                         // already be in the last row.
-                        sheet.Cells[row + 2, column].Data = ratio / Convert.ToDouble(sheet.Cells[sheet.RowCount - 1, column].Data) * 100;
+                        sheet.Cells[row + 2, column].Data = count / Convert.ToDouble(sheet.Cells[sheet.RowCount - 1, column].Data) * 100;
                         sheet.SetRangeDataFormat(row + 2, column, 1, 1, CellDataFormatFlag.Number, new NumberDataFormatter.NumberFormatArgs() { DecimalPlaces = 2 });
                         sheet.Cells[row + 2, column].Style.HAlign = ReoGridHorAlign.Left;
                         sheet.HideRows(row + 2, 1);
 
-                        sheet.Cells[row + 3, column].Data = ratio / Convert.ToDouble(sheet.Cells[sheet.RowCount - 1, sheet.ColumnCount - 2].Data) * 100;
+                        sheet.Cells[row + 3, column].Data = count / Convert.ToDouble(sheet.Cells[sheet.RowCount - 1, sheet.ColumnCount - 2].Data) * 100;
                         sheet.SetRangeDataFormat(row + 3, column, 1, 1, CellDataFormatFlag.Number, new NumberDataFormatter.NumberFormatArgs() { DecimalPlaces = 2 });
                         sheet.Cells[row + 3, column].Style.HAlign = ReoGridHorAlign.Left;
                         sheet.HideRows(row + 3, 1);
