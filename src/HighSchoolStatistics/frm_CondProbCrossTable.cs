@@ -181,7 +181,7 @@ namespace Tongrami.HighSchoolStatistics
             worksheet1.DeleteColumns(0, 1);
             worksheet1.ColumnHeaders[0].Text = strLineName + "-" + strColumnName;
             // Widens the label column to 100.
-            worksheet1.ColumnHeaders[0].Width = Convert.ToUInt16(100);
+            worksheet1.ColumnHeaders[0].Width = 100;
             worksheet1.ColumnHeaders[1].Text = "";
 
             // Sheet layout per table: column 0 holds the row category, column 1 the "행%/열%/전체%"
@@ -206,7 +206,7 @@ namespace Tongrami.HighSchoolStatistics
                             worksheet1.ColumnHeaders[s + 2].Text = Statistics.Cross_Table.ValueLabel(LGSV.strValSub[i], ColumnData[s]);
                             // Shares the grid width, less 250, among the categories. A 540-wide
                             // grid with 2 categories gives each column 145.
-                            worksheet1.ColumnHeaders[s + 2].Width = Convert.ToUInt16(((int)(rgc_data.Size.Width - 250) / ColumnData.Count()));
+                            worksheet1.ColumnHeaders[s + 2].Width = Convert.ToUInt16((rgc_data.Size.Width - 250) / ColumnData.Count());
                         }
 
                     }
@@ -214,13 +214,13 @@ namespace Tongrami.HighSchoolStatistics
                     else
                     {
                         worksheet1.ColumnHeaders[2 + s].Text = ColumnData[s].ToString();
-                        worksheet1.ColumnHeaders[2 + s].Width = Convert.ToUInt16(100);
+                        worksheet1.ColumnHeaders[2 + s].Width = 100;
                     }
                 }
                 else
                 {
                     worksheet1.ColumnHeaders[2 + s].Text = ColumnData[s].ToString();
-                    worksheet1.ColumnHeaders[2 + s].Width = Convert.ToUInt16(100);
+                    worksheet1.ColumnHeaders[2 + s].Width = 100;
 
                 }
             }
@@ -487,9 +487,9 @@ namespace Tongrami.HighSchoolStatistics
                                                     worksheet1.ColumnCount - 1].Data).ToString());
             // Column 1, the last row and the 전체 column start with zero width or hidden. The check
             // boxes reveal them.
-            worksheet1.ColumnHeaders[1].Width = Convert.ToUInt16(0);
+            worksheet1.ColumnHeaders[1].Width = 0;
             worksheet1.HideRows(worksheet1.RowCount - 1, 1);
-            worksheet1.ColumnHeaders[worksheet1.ColumnCount - 1].Width = Convert.ToUInt16(0);
+            worksheet1.ColumnHeaders[worksheet1.ColumnCount - 1].Width = 0;
         }
 
         /// <summary>
@@ -988,7 +988,7 @@ namespace Tongrami.HighSchoolStatistics
                 for (int u = 0; u < rgc_data.Count(); u++)
                 {
                     Worksheet worksheet12 = rgc_data[u].CurrentWorksheet;
-                    worksheet12.ColumnHeaders[1].Width = Convert.ToUInt16(80);
+                    worksheet12.ColumnHeaders[1].Width = 80;
                     for (int i = 0; i < worksheet12.RowCount - 2; i++)
                     {
 
@@ -1007,7 +1007,7 @@ namespace Tongrami.HighSchoolStatistics
                     Worksheet worksheet12 = rgc_data[u].CurrentWorksheet;
                     if (!chkLine.Checked && !chkColumn.Checked && !chkAll.Checked) 
                     {
-                        worksheet12.ColumnHeaders[1].Width = Convert.ToUInt16(0);
+                        worksheet12.ColumnHeaders[1].Width = 0;
                     }
                     for (int j = 0; j < worksheet12.RowCount - 2; j++)
                     {
@@ -1032,7 +1032,7 @@ namespace Tongrami.HighSchoolStatistics
                 for (int u = 0; u < rgc_data.Count(); u++)
                 {
                     Worksheet worksheet12 = rgc_data[u].CurrentWorksheet;
-                    worksheet12.ColumnHeaders[1].Width = Convert.ToUInt16(80);
+                    worksheet12.ColumnHeaders[1].Width = 80;
                     for (int i = 0; i < worksheet12.RowCount; i++)
                     {
                         if (i % 4 == 0)
@@ -1050,7 +1050,7 @@ namespace Tongrami.HighSchoolStatistics
                     Worksheet worksheet12 = rgc_data[u].CurrentWorksheet;
                     if (!chkLine.Checked && !chkColumn.Checked && !chkAll.Checked)
                     {
-                        worksheet12.ColumnHeaders[1].Width = Convert.ToUInt16(0);
+                        worksheet12.ColumnHeaders[1].Width = 0;
                     }
                     for (int j = 0; j < worksheet12.RowCount; j++)
                     {
@@ -1075,8 +1075,8 @@ namespace Tongrami.HighSchoolStatistics
                 for (int u = 0; u < rgc_data.Count(); u++)
                 {
                     Worksheet worksheet12 = rgc_data[u].CurrentWorksheet;
-                    worksheet12.ColumnHeaders[1].Width = Convert.ToUInt16(80);
-                    worksheet12.ColumnHeaders[worksheet12.ColumnCount - 1].Width = Convert.ToUInt16(80);
+                    worksheet12.ColumnHeaders[1].Width = 80;
+                    worksheet12.ColumnHeaders[worksheet12.ColumnCount - 1].Width = 80;
                     for (int i = 0; i < worksheet12.RowCount; i++)
                     {
 
@@ -1096,9 +1096,9 @@ namespace Tongrami.HighSchoolStatistics
                     Worksheet worksheet12 = rgc_data[u].CurrentWorksheet;
                     if (!chkLine.Checked && !chkColumn.Checked && !chkAll.Checked)
                     {
-                        worksheet12.ColumnHeaders[1].Width = Convert.ToUInt16(0);
+                        worksheet12.ColumnHeaders[1].Width = 0;
                     }
-                    worksheet12.ColumnHeaders[worksheet12.ColumnCount - 1].Width = Convert.ToUInt16(0);
+                    worksheet12.ColumnHeaders[worksheet12.ColumnCount - 1].Width = 0;
                     for (int j = 0; j < worksheet12.RowCount; j++)
                     {
                         if (j % 4 == 0)
