@@ -137,7 +137,6 @@ namespace Tongrami.HighSchoolStatistics
                             nMissingCnt++;
                         }
                     }
-                    string MissingCount = nMissingCnt.ToString();
 
                     tpMain[j] = DrowTable(j, i, 0, nMissingCnt, LineDataList, ColumnDataList, rgc_data[g], 0);
 
