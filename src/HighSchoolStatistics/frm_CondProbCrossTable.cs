@@ -45,10 +45,10 @@ namespace Tongrami.HighSchoolStatistics
         /// Load and every calculation read their lists from LGSV, so the form needs this
         /// constructor.
         /// </summary>
-        public frm_CondProbCrossTable(frm_ConditionalProbability_SelVal Linemain)
+        public frm_CondProbCrossTable(frm_ConditionalProbability_SelVal selVal)
         {
             InitializeComponent();
-            LGSV = Linemain;
+            LGSV = selVal;
         }
         /// <summary>
         /// Builds one tab per pair of row variable and column variable, each holding a cross table.

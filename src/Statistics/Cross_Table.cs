@@ -41,11 +41,11 @@ namespace Tongrami.Statistics
             InitializeComponent();
         }
 
-        public Cross_Table(Cross_Table_Sel_Val Linemain)
+        public Cross_Table(Cross_Table_Sel_Val selVal)
         {
             InitializeComponent();
 
-            this.LGSV = Linemain;
+            this.LGSV = selVal;
             // All three percent kinds start unchecked. This matches the hidden rows and zero-width
             // columns the grids are built with.
             chkLine.Checked = false;
