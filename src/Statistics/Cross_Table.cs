@@ -61,7 +61,7 @@ namespace Tongrami.Statistics
             // value. Without them, there is one tab per row and column variable pair.
             if (LGSV.lstGroupVal.Items.Count > 0)
             {
-                for (int o = 0; o < LGSV.lstGroupVal.Items.Count; o++)
+                for (int groupIndex = 0; groupIndex < LGSV.lstGroupVal.Items.Count; groupIndex++)
                 {
                     List<string> column = new List<string>();
                     List<string> line = new List<string>();
@@ -129,11 +129,11 @@ namespace Tongrami.Statistics
 
                     // There is one tab per row variable, column variable and distinct group value.
                     // For example, 2 row variables, 1 column variable and 3 group values give 6.
-                    int max = LGSV.lstLineVal.Items.Count * LGSV.lstColumnVal.Items.Count * delGrp.Count;
+                    int tabCount = LGSV.lstLineVal.Items.Count * LGSV.lstColumnVal.Items.Count * delGrp.Count;
 
-                    tabpage = new TabPage[max];
-                    rgc_data = new ReoGridControl[max];
-                    tpMain = new TableLayoutPanel[max];
+                    tabpage = new TabPage[tabCount];
+                    rgc_data = new ReoGridControl[tabCount];
+                    tpMain = new TableLayoutPanel[tabCount];
 
                     for (int ii = 0; ii < LGSV.lstLineVal.Items.Count; ii++)
                     {
@@ -166,12 +166,12 @@ namespace Tongrami.Statistics
 
                                 InitGroupGrid(ii, j, k, delLin, delCol, delGrp, rgc_data[g]);
 
-                                tpMain[k] = DrowTable(ii, j, k, LGSV.nDropDataRowCnt[ii, j], delLin, delCol, rgc_data[g], o);
+                                tpMain[k] = DrowTable(ii, j, k, LGSV.nDropDataRowCnt[ii, j], delLin, delCol, rgc_data[g], groupIndex);
 
-                                string[] groupLabels = new string[max];
+                                string[] groupLabels = new string[tabCount];
                                 // strGroupValSub[0] is a '/'-separated list of group labels, used
                                 // when their count matches the group values. Otherwise groupLabels
-                                // stays an array of nulls of length max, and the tab title falls
+                                // stays an array of nulls of length tabCount, and the tab title falls
                                 // back to the raw group value.
                                 if (LGSV.strGroupValSub[0] != "" && LGSV.strGroupValSub[0].Split('/').Length == delGrp.Count)
                                 {
