@@ -45,10 +45,10 @@ namespace Tongrami.HighSchoolStatistics
         /// Load and every calculation read their lists from LGSV, so the form needs this
         /// constructor.
         /// </summary>
-        public frm_CondProbCrossTable(frm_ConditionalProbability_SelVal Linemain)
+        public frm_CondProbCrossTable(frm_ConditionalProbability_SelVal selVal)
         {
             InitializeComponent();
-            LGSV = Linemain;
+            LGSV = selVal;
         }
         /// <summary>
         /// Builds one tab per pair of row variable and column variable, each holding a cross table.
@@ -137,7 +137,6 @@ namespace Tongrami.HighSchoolStatistics
                             nMissingCnt++;
                         }
                     }
-                    string MissingCount = nMissingCnt.ToString();
 
                     tpMain[j] = DrowTable(j, i, 0, nMissingCnt, LineDataList, ColumnDataList, rgc_data[g], 0);
 
@@ -181,7 +180,7 @@ namespace Tongrami.HighSchoolStatistics
             worksheet1.DeleteColumns(0, 1);
             worksheet1.ColumnHeaders[0].Text = strLineName + "-" + strColumnName;
             // Widens the label column to 100.
-            worksheet1.ColumnHeaders[0].Width = Convert.ToUInt16(100);
+            worksheet1.ColumnHeaders[0].Width = 100;
             worksheet1.ColumnHeaders[1].Text = "";
 
             // Sheet layout per table: column 0 holds the row category, column 1 the "행%/열%/전체%"
@@ -206,7 +205,7 @@ namespace Tongrami.HighSchoolStatistics
                             worksheet1.ColumnHeaders[s + 2].Text = Statistics.Cross_Table.ValueLabel(LGSV.strValSub[i], ColumnData[s]);
                             // Shares the grid width, less 250, among the categories. A 540-wide
                             // grid with 2 categories gives each column 145.
-                            worksheet1.ColumnHeaders[s + 2].Width = Convert.ToUInt16(((int)(rgc_data.Size.Width - 250) / ColumnData.Count()));
+                            worksheet1.ColumnHeaders[s + 2].Width = Convert.ToUInt16((rgc_data.Size.Width - 250) / ColumnData.Count());
                         }
 
                     }
@@ -214,13 +213,13 @@ namespace Tongrami.HighSchoolStatistics
                     else
                     {
                         worksheet1.ColumnHeaders[2 + s].Text = ColumnData[s].ToString();
-                        worksheet1.ColumnHeaders[2 + s].Width = Convert.ToUInt16(100);
+                        worksheet1.ColumnHeaders[2 + s].Width = 100;
                     }
                 }
                 else
                 {
                     worksheet1.ColumnHeaders[2 + s].Text = ColumnData[s].ToString();
-                    worksheet1.ColumnHeaders[2 + s].Width = Convert.ToUInt16(100);
+                    worksheet1.ColumnHeaders[2 + s].Width = 100;
 
                 }
             }
@@ -287,9 +286,7 @@ namespace Tongrami.HighSchoolStatistics
                     // loop's z++ each pass fills one four-row block.
                     if (Cnt != 0)
                     {
-                        int Cout = Cnt;
-
-                        worksheet1.Cells[z, a + 1].Data = Cout.ToString();
+                        worksheet1.Cells[z, a + 1].Data = Cnt.ToString();
                         worksheet1.Cells[z, a + 1].Style.HAlign = ReoGridHorAlign.Left;
 
                         z = z + 1;
@@ -336,16 +333,16 @@ namespace Tongrami.HighSchoolStatistics
                     worksheet1.Cells[i2, worksheet1.ColumnCount - 2].Data = rSum.ToString();
                     worksheet1.Cells[i2, worksheet1.ColumnCount - 2].Style.HAlign = ReoGridHorAlign.Left;
                     worksheet1.Cells[i2, worksheet1.ColumnCount - 2].Style.TextColor = SolidColor.Blue;
-                    double dRatio = 0;
+                    double dCount = 0;
                     for (int j1 = 2; j1 != worksheet1.ColumnCount - 2; j1++)
                     {
                         if( worksheet1.Cells[i2, j1].Data =="")
-                            dRatio = 0;
+                            dCount = 0;
                         else
-                        dRatio = Convert.ToDouble(worksheet1.Cells[i2, j1].Data);
+                        dCount = Convert.ToDouble(worksheet1.Cells[i2, j1].Data);
                         // Row % = count / row total * 100. A count of 3 in a row totalling 8 gives
                         // 37.50.
-                        double Ratio = ((dRatio / Convert.ToDouble(rSum)) * 100);
+                        double Ratio = ((dCount / Convert.ToDouble(rSum)) * 100);
                         worksheet1.Cells[i2 + 1, j1].Data = Ratio.ToString();
 
                         // The value is stored as text and shown with two decimals. For example,
@@ -394,20 +391,20 @@ namespace Tongrami.HighSchoolStatistics
             {
                 for (int s1 = 0; s1 != worksheet1.RowCount - 1; s1++)
                 {
-                    double SumPer = 0;
+                    double dCount = 0;
                     if (s1 % 4 == 0)
                     {
                         if (worksheet1.Cells[s1, s3].Data == "")
                         {
-                            SumPer = 0;
+                            dCount = 0;
                         }
                         else
                         {
-                            SumPer = Convert.ToDouble(worksheet1.Cells[s1, s3].Data);
+                            dCount = Convert.ToDouble(worksheet1.Cells[s1, s3].Data);
                         }
                          // Column % = count / column total * 100. A count of 3 in a column
                          // totalling 5 gives 60.00. This must run after the 열합계 row is filled.
-                         worksheet1.Cells[s1 + 2, s3].Data = ((SumPer / Convert.ToDouble(
+                         worksheet1.Cells[s1 + 2, s3].Data = ((dCount / Convert.ToDouble(
                             worksheet1.Cells[worksheet1.RowCount - 1, s3].Data)) * 100);
 
 
@@ -422,7 +419,7 @@ namespace Tongrami.HighSchoolStatistics
 
                        // 전체 합계       行
 
-                        worksheet1.Cells[s1 + 3, s3].Data = ((SumPer / Convert.ToDouble(
+                        worksheet1.Cells[s1 + 3, s3].Data = ((dCount / Convert.ToDouble(
                            worksheet1.Cells[worksheet1.RowCount - 1, worksheet1.ColumnCount - 2].Data)) * 100);
                          worksheet1.SetRangeDataFormat(s1 + 3, s3, 1, 1, DataFormat.CellDataFormatFlag.Number,
                                           new DataFormat.NumberDataFormatter.NumberFormatArgs { DecimalPlaces = 2 });
@@ -489,9 +486,9 @@ namespace Tongrami.HighSchoolStatistics
                                                     worksheet1.ColumnCount - 1].Data).ToString());
             // Column 1, the last row and the 전체 column start with zero width or hidden. The check
             // boxes reveal them.
-            worksheet1.ColumnHeaders[1].Width = Convert.ToUInt16(0);
+            worksheet1.ColumnHeaders[1].Width = 0;
             worksheet1.HideRows(worksheet1.RowCount - 1, 1);
-            worksheet1.ColumnHeaders[worksheet1.ColumnCount - 1].Width = Convert.ToUInt16(0);
+            worksheet1.ColumnHeaders[worksheet1.ColumnCount - 1].Width = 0;
         }
 
         /// <summary>
@@ -975,7 +972,7 @@ namespace Tongrami.HighSchoolStatistics
             DrowData();
             // The new grids show what the check boxes say.
             chkLine_Click(chkLine, EventArgs.Empty);
-            chkDeviation_Click(chkDeviation, EventArgs.Empty);
+            chkColumn_Click(chkColumn, EventArgs.Empty);
             chkAll_Click(chkAll, EventArgs.Empty);
         }
         /// <summary>
@@ -990,7 +987,7 @@ namespace Tongrami.HighSchoolStatistics
                 for (int u = 0; u < rgc_data.Count(); u++)
                 {
                     Worksheet worksheet12 = rgc_data[u].CurrentWorksheet;
-                    worksheet12.ColumnHeaders[1].Width = Convert.ToUInt16(80);
+                    worksheet12.ColumnHeaders[1].Width = 80;
                     for (int i = 0; i < worksheet12.RowCount - 2; i++)
                     {
 
@@ -1007,9 +1004,9 @@ namespace Tongrami.HighSchoolStatistics
                 for (int u = 0; u < rgc_data.Count(); u++)
                 {
                     Worksheet worksheet12 = rgc_data[u].CurrentWorksheet;
-                    if (!chkLine.Checked && !chkDeviation.Checked && !chkAll.Checked) 
+                    if (!chkLine.Checked && !chkColumn.Checked && !chkAll.Checked) 
                     {
-                        worksheet12.ColumnHeaders[1].Width = Convert.ToUInt16(0);
+                        worksheet12.ColumnHeaders[1].Width = 0;
                     }
                     for (int j = 0; j < worksheet12.RowCount - 2; j++)
                     {
@@ -1027,14 +1024,14 @@ namespace Tongrami.HighSchoolStatistics
         /// <summary>
         /// Does the same for the column % line (offset 2).
         /// </summary>
-        private void chkDeviation_Click(object sender, EventArgs e)
+        private void chkColumn_Click(object sender, EventArgs e)
         {
-            if (chkDeviation.Checked)
+            if (chkColumn.Checked)
             {
                 for (int u = 0; u < rgc_data.Count(); u++)
                 {
                     Worksheet worksheet12 = rgc_data[u].CurrentWorksheet;
-                    worksheet12.ColumnHeaders[1].Width = Convert.ToUInt16(80);
+                    worksheet12.ColumnHeaders[1].Width = 80;
                     for (int i = 0; i < worksheet12.RowCount; i++)
                     {
                         if (i % 4 == 0)
@@ -1050,9 +1047,9 @@ namespace Tongrami.HighSchoolStatistics
                 for (int u = 0; u < rgc_data.Count(); u++)
                 {
                     Worksheet worksheet12 = rgc_data[u].CurrentWorksheet;
-                    if (!chkLine.Checked && !chkDeviation.Checked && !chkAll.Checked)
+                    if (!chkLine.Checked && !chkColumn.Checked && !chkAll.Checked)
                     {
-                        worksheet12.ColumnHeaders[1].Width = Convert.ToUInt16(0);
+                        worksheet12.ColumnHeaders[1].Width = 0;
                     }
                     for (int j = 0; j < worksheet12.RowCount; j++)
                     {
@@ -1077,8 +1074,8 @@ namespace Tongrami.HighSchoolStatistics
                 for (int u = 0; u < rgc_data.Count(); u++)
                 {
                     Worksheet worksheet12 = rgc_data[u].CurrentWorksheet;
-                    worksheet12.ColumnHeaders[1].Width = Convert.ToUInt16(80);
-                    worksheet12.ColumnHeaders[worksheet12.ColumnCount - 1].Width = Convert.ToUInt16(80);
+                    worksheet12.ColumnHeaders[1].Width = 80;
+                    worksheet12.ColumnHeaders[worksheet12.ColumnCount - 1].Width = 80;
                     for (int i = 0; i < worksheet12.RowCount; i++)
                     {
 
@@ -1096,11 +1093,11 @@ namespace Tongrami.HighSchoolStatistics
                 for (int u = 0; u < rgc_data.Count(); u++)
                 {
                     Worksheet worksheet12 = rgc_data[u].CurrentWorksheet;
-                    if (!chkLine.Checked && !chkDeviation.Checked && !chkAll.Checked)
+                    if (!chkLine.Checked && !chkColumn.Checked && !chkAll.Checked)
                     {
-                        worksheet12.ColumnHeaders[1].Width = Convert.ToUInt16(0);
+                        worksheet12.ColumnHeaders[1].Width = 0;
                     }
-                    worksheet12.ColumnHeaders[worksheet12.ColumnCount - 1].Width = Convert.ToUInt16(0);
+                    worksheet12.ColumnHeaders[worksheet12.ColumnCount - 1].Width = 0;
                     for (int j = 0; j < worksheet12.RowCount; j++)
                     {
                         if (j % 4 == 0)
@@ -1380,7 +1377,7 @@ namespace Tongrami.HighSchoolStatistics
         {
 
             chkLine.Checked = false;
-            chkDeviation.Checked = false;
+            chkColumn.Checked = false;
             chkAll.Checked = false;
 
             DrowData();

@@ -41,15 +41,15 @@ namespace Tongrami.Statistics
             InitializeComponent();
         }
 
-        public Cross_Table(Cross_Table_Sel_Val Linemain)
+        public Cross_Table(Cross_Table_Sel_Val selVal)
         {
             InitializeComponent();
 
-            this.LGSV = Linemain;
+            this.LGSV = selVal;
             // All three percent kinds start unchecked. This matches the hidden rows and zero-width
             // columns the grids are built with.
             chkLine.Checked = false;
-            chkDeviation.Checked = false;
+            chkColumn.Checked = false;
             chkAll.Checked = false;
 
             DrowData();
@@ -61,7 +61,7 @@ namespace Tongrami.Statistics
             // value. Without them, there is one tab per row and column variable pair.
             if (LGSV.lstGroupVal.Items.Count > 0)
             {
-                for (int o = 0; o < LGSV.lstGroupVal.Items.Count; o++)
+                for (int groupIndex = 0; groupIndex < LGSV.lstGroupVal.Items.Count; groupIndex++)
                 {
                     List<string> column = new List<string>();
                     List<string> line = new List<string>();
@@ -129,11 +129,11 @@ namespace Tongrami.Statistics
 
                     // There is one tab per row variable, column variable and distinct group value.
                     // For example, 2 row variables, 1 column variable and 3 group values give 6.
-                    int max = LGSV.lstLineVal.Items.Count * LGSV.lstColumnVal.Items.Count * delGrp.Count;
+                    int tabCount = LGSV.lstLineVal.Items.Count * LGSV.lstColumnVal.Items.Count * delGrp.Count;
 
-                    tabpage = new TabPage[max];
-                    rgc_data = new ReoGridControl[max];
-                    tpMain = new TableLayoutPanel[max];
+                    tabpage = new TabPage[tabCount];
+                    rgc_data = new ReoGridControl[tabCount];
+                    tpMain = new TableLayoutPanel[tabCount];
 
                     for (int ii = 0; ii < LGSV.lstLineVal.Items.Count; ii++)
                     {
@@ -166,12 +166,12 @@ namespace Tongrami.Statistics
 
                                 InitGroupGrid(ii, j, k, delLin, delCol, delGrp, rgc_data[g]);
 
-                                tpMain[k] = DrowTable(ii, j, k, LGSV.nDropDataRowCnt[ii, j], delLin, delCol, rgc_data[g], o);
+                                tpMain[k] = DrowTable(ii, j, k, LGSV.nDropDataRowCnt[ii, j], delLin, delCol, rgc_data[g], groupIndex);
 
-                                string[] groupLabels = new string[max];
+                                string[] groupLabels = new string[tabCount];
                                 // strGroupValSub[0] is a '/'-separated list of group labels, used
                                 // when their count matches the group values. Otherwise groupLabels
-                                // stays an array of nulls of length max, and the tab title falls
+                                // stays an array of nulls of length tabCount, and the tab title falls
                                 // back to the raw group value.
                                 if (LGSV.strGroupValSub[0] != "" && LGSV.strGroupValSub[0].Split('/').Length == delGrp.Count)
                                 {
@@ -227,20 +227,18 @@ namespace Tongrami.Statistics
                         List<string> line = new List<string>();
                         foreach (string[] myarr in LGSV.myList)
                         {
-                            // Here field 2 holds the row value and field 3 the column value. The
-                            // list named column collects field 2, so its distinct values become
-                            // delLin, the table rows.
+                            // Here field 2 holds the row value and field 3 the column value.
                             if (myarr[0].Equals(k.ToString()) && myarr[1].Equals(j.ToString()))
                             {
-                                column.Add(myarr[2].ToString());
-                                line.Add(myarr[3].ToString());
+                                line.Add(myarr[2].ToString());
+                                column.Add(myarr[3].ToString());
                             }
                         }
                         //행변수 계산식
                         List<string> delLin = new List<string>();
                         // delLin gets the distinct values of field 2, sorted. Each one becomes a
                         // block of four rows in the sheet.
-                        foreach (string s in column)
+                        foreach (string s in line)
                         {
                             if (delLin.Contains(s))
                             {
@@ -254,7 +252,7 @@ namespace Tongrami.Statistics
                         List<string> delCol = new List<string>();
                         // delCol gets the distinct values of field 3, sorted. Each one becomes a
                         // value column.
-                        foreach (string s in line)
+                        foreach (string s in column)
                         {
                             if (delCol.Contains(s))
                             {
@@ -396,7 +394,7 @@ namespace Tongrami.Statistics
             // start at index 2.
             for (int ii = 1; ii <= ColumnData.Count(); ii++)
             {
-                string b3 = ColumnData[ii - 1];
+                string columnVal = ColumnData[ii - 1];
 
                 // The loop body advances row three more times, so together with the loop's own
                 // step each pass handles one block of four sheet rows: count, row%, column%,
@@ -407,26 +405,24 @@ namespace Tongrami.Statistics
                     // The row value is read back from column 0, so the row labels must be written
                     // before this step. Only the first row of a block is ever read here, because
                     // the body skips the other three.
-                    string b2 = sheet.Cells[row, 0].Data.ToString();
-                    int flag = 0;
+                    string lineVal = sheet.Cells[row, 0].Data.ToString();
+                    int frequency = 0;
 
                     for (int bb = 0; bb < LGSV.myList.Count(); bb++)
                     {
                         // A record matches on its row and column variables (fields 0 and 1), column
                         // value (field 4), row value (field 3) and group value (field 5). The count
                         // is the number of matching records.
-                        if (LGSV.myList[bb][0].Equals(l.ToString()) && LGSV.myList[bb][1].Equals(j.ToString()) && LGSV.myList[bb][4].Equals(b3) && LGSV.myList[bb][3].Equals(b2) && LGSV.myList[bb][5].Equals(GroupData[k]))
+                        if (LGSV.myList[bb][0].Equals(l.ToString()) && LGSV.myList[bb][1].Equals(j.ToString()) && LGSV.myList[bb][4].Equals(columnVal) && LGSV.myList[bb][3].Equals(lineVal) && LGSV.myList[bb][5].Equals(GroupData[k]))
                         {
-                            flag++;
+                            frequency++;
                         }
                     }
 
                     // A zero count is written as "" so the cell shows blank. The sums below treat
                     // "" as nothing to add.
-                    if (flag != 0)
+                    if (frequency != 0)
                     {
-                        int frequency = flag;
-
                         sheet.Cells[row, ii + 1].Data = frequency.ToString();
                         sheet.Cells[row, ii + 1].Style.HAlign = ReoGridHorAlign.Left;
                         row++;
@@ -486,21 +482,21 @@ namespace Tongrami.Statistics
                     sheet.Cells[row, sheet.ColumnCount - 2].Style.HAlign = ReoGridHorAlign.Left;
                     sheet.Cells[row, sheet.ColumnCount - 2].Style.TextColor = (SolidColor)Color.Blue;
 
-                    double ratio = 0;
+                    double count = 0;
                     for (int column = 2; column < sheet.ColumnCount - 2; column++)
                     {
                         if (sheet.Cells[row, column].Data == "")
                         {
-                            ratio = 0;
+                            count = 0;
                         }
                         else
                         {
-                            ratio = Convert.ToDouble(sheet.Cells[row, column].Data);
+                            count = Convert.ToDouble(sheet.Cells[row, column].Data);
                         }
 
                         // Row percent = count / row total × 100. For example, counts 3 and 1 give
                         // a row total of 4, so the row percents are 75.00 and 25.00.
-                        double rowRatio = ratio / rowsum * 100;
+                        double rowRatio = count / rowsum * 100;
                         // Equals is used because NaN == NaN is false, while Double.Equals treats
                         // NaN as equal to itself. A row total of 0 gives 0/0 = NaN, which is shown
                         // as 0.
@@ -556,23 +552,23 @@ namespace Tongrami.Statistics
             {
                 for (int row = 0; row < sheet.RowCount - 1; row++)
                 {
-                    double ratio = 0;
+                    double count = 0;
 
                     if (row % 4 == 0)
                     {
                         if (sheet.Cells[row, column].Data == "")
                         {
-                            ratio = 0;
+                            count = 0;
                         }
                         else
                         {
-                            ratio = Convert.ToDouble(sheet.Cells[row, column].Data);
+                            count = Convert.ToDouble(sheet.Cells[row, column].Data);
                         }
 
                         // Column percent = count / column total × 100. Total percent = count /
                         // grand total × 100. For example, count 3, column total 5 and grand total
                         // 10 give 60.00 and 30.00.
-                        double columnRatio = ratio / Convert.ToDouble(sheet.Cells[sheet.RowCount - 1, column].Data) * 100;
+                        double columnRatio = count / Convert.ToDouble(sheet.Cells[sheet.RowCount - 1, column].Data) * 100;
                         if (columnRatio.Equals(Double.NaN))
                         {
                             columnRatio = 0;
@@ -585,7 +581,7 @@ namespace Tongrami.Statistics
 
                         // This reads the grand total written by the column-total step, so that
                         // step must run first.
-                        sheet.Cells[row + 3, column].Data = ratio / Convert.ToDouble(sheet.Cells[sheet.RowCount - 1, sheet.ColumnCount - 2].Data) * 100;
+                        sheet.Cells[row + 3, column].Data = count / Convert.ToDouble(sheet.Cells[sheet.RowCount - 1, sheet.ColumnCount - 2].Data) * 100;
                         sheet.SetRangeDataFormat(row + 3, column, 1, 1, CellDataFormatFlag.Number, new NumberDataFormatter.NumberFormatArgs() { DecimalPlaces = 2 });
                         sheet.Cells[row + 3, column].Style.HAlign = ReoGridHorAlign.Left;
                         sheet.HideRows(row + 3, 1);
@@ -760,7 +756,7 @@ namespace Tongrami.Statistics
             #region 열 변수/빈도,비율
             for (int col = 1; col <= ColumnData.Count(); col++)
             {
-                string b3 = ColumnData[col - 1];
+                string columnVal = ColumnData[col - 1];
 
                 // As in the grouped version, the body moves row on by three, so each pass fills
                 // one block of four rows and the next block starts at the next multiple of four.
@@ -768,22 +764,21 @@ namespace Tongrami.Statistics
                 {
                     // Matching uses LineData and not column 0, because column 0 may hold a display
                     // label from strLineValSub instead of the raw value.
-                    string b2 = LineData[row / 4].ToString();
-                    int flag = 0;
+                    string lineVal = LineData[row / 4].ToString();
+                    int frequency = 0;
 
                     for (int bb = 0; bb < LGSV.myList.Count(); bb++)
                     {
                         // Fields 0 and 1 must name this row and column variable (j, k), field 3
                         // must equal the column value and field 2 the row value.
-                        if (LGSV.myList[bb][0].Equals(j.ToString()) && LGSV.myList[bb][1].Equals(k.ToString()) && LGSV.myList[bb][3].Equals(b3) && LGSV.myList[bb][2].Equals(b2))
+                        if (LGSV.myList[bb][0].Equals(j.ToString()) && LGSV.myList[bb][1].Equals(k.ToString()) && LGSV.myList[bb][3].Equals(columnVal) && LGSV.myList[bb][2].Equals(lineVal))
                         {
-                            flag++;
+                            frequency++;
                         }
                     }
 
-                    if (flag != 0)
+                    if (frequency != 0)
                     {
-                        int frequency = flag;
                         sheet.Cells[row, col + 1].Data = frequency.ToString();
                         sheet.Cells[row, col + 1].Style.HAlign = ReoGridHorAlign.Left;
                         row++;
@@ -831,19 +826,19 @@ namespace Tongrami.Statistics
                     sheet.Cells[row, sheet.ColumnCount - 2].Style.HAlign = ReoGridHorAlign.Left;
                     sheet.Cells[row, sheet.ColumnCount - 2].Style.TextColor = (SolidColor)Color.Blue;
 
-                    double ratio = 0;
+                    double count = 0;
                     for (int column = 2; column < sheet.ColumnCount - 2; column++)
                     {
                         if (sheet.Cells[row, column].Data == "")
                         {
-                            ratio = 0;
+                            count = 0;
                         }
                         else
                         {
-                            ratio = Convert.ToDouble(sheet.Cells[row, column].Data);
+                            count = Convert.ToDouble(sheet.Cells[row, column].Data);
                         }
 
-                        double rowRatio = ratio / Convert.ToDouble(rowsum) * 100;
+                        double rowRatio = count / Convert.ToDouble(rowsum) * 100;
                         sheet.Cells[row + 1, column].Data = rowRatio.ToString();
                         sheet.SetRangeDataFormat(row + 1, column, 1, 1, CellDataFormatFlag.Number, new NumberDataFormatter.NumberFormatArgs() { DecimalPlaces = 2 });
                         sheet.Cells[row + 1, column].Style.HAlign = ReoGridHorAlign.Left;
@@ -885,28 +880,28 @@ namespace Tongrami.Statistics
             {
                 for (int row = 0; row < sheet.RowCount - 1; row++)
                 {
-                    double ratio = 0;
+                    double count = 0;
 
                     if (row % 4 == 0)
                     {
                         if (sheet.Cells[row, column].Data == "")
                         {
-                            ratio = 0;
+                            count = 0;
                         }
                         else
                         {
-                            ratio = Convert.ToDouble(sheet.Cells[row, column].Data);
+                            count = Convert.ToDouble(sheet.Cells[row, column].Data);
                         }
 
                         // Same rule as the grouped table: count / column total × 100 here and
                         // count / grand total × 100 in the next cell. The column totals must
                         // already be in the last row.
-                        sheet.Cells[row + 2, column].Data = ratio / Convert.ToDouble(sheet.Cells[sheet.RowCount - 1, column].Data) * 100;
+                        sheet.Cells[row + 2, column].Data = count / Convert.ToDouble(sheet.Cells[sheet.RowCount - 1, column].Data) * 100;
                         sheet.SetRangeDataFormat(row + 2, column, 1, 1, CellDataFormatFlag.Number, new NumberDataFormatter.NumberFormatArgs() { DecimalPlaces = 2 });
                         sheet.Cells[row + 2, column].Style.HAlign = ReoGridHorAlign.Left;
                         sheet.HideRows(row + 2, 1);
 
-                        sheet.Cells[row + 3, column].Data = ratio / Convert.ToDouble(sheet.Cells[sheet.RowCount - 1, sheet.ColumnCount - 2].Data) * 100;
+                        sheet.Cells[row + 3, column].Data = count / Convert.ToDouble(sheet.Cells[sheet.RowCount - 1, sheet.ColumnCount - 2].Data) * 100;
                         sheet.SetRangeDataFormat(row + 3, column, 1, 1, CellDataFormatFlag.Number, new NumberDataFormatter.NumberFormatArgs() { DecimalPlaces = 2 });
                         sheet.Cells[row + 3, column].Style.HAlign = ReoGridHorAlign.Left;
                         sheet.HideRows(row + 3, 1);
@@ -1221,7 +1216,7 @@ namespace Tongrami.Statistics
             DrowData();
             // The new grids show what the check boxes say.
             chkLine_Click(chkLine, EventArgs.Empty);
-            chkDeviation_Click(chkDeviation, EventArgs.Empty);
+            chkColumn_Click(chkColumn, EventArgs.Empty);
             chkAll_Click(chkAll, EventArgs.Empty);
         }
 
@@ -1254,7 +1249,7 @@ namespace Tongrami.Statistics
                     Worksheet sheet = rgc_data[j].CurrentWorksheet;
                     // Column 1 holds the percent labels. It is hidden only when none of the three
                     // percent kinds is shown.
-                    if (chkLine.Checked == false && chkDeviation.Checked == false && chkAll.Checked == false)
+                    if (chkLine.Checked == false && chkColumn.Checked == false && chkAll.Checked == false)
                         sheet.ColumnHeaders[1].Width = 0;
                     for (int i = 0; i < sheet.RowCount - 2; i++)
                     {
@@ -1270,9 +1265,9 @@ namespace Tongrami.Statistics
         /// <summary>
         /// Same pattern as chkLine_Click, for the column-percent row at offset 2 in each block.
         /// </summary>
-        private void chkDeviation_Click(object sender, EventArgs e)
+        private void chkColumn_Click(object sender, EventArgs e)
         {
-            if (chkDeviation.Checked)
+            if (chkColumn.Checked)
             {
                 for (int j = 0; j < rgc_data.Count(); j++)
                 {
@@ -1293,7 +1288,7 @@ namespace Tongrami.Statistics
                 {
                     Worksheet sheet = rgc_data[j].CurrentWorksheet;
                     // Column 1 stays visible while any percent kind is still checked.
-                    if (chkLine.Checked == false && chkDeviation.Checked == false && chkAll.Checked == false)
+                    if (chkLine.Checked == false && chkColumn.Checked == false && chkAll.Checked == false)
                         sheet.ColumnHeaders[1].Width = 0;
                     for (int i = 0; i < sheet.RowCount; i++)
                     {
@@ -1338,7 +1333,7 @@ namespace Tongrami.Statistics
                     Worksheet sheet = rgc_data[j].CurrentWorksheet;
                     // Column 1 is hidden only when all three kinds are off. The last column
                     // belongs to 전체% alone.
-                    if (chkLine.Checked == false && chkDeviation.Checked == false && chkAll.Checked == false)
+                    if (chkLine.Checked == false && chkColumn.Checked == false && chkAll.Checked == false)
                     {
                         sheet.ColumnHeaders[1].Width = 0;
                     }
