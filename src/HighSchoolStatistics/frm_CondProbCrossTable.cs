@@ -293,7 +293,7 @@ namespace Tongrami.HighSchoolStatistics
                         worksheet1.Cells[z, 1].Data = "행%";
                         z = z + 1;
                         worksheet1.Cells[z, 1].Data = "열%";
-                        z = z + 1; ;
+                        z = z + 1;
                         worksheet1.Cells[z, 1].Data = "전체%";
                     }
                     else
@@ -305,7 +305,7 @@ namespace Tongrami.HighSchoolStatistics
                         worksheet1.Cells[z, 1].Data = "행%";
                         z = z + 1;
                         worksheet1.Cells[z, 1].Data = "열%";
-                        z = z + 1; ;
+                        z = z + 1;
                         worksheet1.Cells[z, 1].Data = "전체%";
 
                     }
@@ -417,7 +417,7 @@ namespace Tongrami.HighSchoolStatistics
 
                         worksheet1.HideRows(s1 + 2, 1);
 
-                       // 전체 합계       行
+                       // 전체 합계
 
                         worksheet1.Cells[s1 + 3, s3].Data = ((dCount / Convert.ToDouble(
                            worksheet1.Cells[worksheet1.RowCount - 1, worksheet1.ColumnCount - 2].Data)) * 100);
@@ -1133,18 +1133,18 @@ namespace Tongrami.HighSchoolStatistics
 
             // The earlier result is hidden so that a rejected choice leaves nothing stale on
             // screen.
-            tlpProbCalcArea.Visible = false; ;
+            tlpProbCalcArea.Visible = false;
             tlpProbGridArea.Visible = false;
 
             if (cboDenominator.Text == "")
             {
-                tlpProbCalcArea.Visible = false; ;
+                tlpProbCalcArea.Visible = false;
                 LGSV.frmmain.MessageBoxShow(this.Text, "조건1을 선택 하십시오.");
                 return;
             }
             if (cboNumerator.Text == "")
             {
-                tlpProbCalcArea.Visible = false; ;
+                tlpProbCalcArea.Visible = false;
                 LGSV.frmmain.MessageBoxShow(this.Text, "조건2를 선택 하십시오.");
                 return;
             }
@@ -1152,7 +1152,7 @@ namespace Tongrami.HighSchoolStatistics
             // Identical choices are rejected before the row/column check below.
             if (cboDenominator.Text == cboNumerator.Text)
             {
-                tlpProbCalcArea.Visible = false; ;
+                tlpProbCalcArea.Visible = false;
                 LGSV.frmmain.MessageBoxShow(this.Text, "조건1과 조건2를 다르게 선택 하십시오.");
                 return;
             }
@@ -1163,7 +1163,7 @@ namespace Tongrami.HighSchoolStatistics
             string sCondition2 = cboNumerator.Text.Substring(0, 1);
             if (sCondition1 == sCondition2)
             {
-                tlpProbCalcArea.Visible = false; ;
+                tlpProbCalcArea.Visible = false;
                 LGSV.frmmain.MessageBoxShow(this.Text, "조건1과 조건2는 행과 열(또는 열과 행)이어야 합니다.");
                 return;
             }

@@ -58,9 +58,9 @@ namespace Tongrami.Statistics {
             InitializeComponent();
         }
 
-        public Basic_Statistics(Basic_Statistics_Sel_Val Linemain) {
+        public Basic_Statistics(Basic_Statistics_Sel_Val selVal) {
             InitializeComponent();
-            this.LGSV = Linemain;
+            this.LGSV = selVal;
             // The item order is the decimal count: index 0 shows whole numbers and index 4 shows
             // four places, matching the cases in DecimalSet.
             cbDecimal.Items.Add("정수");
